@@ -1,0 +1,22 @@
+using TortaBex.Application.Enums;
+using TortaBex.Application.Enums.Account;
+using System;
+
+namespace TortaBex.Application.Dto.Accounts.AccountTenants.Responses
+{
+    /// <summary>
+    /// Same fields as AccountTenantsDetaileResponse, so changes usually apply to both.
+    /// </summary>
+    public class AccountTenantsListResponse
+    {
+        public Guid Id { get; set; }
+        public Guid AccountId { get; set; }
+        public Guid TenantId { get; set; }
+        public string TenantName { get; set; }
+        public string TenantNo { get; set; }
+        public AccountLevelType Level { get; set; }
+        public AccountStatusType Status { get; set; }
+        public decimal Discount { get; set; }
+        public decimal Balance { get; set; }
+    }
+}

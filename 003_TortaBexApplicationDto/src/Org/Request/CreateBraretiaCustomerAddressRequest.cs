@@ -1,0 +1,59 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace TortaBex.Application.Dto.Org.Request
+{
+    /// <summary>
+    /// 收货地址
+    /// </summary>
+    public class CreateBraretiaCustomerAddressRequest
+    {
+        /// <summary>
+        /// 客户编号
+        /// </summary>        
+        public Guid CustomerId { get; set; }
+
+
+        /// <summary>
+        /// 收货人姓名
+        /// </summary>
+        [Required(ErrorMessage = "请输入{0}")]
+        public string ReceiverName { get; set; }
+
+
+        /// <summary>
+        /// 收货手机号
+        /// </summary>        
+        [Required(ErrorMessage = "请输入{0}")]
+        public string ReceiverMobile { get; set; }
+
+        /// <summary>
+        /// 省份
+        /// </summary>        
+        public string? Province { get; set; }
+
+        /// <summary>
+        /// 城市
+        /// </summary>        
+        public string? City { get; set; }
+
+
+        /// <summary>
+        /// 地区
+        /// </summary>        
+        public string? District { get; set; }
+
+
+        /// <summary>
+        /// 详细地址
+        /// </summary>
+        [Required(ErrorMessage = "请输入{0}")]
+        public string Address { get; set; }
+
+        /// <summary>
+        /// 是否默认地址
+        /// </summary>
+        public bool Status { get; set; } = false;
+
+    }
+}

@@ -1,0 +1,35 @@
+using TortaBex.Application.Enums;
+using TortaBex.Application.Enums.WaterPrice;
+
+namespace TortaBex.Application.Dto.WaterSales.PayMerchant.Responses;
+
+/// <summary>
+/// 收款商户信息详情
+/// </summary>
+public class PayMerchantDetailResponse
+{
+    /// <summary>
+    /// 雪花Id
+    /// </summary>
+    public Guid Id { get; set; }
+
+    /// <summary>
+    /// 物业ID
+    /// </summary>
+    public Guid TenantId { get; private set; }
+
+    /// <summary>
+    /// 支付类型
+    /// </summary>
+    public PayMerchantTypes Type { get; set; }
+
+    /// <summary>
+    /// 收款账户
+    /// </summary>
+    public string AccountNumber { get; set; }
+
+    /// <summary>
+    /// 状态
+    /// </summary>
+    public StatusTypes Status { get; private set; }
+}

@@ -1,0 +1,55 @@
+namespace TortaBex.Application.Dto.WaterSales.WaterPriceDevice.Requests;
+
+/// <summary>
+/// 定价策略绑定设备
+/// </summary>
+public class CreateWaterPriceDeviceRequest
+{
+    /// <summary>
+    /// 物业ID
+    /// </summary>
+    public Guid TenantId { get; set; }
+
+    /// <summary>
+    /// 定价策略ID
+    /// </summary>
+    public Guid WaterPriceId { get; set; }
+
+    /// <summary>
+    /// 设备Id
+    /// </summary>
+    public Guid DeviceId { get; set; }
+
+    /// <summary>
+    ///无人饮水机设备（售货机）编码
+    /// </summary>
+    public string DeviceNo { get; set; } = string.Empty;
+
+    /// <summary>
+    /// 设备名称
+    /// </summary>
+    public string DeviceName { get; set; } = string.Empty;
+
+    /// <summary>
+    /// 默认归属于物业管理区域 （多楼栋管理）
+    /// </summary>
+    public Guid DeviceAreaId { get; set; }
+    /// <summary>
+    /// 设备地址
+    /// </summary>
+    public string DeviceAddress { get; set; } = string.Empty;
+
+    /// <summary>
+    /// IC卡付款 true（支持）
+    /// </summary>
+    public bool ICCardPayment { get; set; }
+    /// <summary>
+    /// 扫码付款 true（支持）
+    /// </summary>
+    public bool ScanCodePayment { get; set; }
+
+    /// <summary>
+    /// 小程序购物车选择类型
+    /// </summary>
+    public string AppletsCupSize { get; set; } = string.Empty;
+}

@@ -1,0 +1,21 @@
+using System.ComponentModel;
+
+namespace TortaBex.Application.Enums.Agent
+{
+    /// <summary>
+    /// 客户来源
+    /// </summary>
+    public enum SourceTypes
+    {
+        /// <summary>
+        /// App来源
+        /// </summary>
+        [Description("App")]
+        App = 1,
+        /// <summary>
+        /// 后台来源
+        /// </summary>
+        [Description("后台")]
+        Backstage = 2
+    }
+}

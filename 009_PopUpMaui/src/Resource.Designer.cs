@@ -1,0 +1,9 @@
+namespace PopUpMaui
+{
+    public class Resource : global::_Microsoft.Android.Resource.Designer.Resource
+    {
+        public Resource()
+        {
+        }
+    }
+}
