@@ -9,10 +9,10 @@ public class EstateWeChatAccountModel : UserModelBase
     /// <summary>
     /// 当前登录物业
     /// </summary>
-    public TortaBex.Application.Dto.Estates.EstateTenantModel ThisLoginTenant { get; set; }
+    public TortaBex.Application.Dto.Estates.TenantsByAccountResposne ThisLoginTenant { get; set; }
 
     /// <summary>
     /// 可登录物业
     /// </summary>
-    public List<TortaBex.Application.Dto.Estates.EstateTenantModel> Tenants { get; set; }
+    public List<TortaBex.Application.Dto.Estates.TenantsByAccountResposne> Tenants { get; set; }
 }

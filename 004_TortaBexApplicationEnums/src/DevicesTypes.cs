@@ -12,6 +12,16 @@ namespace TortaBex.Application.Enums
         /// </summary>
         [Description("商用直饮机")]
         DrinkingMachine = 1,
+        /// <summary>
+        /// 客户
+        /// </summary>
+        [Description("客户")]
+        Customer = 2,
+        /// <summary>
+        /// 产品
+        /// </summary>
+        [Description("产品")]
+        Product = 3,
     }
 
 }

@@ -22,6 +22,16 @@ namespace TortaBex.Application.Enums.AfterSales
         [Description("已同意")]
         Processed = 3,
         [Description("已评价")]
-        Evaluated = 4
+        Evaluated = 4,
+        [Description("已完成")]
+        Complete = 5,
+        [Description("已结束")]
+        Done = 6,
+        [Description("待移装")]
+        PendingRelocation = 7,
+        [Description("已接收")]
+        Receive = 8,
+        [Description("待转移")]
+        TransferPending = 9
     }
 }

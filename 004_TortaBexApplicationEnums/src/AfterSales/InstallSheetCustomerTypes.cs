@@ -10,6 +10,16 @@ namespace TortaBex.Application.Enums.AfterSales
         [Description("购买")]
         Buy = 1,
         [Description("租赁")]
-        Lease = 2
+        Lease = 2,
+        [Description("代理商")]
+        Agent = 3,
+        [Description("楼宇")]
+        Build = 4,
+        [Description("客户")]
+        Customer = 5,
+        [Description("企业")]
+        Enterprice = 6,
+        [Description("个人")]
+        Personal = 7
     }
 }

@@ -20,5 +20,17 @@ namespace TortaBex.Application.Enums.AfterSales
         LeaseOrder = 3,
         [Description("租赁退货订单")]
         ReturnLeaseOrder = 4,
+        [Description("人工")]
+        Artificial = 5,
+        [Description("换货")]
+        Exchange = 6,
+        [Description("现场安装")]
+        Install = 7,
+        [Description("入侵")]
+        Invasion = 8,
+        [Description("试用")]
+        Probation = 9,
+        [Description("销售")]
+        Sales = 10,
     }
 }

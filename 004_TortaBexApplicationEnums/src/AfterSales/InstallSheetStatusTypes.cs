@@ -10,6 +10,10 @@ namespace TortaBex.Application.Enums.AfterSales
         [Description("未安装")]
         NotInstalled = 1,
         [Description("已安装")]
-        Installed = 2
+        Installed = 2,
+        [Description("已激活")]
+        Activated = 3,
+        [Description("提前")]
+        Advance = 4
     }
 }

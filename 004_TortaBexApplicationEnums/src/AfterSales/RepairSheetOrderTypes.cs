@@ -13,6 +13,8 @@ namespace TortaBex.Application.Enums.AfterSales
         [Description("客户")]
         Customer = 1,
         [Description("告警")]
-        Alarm = 2
+        Alarm = 2,
+        [Description("代理商报修")]
+        AgentRepair = 3
     }
 }

@@ -18,6 +18,10 @@ namespace TortaBex.Application.Enums.AfterSales
         [Description("已处理")]
         Processed = 3,
         [Description("已评价")]
-        Evaluated = 4
+        Evaluated = 4,
+        [Description("已完成")]
+        Completed = 5,
+        [Description("待检查")]
+        WaitingCheck = 6
     }
 }

@@ -15,6 +15,10 @@ namespace TortaBex.Application.Enums.AfterSales
         [Description("换芯")]
         Replace = 2,
         [Description("维修")]
-        Repair = 3
+        Repair = 3,
+        [Description("校准")]
+        Calibration = 4,
+        [Description("保养")]
+        Maintenance = 5
     }
 }

@@ -21,6 +21,20 @@ namespace TortaBex.Application.Enums.Agent
         [Description("二级代理商")]
         Level2 = 2,
         [Description("国内客户")]
-        DomesticCustomers = 3
+        DomesticCustomers = 3,
+        [Description("代理商")]
+        Agent = 4,
+        [Description("商务代理商")]
+        Business = 5,
+        [Description("经销商")]
+        Dealer = 6,
+        [Description("安装商")]
+        Installation = 7,
+        [Description("区域代理商")]
+        Regional = 8,
+        [Description("自营")]
+        SelfEmployed = 9,
+        [Description("门店")]
+        Store = 10
     }
 }

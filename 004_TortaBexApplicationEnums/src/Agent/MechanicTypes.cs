@@ -10,6 +10,8 @@ namespace TortaBex.Application.Enums.Agent
         [Description("代理商")]
         Agent = 1,
         [Description("示例公司直属")]
-        Braretia = 2
+        Braretia = 2,
+        [Description("安装维修")]
+        InstallerAndRepairer = 3
     }
 }

@@ -13,6 +13,10 @@ namespace TortaBex.Application.Enums.Agent
         [Description("月结")]
         Monthly = 2,
         [Description("自定义账单")]
-        DIY = 5
+        DIY = 5,
+        [Description("支付宝")]
+        ALIPAY = 6,
+        [Description("预付")]
+        InAdvanceByMode = 7
     }
 }

@@ -16,6 +16,11 @@ namespace TortaBex.Application.Enums.Agent
         /// 后台来源
         /// </summary>
         [Description("后台")]
-        Backstage = 2
+        Backstage = 2,
+        /// <summary>
+        /// 自有门店来源
+        /// </summary>
+        [Description("自有门店")]
+        OwnShop = 3
     }
 }

@@ -17,6 +17,28 @@ namespace TortaBex.Application.Enums.Agents
         [Description("技工")]
         Mechanic = 3,
         [Description("超级管理员")]
-        Administrator = 4
+        Administrator = 4,
+        [Description("代理商")]
+        Agent = 5,
+        [Description("售后主管")]
+        Director = 6,
+        [Description("调度员")]
+        Dispatcher = 7,
+        [Description("员工")]
+        Employee = 8,
+        [Description("厂长")]
+        FactoryMaster = 9,
+        [Description("租赁公司超级管理员")]
+        LeaseholdCompanySuperAdministrator = 10,
+        [Description("经理")]
+        Manager = 11,
+        [Description("零售代理商")]
+        RetailAgent = 12,
+        [Description("二级代理商")]
+        SecondaryAgent = 13,
+        [Description("批发代理商")]
+        WholesaleAgent = 14,
+        [Description("合伙人")]
+        合伙人 = 15
     }
 }

@@ -29,6 +29,24 @@ namespace TortaBex.Application.Enums.Devices
         /// 停用
         /// </summary>
         [Description("停用")]
-        Disable = 3
+        Disable = 3,
+
+        /// <summary>
+        /// 故障
+        /// </summary>
+        [Description("故障")]
+        Fault = 4,
+
+        /// <summary>
+        /// 租赁
+        /// </summary>
+        [Description("租赁")]
+        Lease = 5,
+
+        /// <summary>
+        /// 未安装
+        /// </summary>
+        [Description("未安装")]
+        None = 6
     }
 }

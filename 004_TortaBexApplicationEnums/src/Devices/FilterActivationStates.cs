@@ -22,6 +22,18 @@ namespace TortaBex.Application.Enums.Devices
         /// Replaced is last, after the activation kinds.
         /// </summary>
         [Description("被更换")]
-        Replaced = 4
+        Replaced = 4,
+        [Description("激活中")]
+        Activating = 5,
+        [Description("已冻结")]
+        Frozen = 6,
+        [Description("已续期")]
+        Renewed = 7,
+        [Description("未绑定")]
+        Unbound = 8,
+        [Description("待激活")]
+        WaitActivate = 9,
+        [Description("待更换")]
+        WaitChange = 10
     }
 }

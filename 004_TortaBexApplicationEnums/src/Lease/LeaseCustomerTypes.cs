@@ -15,6 +15,8 @@ namespace TortaBex.Application.Enums.Lease
         [Description("国内客户")]
         DomesticCustomers = 3,
         [Description("物业公司")]
-        Estate = 2
+        Estate = 2,
+        [Description("客户")]
+        Customer = 4
     }
 }

@@ -10,6 +10,8 @@ namespace TortaBex.Application.Enums.Lease
         [Description("代理商")]
         Agent = 1,
         [Description("示例公司")]
-        Braretia = 2
+        Braretia = 2,
+        [Description("普通")]
+        General = 3
     }
 }

@@ -21,6 +21,10 @@ namespace TortaBex.Application.Enums.SalesOrders
         [Description("已完成")]
         Completed = 5,
         [Description("已取消")]
-        Cancelled = 6
+        Cancelled = 6,
+        [Description("已到货")]
+        Arrived = 7,
+        [Description("已收货")]
+        Received = 8
     }
 }

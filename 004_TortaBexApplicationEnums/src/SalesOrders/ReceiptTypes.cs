@@ -13,6 +13,8 @@ namespace TortaBex.Application.Enums.SalesOrders
         [Description("未收货")]
         ReceivedNo = 1,
         [Description("已收货")]
-        ReceivedYes = 2
+        ReceivedYes = 2,
+        [Description("顺序出货")]
+        Sequential = 3
     }
 }

@@ -22,6 +22,8 @@ namespace TortaBex.Application.Enums.SalesOrders
         [Description("已完成")]
         Completed = 5,
         [Description("已取消")]
-        Cancelled = 6
+        Cancelled = 6,
+        [Description("待发货")]
+        PendingShipment = 7
     }
 }

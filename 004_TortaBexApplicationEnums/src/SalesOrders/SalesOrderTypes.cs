@@ -24,6 +24,26 @@ namespace TortaBex.Application.Enums.SalesOrders
         [Description("直营退货订单")]
         DirectSalesReturnedPurchase = 6,
         [Description("租赁退货订单")]
-        LeaseReturnedPurchase = 7
+        LeaseReturnedPurchase = 7,
+        [Description("大客户经销订单")]
+        BigClientDealer = 8,
+        [Description("配套销售订单")]
+        ComplementarySale = 9,
+        [Description("经销商订单")]
+        Dealer = 10,
+        [Description("换货订单")]
+        Exchange = 11,
+        [Description("入侵订单")]
+        Invasion = 12,
+        [Description("订单")]
+        Order = 13,
+        [Description("退货订单")]
+        Return = 14,
+        [Description("退货换货订单")]
+        ReturnExchange = 15,
+        [Description("退货退款订单")]
+        ReturnRefund = 16,
+        [Description("试用订单")]
+        TrialSale = 17
     }
 }

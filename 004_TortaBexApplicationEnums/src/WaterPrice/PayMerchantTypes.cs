@@ -26,6 +26,11 @@ namespace TortaBex.Application.Enums.WaterPrice
         /// 充值卡
         /// </summary>
         [Description("充值卡")]
-        RechargeableCard = 4
+        RechargeableCard = 4,
+        /// <summary>
+        /// 随行付
+        /// </summary>
+        [Description("随行付")]
+        QFP = 5
     }
 }

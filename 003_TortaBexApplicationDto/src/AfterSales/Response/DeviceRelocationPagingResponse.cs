@@ -1,6 +1,5 @@
 using TortaBex.Application.Enums.Agent;
 using TortaBex.Application.Enums.AfterSales;
-using TortaBex.Application.Enums.Device;
 
 namespace TortaBex.Application.Dto.AfterSales.Response
 {

@@ -616,12 +616,12 @@ public class FilterActivate : BusinessAgentComponentBase
 
         var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Devices/BindFilterWithBluetoothDevice";
 
-        var res = new CommonResult<DRADELORBusinessAttribute>();
+        var res = new CommonResult<DRADELORAttribute>();
 
         var resultMsg = await url.WithOAuthBearerToken(await GetTokenAsync()).AllowAnyHttpStatus().PostJsonAsync(bindFilterModel);
         if (resultMsg.StatusCode == 200)
         {
-            res = await resultMsg.GetJsonAsync<CommonResult<DRADELORBusinessAttribute>>();
+            res = await resultMsg.GetJsonAsync<CommonResult<DRADELORAttribute>>();
             if (!res.Result)
             {
                 await ShowPopupConfirm(res.Text);

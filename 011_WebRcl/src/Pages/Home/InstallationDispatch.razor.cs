@@ -517,7 +517,7 @@ namespace Web.Rcl.Pages.Home
                 foreach (var packingSubOrder in packingSubOrderList.Where(o => o.OrderNo == packingSubOrderNo))
                 {
                     // 此行为添加设备行
-                    if (packingSubOrder.ProductType == ProductTypes.Device)
+                    if (packingSubOrder.ProductType == ProductTypes.Product)
                     {
                         deviceInfo.AddRange(packingSubOrder.DeviceInfo);
                     }

@@ -221,7 +221,7 @@ public partial class InstallationDispatchLease : BusinessAgentComponentBase
         var createInstallSheetRequest = new CreateInstallSheetRequest
         {
             Type = InstallSheetTypes.Common,
-            SourceType = InstallSheetSourceTypes.Lease,
+            SourceType = InstallSheetSourceTypes.LeaseOrder,
             AgentType = Account?.ThisLoginRole?.AgentType ?? AgentTypes.SelfEmployed,
             AgentNo = Account!.ThisLoginRole!.AgentNo,
             AgentName = Account!.ThisLoginRole!.AgentName,
@@ -276,13 +276,13 @@ public partial class InstallationDispatchLease : BusinessAgentComponentBase
             
             foreach (var packingSubOrder in packingSubOrderList.Where(o => o.OrderNo == packingSubOrderNo))
             {
-                if (packingSubOrder.ProductType == ProductTypes.Device)
+                if (packingSubOrder.ProductType == ProductTypes.Product)
                 {
                     deviceInfoList.AddRange(packingSubOrder.DeviceInfo);
                 }
 
                 // Accessory rows must carry a Quantity or .Value throws.
-                if (packingSubOrder.ProductType == ProductTypes.AccessoriesAndFittings)
+                if (packingSubOrder.ProductType == ProductTypes.Accessories)
                 {
                     accessoriesList.Add(new PackingSubOrderAccessoriesListResponse
                     {

@@ -1,6 +1,5 @@
 using TortaBex.Application.Enums;
 using TortaBex.Application.Enums.Account;
-using TortaBex.Application.Enums.Device;
 using System;
 
 namespace TortaBex.Application.Dto.Accounts.Account.Response

@@ -35,7 +35,7 @@ namespace TortaBex.Application.Dto.Agants.Agent.Requests
         /// <summary>
         /// 发票类型
         /// </summary>
-        public InvoiceTypes InvoiceType { get; set; } = InvoiceTypes.增值税专用发票;
+        public InvoiceTypes InvoiceType { get; set; } = InvoiceTypes.VatOnly;
 
         /// <summary>
         /// 备注

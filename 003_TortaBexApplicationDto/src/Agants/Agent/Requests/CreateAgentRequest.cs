@@ -54,7 +54,7 @@ namespace TortaBex.Application.Dto.Agants.Agent.Requests
         /// 性别
         /// </summary>
         [Range(1, 10, ErrorMessage = "请选择性别")]
-        public SexTypes Sex { get; set; } = SexTypes.Male;
+        public SexTypes Sex { get; set; } = SexTypes.Man;
 
         /// <summary>
         /// 折扣。
@@ -75,7 +75,7 @@ namespace TortaBex.Application.Dto.Agants.Agent.Requests
         /// 6-二代末端
         /// </summary>
         [Range(1, 10, ErrorMessage = "请选择类型")]
-        public AgentTypes Type { get; set; } = AgentTypes.Primary;
+        public AgentTypes Type { get; set; } = AgentTypes.Level1;
 
         /// <summary>
         /// 交易币类型

@@ -50,7 +50,7 @@ namespace TortaBex.Application.Dto.Agants.Agent.Requests
         /// <summary>
         /// 性别
         /// </summary>
-        public SexTypes Sex { get; set; } = SexTypes.Male;
+        public SexTypes Sex { get; set; } = SexTypes.Man;
 
         /// <summary>
         ///  技师类型

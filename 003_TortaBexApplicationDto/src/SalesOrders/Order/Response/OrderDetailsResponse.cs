@@ -1,4 +1,3 @@
-using TortaBex.Application.Dto.Agent.AgentContacts.Response;
 using TortaBex.Application.Dto.SalesOrders.OrderProducts.Response;
 using TortaBex.Application.Enums;
 using TortaBex.Application.Enums.Agent;

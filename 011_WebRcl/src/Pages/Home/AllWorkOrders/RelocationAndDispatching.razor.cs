@@ -81,7 +81,7 @@ namespace Web.Rcl.Pages.Home.AllWorkOrders
                     row.AddAttribute(13, "ChildContent", (RenderFragment)(column =>
                     {
                         // Only Pending requests get the red status colour.
-                        var highlighted = item.Status == DeviceRelocationStatusTypes.Pending;
+                        var highlighted = item.Status == DeviceRelocationStatusTypes.NotProcessed;
                         column.OpenElement(14, "div");
                         column.AddAttribute(15, "style", highlighted ? "float:right;color:#FF5252" : "float:right;");
                         column.AddContent(16, item.Status.GetDescription().Description);

@@ -40,7 +40,7 @@ public partial class Index : BusinessAgentComponentBase
         if (firstRender)
         {
             // A missing account or login role also counts as not a mechanic and leads back.
-            if (Account?.ThisLoginRole?.Role != RoleTypes.技工)
+            if (Account?.ThisLoginRole?.Role != RoleTypes.Mechanic)
             {
                 await PopupService.ConfirmAsync("提示", "当前数据无法用代理商身份查询， 请切换到技工身份查询技工待办");
                 await GoBack();

@@ -97,12 +97,12 @@ public partial class RepairSheetFrom : BusinessAgentComponentBase
             _fromModel.RepairSheetTypes.Clear();
             if (_replace)
             {
-                _fromModel.RepairSheetTypes.Add(RepairSheetTypes.BackChange);
+                _fromModel.RepairSheetTypes.Add(RepairSheetTypes.Replace);
             }
 
             if (_repair)
             {
-                _fromModel.RepairSheetTypes.Add(RepairSheetTypes.BackRepair);
+                _fromModel.RepairSheetTypes.Add(RepairSheetTypes.Repair);
             }
 
             if (_item == null)

@@ -50,7 +50,7 @@ public class MaintenanceDetails: BusinessAgentComponentBase
 			.WithOAuthBearerToken(token)
 			.PostJsonAsync(new
 			{
-				RepairSheetStatus = new List<RepairSheetStatusTypes>() { RepairSheetStatusTypes.ToBeProcessed }
+				RepairSheetStatus = new List<RepairSheetStatusTypes>() { RepairSheetStatusTypes.NotProcessed }
 			})
 			.ReceiveJson<PagingResult<RepairSheetPagingResponse>>();
 
@@ -90,7 +90,7 @@ public class MaintenanceDetails: BusinessAgentComponentBase
 		// here updates only the list.
 		switch (type)
 		{
-			case RepairSheetTypes.BreakdownRepair:
+			case RepairSheetTypes.Repair:
 				_value1 = value;
 				break;
 			case RepairSheetTypes.Maintenance:
@@ -276,7 +276,7 @@ public class MaintenanceDetails: BusinessAgentComponentBase
 						{
 							// Checkbox state is read from the _value flags, not from
 							// RepairSheetTypes.
-							AddTypeCheckbox(row, 0, _value1, RepairSheetTypes.BreakdownRepair);
+							AddTypeCheckbox(row, 0, _value1, RepairSheetTypes.Repair);
 							AddTypeCheckbox(row, 1, _value2, RepairSheetTypes.Maintenance);
 							AddTypeCheckbox(row, 2, _value3, RepairSheetTypes.Calibration);
 

@@ -100,7 +100,7 @@ namespace Web.Rcl.Pages.Home.Todo
                     new List<PackingSubOrderAccessoriesListResponse>();
                 foreach (var item in packingSubOrderList.Where(o => o.OrderNo == packingSubOrderNo))
                 {
-                    if (item.ProductType == ProductTypes.Machine)
+                    if (item.ProductType == ProductTypes.Product)
                     {
                         deviceList.AddRange(item.DeviceInfo);
                         foreach (var device in item.DeviceInfo)

@@ -20,7 +20,7 @@ public partial class Create : BusinessAgentComponentBase
     private bool _isSuccess;
 
     private CreateCustomerFilingRequest _request =
-        new() { Type = TortaBex.Application.Enums.Agents.CustomerTypes.Enterprise };
+        new() { Type = TortaBex.Application.Enums.Agents.CustomerTypes.Organization };
     private Dictionary<string, string> _phoneDictionary { get; set; } = new Dictionary<string, string>();
 
     [Inject] private ICapturePhotoService _capturePhotoService { get; set; } = null!;
@@ -122,7 +122,7 @@ public partial class Create : BusinessAgentComponentBase
             // early return and are overwritten on the next try.
             _request.ReporterTime = DateTime.UtcNow;
             _request.Source = SourceTypes.OwnShop;
-            _request.State = CustomerFillingStatus.Unreviewed;
+            _request.State = CustomerFillingStatus.Created;
             _request.Reporter = Account.ThisLoginRole.AgentName;
             _request.ReporterNumber = Account.ThisLoginRole.AgentNo;
             _request.ReporterPhoneNumber = Account.ThisLoginRole.AgentMobile;

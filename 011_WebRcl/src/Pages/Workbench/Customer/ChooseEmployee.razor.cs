@@ -47,7 +47,7 @@ public partial class ChooseEmployee : BusinessAgentComponentBase
         // 构造请求 URL，并将分页参数通过查询字符串传递
         string url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Employee/GetList";
         // 注意：这里将分页参数以查询字符串方式添加到 URL 中
-        url += $"?PageIndex={1}&PageSize={int.MaxValue}&Role={(int)EnumEmployeeRole.Salesman}";
+        url += $"?PageIndex={1}&PageSize={int.MaxValue}&Role={(int)TortaBex.Application.Enums.Agents.RoleTypes.Salesman}";
         // 从 AuthService 中获取 token
         var myToken = await GetTokenAsync();
         // PageSize of int.MaxValue requests every salesperson in one page.

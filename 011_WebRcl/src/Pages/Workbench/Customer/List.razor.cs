@@ -128,7 +128,7 @@ public partial class List : BusinessAgentComponentBase
                 { 
                     AgentId= Account.Id,
                     AgentNo = Account.AccountNo,
-                    Type = CustomerTypes.natural,
+                    Type = CustomerTypes.Personal,
                     Name = receipt.Consignee ,
                     Contact = receipt.Consignee ,
                     ContactNumber = receipt.ConsigneePhone ,

@@ -50,7 +50,7 @@ namespace Web.Rcl.Pages.Workbench.Device
             var uri = $"{AppSettings.BaseApiUrl}/api/v1/Agent/RepairSheets/ByDeviceNo";
             var token = await GetTokenAsync();
             var response = await uri.WithOAuthBearerToken(token).GetJsonAsync<PagingResult<RepairSheetPagingResponse>>();
-            _repairs = response.Result;
+            _repairs = response.Data;
         }
     }
 }

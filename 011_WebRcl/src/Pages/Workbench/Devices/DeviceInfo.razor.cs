@@ -76,7 +76,7 @@ namespace Web.Rcl.Pages.Workbench.Devices
             var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/RepairSheet/Paging";
 
             var accessToken = await GetTokenAsync();
-            // Only the device number is set on the paging request. The list holds just the Items
+            // Only the device number is set on the paging request. The list holds just the Data
             // of the returned page.
             var log = await url
                 .WithOAuthBearerToken(accessToken)
@@ -86,7 +86,7 @@ namespace Web.Rcl.Pages.Workbench.Devices
                 })
                 .ReceiveJson<PagingResult<RepairSheetPagingResponse>>();
 
-            _repairs = log.Items;
+            _repairs = log.Data;
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)

@@ -291,7 +291,7 @@ public partial class DeviceList : BusinessAgentComponentBase
         try
         {
             var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Secondary/Paging";
-            url += $"?Type={AgentTypes.Secondary}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
+            url += $"?Type={AgentTypes.Level2}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
             url += !string.IsNullOrWhiteSpace(_like) ? $"&Like={_like}" : string.Empty;
             var token = await GetTokenAsync();
             var r = await url.WithOAuthBearerToken(token).GetJsonAsync<PagingResult<AgentPagingResposne>>();

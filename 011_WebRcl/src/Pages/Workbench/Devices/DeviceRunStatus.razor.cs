@@ -510,7 +510,7 @@ public class DeviceRunStatus : BusinessAgentComponentBase
         var expired = (state == FilterActivationStates.Activated || state == FilterActivationStates.Renewed) && hasExpiredDays;
         // A null warrantyEndDate makes the lifted comparison false, so a missing date alone does
         // not mark the filter as not activated.
-        var unActive = state == FilterActivationStates.Unbound || state == FilterActivationStates.NotActivated ||
+        var unActive = state == FilterActivationStates.Unbound || state == FilterActivationStates.UnActive ||
                        state == FilterActivationStates.Frozen || warrantyEndDate <= DateTime.MinValue;
         return new FilterCard(showName, percent, expired, unActive, expiredDay, warrantyEndDate);
     }

@@ -61,8 +61,8 @@ namespace Web.Rcl.Pages.Workbench.Leases
         /// <summary>
         /// Both flags are true only when the contract is Stop or Cancel.
         /// </summary>
-        private bool _leaseStatusSuccess => _fromModel.Status == AgentLeaseStatus.Stop || _fromModel.Status == AgentLeaseStatus.Cancel;
-        private bool _isDisabledBtn => _fromModel.Status == AgentLeaseStatus.Stop || _fromModel.Status == AgentLeaseStatus.Cancel;
+        private bool _leaseStatusSuccess => _fromModel.Status == AgentLeaseStatus.Terminated || _fromModel.Status == AgentLeaseStatus.Cancel;
+        private bool _isDisabledBtn => _fromModel.Status == AgentLeaseStatus.Terminated || _fromModel.Status == AgentLeaseStatus.Cancel;
         private bool _isHideInstallBtn = false;
         /// <summary>
         /// Device numbers across every device type, flattened into one list. Duplicates are kept.

@@ -226,7 +226,7 @@ public partial class InstallationDispatch : BusinessAgentComponentBase
             {
                 LeaseId = Guid.Parse(Id),
                 Type = InstallSheetTypes.Install,
-                SourceType = InstallSheetSourceTypes.Lease,
+                SourceType = InstallSheetSourceTypes.LeaseOrder,
                 SourceOrderNo = _leaseModel.LeaseNo,
                 CustomerContactName = _leaseModel.CustomerContactName,
                 AgentType = Account?.ThisLoginRole?.AgentType ?? AgentTypes.Agent,

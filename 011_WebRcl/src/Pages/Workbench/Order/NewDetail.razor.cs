@@ -78,7 +78,7 @@ namespace Web.Rcl.Pages.Workbench.Order
               // This relies on the declaration order of SalesOrderStatus: only statuses after
               // WaitForAudit load packed devices. The same comparison decides whether the
               // packing-list button appears, so keep the two in step.
-              if (!string.IsNullOrWhiteSpace(_orderNo)&&_order.OrderStatus>SalesOrderStatus.WaitForAudit)
+              if (!string.IsNullOrWhiteSpace(_orderNo)&&_order.OrderStatus>SalesOrderStatus.Created)
               {
                   await GetOrderPackingDeivesListAsync(_orderNo);
               }
@@ -122,7 +122,7 @@ namespace Web.Rcl.Pages.Workbench.Order
             _orderPackingDeives = response ?? new List<OrderPackingDeivesListResponse>();
              
             // Only equipment rows add serial numbers. Parts never show any.
-            foreach (var item in _orderPackingDeives.Where(x => x.ProductType == TortaBex.Application.Enums.Agent.ProductTypes.Equipment))
+            foreach (var item in _orderPackingDeives.Where(x => x.ProductType == TortaBex.Application.Enums.Agent.ProductTypes.Product))
             {
                 foreach (var order in item.DeviceInfo)
                 {
@@ -219,11 +219,11 @@ namespace Web.Rcl.Pages.Workbench.Order
 
             OpenStyledElement(builder, 10, "div", "color:#7D7E80;");
             // Each section appears only when at least one order line has that product type.
-            if (_order.ProductInfo.Any(x => x.ProductType == ProductTypes.Equipment))
+            if (_order.ProductInfo.Any(x => x.ProductType == ProductTypes.Product))
             {
                 BuildSectionCard(builder, 20, "整机", BuildEquipmentList);
             }
-            if (_order.ProductInfo.Any(x => x.ProductType == ProductTypes.Parts))
+            if (_order.ProductInfo.Any(x => x.ProductType == ProductTypes.Accessories))
             {
                 BuildSectionCard(builder, 21, "配件", BuildPartsList);
             }
@@ -279,7 +279,7 @@ namespace Web.Rcl.Pages.Workbench.Order
 
             OpenStyledElement(row, 10, "span", "font-size:16px;color:#FE3B1F;margin:12px");
             // An order awaiting audit is shown with fixed text instead of its enum description.
-            if (_order.OrderStatus == SalesOrderStatus.WaitForAudit)
+            if (_order.OrderStatus == SalesOrderStatus.Created)
             {
                 row.AddContent(13, "待发货");
             }
@@ -292,7 +292,7 @@ namespace Web.Rcl.Pages.Workbench.Order
             row.OpenComponent<MSpacer>(15);
             row.CloseComponent();
 
-            if (_order.OrderStatus > SalesOrderStatus.WaitForAudit)
+            if (_order.OrderStatus > SalesOrderStatus.Created)
             {
                 row.OpenComponent<MButton>(16);
                 row.AddComponentParameter(17, "Style", "font-size:12px;background-color:#FE3B1F;color: #FFFFFF;width:52px;height:24px;border-radius:24px;");
@@ -351,7 +351,7 @@ namespace Web.Rcl.Pages.Workbench.Order
         {
             // Every order line reuses the same sequence numbers and no key is set, so lines are
             // matched by position when the list changes.
-            foreach (var item in _order.ProductInfo.Where(x => x.ProductType == ProductTypes.Equipment))
+            foreach (var item in _order.ProductInfo.Where(x => x.ProductType == ProductTypes.Product))
             {
                 // Lines without a product image fall back to the bundled device picture.
                 var img = !string.IsNullOrWhiteSpace(item.ProductImage) ? item.ProductImage : DefaultDeviceImage;
@@ -401,7 +401,7 @@ namespace Web.Rcl.Pages.Workbench.Order
 
         private void BuildPartsList(RenderTreeBuilder builder)
         {
-            foreach (var item in _order.ProductInfo.Where(x => x.ProductType == ProductTypes.Parts))
+            foreach (var item in _order.ProductInfo.Where(x => x.ProductType == ProductTypes.Accessories))
             {
                 builder.OpenComponent<MRow>(0);
                 builder.AddComponentParameter(1, "NoGutters", true);

@@ -103,7 +103,7 @@ namespace Web.Rcl.Pages.Workbench.Order
         {
             _packingOrderNo = PackingOrderNo;
             // Only machine lines carry serial numbers. Accessories are left out.
-            var orderPackingDeives = _orderPackingDeives.Where(x => x.ProductType == ProductTypes.Machine && x.PackingOrderNo == PackingOrderNo);
+            var orderPackingDeives = _orderPackingDeives.Where(x => x.ProductType == ProductTypes.Product && x.PackingOrderNo == PackingOrderNo);
             // Cleared on each selection so serial numbers from a previously selected package don't
             // pile up.
             _productDeviceInfo.Clear();
@@ -120,7 +120,7 @@ namespace Web.Rcl.Pages.Workbench.Order
             await GetPackOrderDetailAsync(_packingOrderNo);
             // Courier tracking is only fetched for express deliveries. Otherwise the tracking data
             // from an earlier selection stays as it was.
-            if (_packingOrderDetail.DeliveryMethod == DeliveryMethods.Express)
+            if (_packingOrderDetail.DeliveryMethod == DeliveryMethods.ExpressDelivery)
             {
                 await GetLogisticAsync();
             }

@@ -139,7 +139,7 @@ namespace Web.Rcl.Pages.Workbench.Organization
                 containerBuilder.AddAttribute(12, "ChildContent", (RenderFragment)(cardBuilder =>
                 {
                     RenderItem(cardBuilder, 13, RequiredMark + "角色", "text-align:end;",
-                        RadioGroup(_request.Role, value => { _request.Role = value; }, () => _request.Role, RoleTypes.合伙人, RoleTypes.员工));
+                        RadioGroup(_request.Role, value => { _request.Role = value; }, () => _request.Role, RoleTypes.合伙人, RoleTypes.Employee));
                     RenderItem(cardBuilder, 46, RequiredMark + "姓名", "text-align:end",
                         TextField("名字", "text-align: right!important;font-family: 'PingFang SC';font-style: normal;font-weight: 400;font-size: 14px;line-height: 140%;color: #A2A4AA;opacity: 0.5;",
                             _request.Name, value => { _request.Name = value; }, () => _request.Name));
@@ -147,7 +147,7 @@ namespace Web.Rcl.Pages.Workbench.Organization
                         TextField("手机号", "text-align: end;align-items: center;font-family: 'PingFang SC';font-style: normal;font-weight: 400;font-size: 14px;line-height: 140%;color: #A2A4AA;opacity: 0.5;",
                             _request.Mobile, value => { _request.Mobile = value; }, () => _request.Mobile));
                     RenderItem(cardBuilder, 98, RequiredMark + "性别", "text-align:end;",
-                        RadioGroup(_request.Sex, value => { _request.Sex = value; }, () => _request.Sex, SexTypes.男, SexTypes.女));
+                        RadioGroup(_request.Sex, value => { _request.Sex = value; }, () => _request.Sex, SexTypes.Man, SexTypes.Girl));
                     RenderItem(cardBuilder, 131, "<span> &nbsp;&nbsp</span>生日", "text-align:end;", BirthdayPicker());
                 }));
                 containerBuilder.CloseComponent();

@@ -29,13 +29,13 @@ public partial class Detail : BusinessAgentComponentBase
 
     private string _auditRemark = string.Empty;
     /// <summary>
-    /// Relocated is preselected, so saving without a choice approves.
+    /// Processed is preselected, so saving without a choice approves.
     /// </summary>
-    private DeviceRelocationStatusTypes _auditStatus = DeviceRelocationStatusTypes.Relocated;
+    private DeviceRelocationStatusTypes _auditStatus = DeviceRelocationStatusTypes.Processed;
     private List<DeviceRelocationStatusTypes> _statusTypes = new List<DeviceRelocationStatusTypes>()
     {
-        DeviceRelocationStatusTypes.Relocated,
-        DeviceRelocationStatusTypes.Rejected
+        DeviceRelocationStatusTypes.Processed,
+        DeviceRelocationStatusTypes.Reject
     };
     /// <summary>
     /// Starts as an empty response so the markup can render before GetDetail finishes.
@@ -58,9 +58,9 @@ public partial class Detail : BusinessAgentComponentBase
         {
             var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/DeviceRelocation/Audit";
 
-            // The back end takes Status as a bool: true only for Relocated, so any other choice is
+            // The back end takes Status as a bool: true only for Processed, so any other choice is
             // sent as a rejection.
-            var cmd = new { Id, Status = _auditStatus == DeviceRelocationStatusTypes.Relocated, AuditRemark = _auditRemark };
+            var cmd = new { Id, Status = _auditStatus == DeviceRelocationStatusTypes.Processed, AuditRemark = _auditRemark };
             var data = await url.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(cmd).ReceiveString();
 
             // An empty or whitespace reply body counts as success; any text is shown as the

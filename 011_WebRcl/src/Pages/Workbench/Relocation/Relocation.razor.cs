@@ -15,7 +15,7 @@ public partial class Relocation : BusinessAgentComponentBase
     private StringNumber _type = -1;
 
     private List<DeviceRelocationPagingResponse> _list = [];
-    private DeviceRelocationStatusTypes[] _status = [DeviceRelocationStatusTypes.None, DeviceRelocationStatusTypes.UnConfirmed, DeviceRelocationStatusTypes.Confirmed];
+    private DeviceRelocationStatusTypes[] _status = [DeviceRelocationStatusTypes.Reject, DeviceRelocationStatusTypes.NotProcessed, DeviceRelocationStatusTypes.Processed];
 
     protected override async Task OnInitializedAsync()
     {
@@ -29,7 +29,7 @@ public partial class Relocation : BusinessAgentComponentBase
         _type = number;
         // -1 stands for every status; any other button value is cast straight to the enum, so the
         // buttons' numbers must equal its values.
-        _status = _type == -1 ? [DeviceRelocationStatusTypes.None, DeviceRelocationStatusTypes.UnConfirmed, DeviceRelocationStatusTypes.Confirmed] : [(DeviceRelocationStatusTypes)_type.AsT1];
+        _status = _type == -1 ? [DeviceRelocationStatusTypes.Reject, DeviceRelocationStatusTypes.NotProcessed, DeviceRelocationStatusTypes.Processed] : [(DeviceRelocationStatusTypes)_type.AsT1];
         await GetList();
     }
 

@@ -6,7 +6,6 @@ using TortaBex.Application.Dto.Devices.Response;
 using TortaBex.Application.Enums.Agent;
 using Masa.Blazor;
 using Masa.Blazor.Presets;
-using static TortaBex.Application.Dto.Devices.Request.AgentGetDevicePagingListRequest;
 using static TortaBex.Application.Dto.Devices.Response.AgentDevicesPagingResponse;
 
 namespace Web.Rcl.Pages.Workbench.SecondaryAgent;
@@ -118,7 +117,7 @@ public partial class Detail:BusinessAgentComponentBase
                           + "/api/v1/Agent/Secondary/Paging";
 
         // Transfer targets are level-2 agents whose parent is the logged-in agent.
-        url += $"?Type={(int)AgentTypes.Level_2}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
+        url += $"?Type={(int)AgentTypes.Level2}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
 
         var result = await url
                           .WithOAuthBearerToken(await GetTokenAsync())

@@ -46,25 +46,25 @@ public partial class Edit : BusinessAgentComponentBase
         {
             // The checks run in this order and stop at the first missing type with its own
             // message. Extra agreement photos are allowed, but one is required.
-            if (!request.AppendixFile.Any(x => x.BusinessLicenseTypes == BusinessLicenseTypes.营业执照))
+            if (!request.AppendixFile.Any(x => x.BusinessLicenseTypes == BusinessLicenseTypes.BusinessLicense))
             {
                 await PopupService.EnqueueSnackbarAsync("请上传营业执照！", AlertTypes.Warning);
                 return;
             }
 
-            if (!request.AppendixFile.Any(x => x.BusinessLicenseTypes == BusinessLicenseTypes.身份证正面片))
+            if (!request.AppendixFile.Any(x => x.BusinessLicenseTypes == BusinessLicenseTypes.IDCardFront))
             {
                 await PopupService.EnqueueSnackbarAsync("请上传身份证正面！", AlertTypes.Warning);
                 return;
             }
 
-            if (!request.AppendixFile.Any(x => x.BusinessLicenseTypes == BusinessLicenseTypes.身份证反面片))
+            if (!request.AppendixFile.Any(x => x.BusinessLicenseTypes == BusinessLicenseTypes.IDCardBack))
             {
                 await PopupService.EnqueueSnackbarAsync("请上传身份证背面！", AlertTypes.Warning);
                 return;
             }
 
-            if (!request.AppendixFile.Any(x => x.BusinessLicenseTypes == BusinessLicenseTypes.合作协议))
+            if (!request.AppendixFile.Any(x => x.BusinessLicenseTypes == BusinessLicenseTypes.Protocol))
             {
                 await PopupService.EnqueueSnackbarAsync("请上传合作协议！", AlertTypes.Warning);
                 return;

@@ -65,7 +65,7 @@ namespace Web.Rcl.Pages.Home.Todo.Detail
         /// </summary>
         private async void OrderLogistic(PackingOrderListResponse order)
         {
-            if (order.DeliveryMethod == TortaBex.Application.Enums.SalesOrders.DeliveryMethods.SelfPick)
+            if (order.DeliveryMethod == TortaBex.Application.Enums.SalesOrders.DeliveryMethods.SelfPickup)
             {
                 await PopupService.EnqueueSnackbarAsync($"当前装箱单为自提，无法查询物流信息，详情请联系客服。", AlertTypes.Warning, false, 5000);
                 return;

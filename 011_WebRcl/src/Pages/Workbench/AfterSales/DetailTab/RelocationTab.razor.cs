@@ -35,15 +35,15 @@ public partial class RelocationTab:BusinessAgentComponentBase
           switch (number.ToString())
           {
               case "0":
-                  _status = [DeviceRelocationStatusTypes.Pending,
-                      DeviceRelocationStatusTypes.Send,
+                  _status = [DeviceRelocationStatusTypes.NotProcessed,
+                      DeviceRelocationStatusTypes.Dispatch,
                       DeviceRelocationStatusTypes.Complete,
                       DeviceRelocationStatusTypes.Receive,
                       DeviceRelocationStatusTypes. Done,
-                      DeviceRelocationStatusTypes.Evaluate];
+                      DeviceRelocationStatusTypes.Evaluated];
                   break;
               case "1":
-                  _status = [DeviceRelocationStatusTypes.Send];
+                  _status = [DeviceRelocationStatusTypes.Dispatch];
                   break;
               case "2":
                   _status = [DeviceRelocationStatusTypes.Complete];
@@ -55,7 +55,7 @@ public partial class RelocationTab:BusinessAgentComponentBase
                   _status = [DeviceRelocationStatusTypes.Done];
                   break;
               case "5":
-                  _status = [DeviceRelocationStatusTypes.Evaluate];
+                  _status = [DeviceRelocationStatusTypes.Evaluated];
                   break;
           }
 

@@ -21,7 +21,7 @@ public partial class RepairTab : BusinessAgentComponentBase
     /// Statuses kept by the "all" view; an order in any other status is never listed, so a new
     /// status must be added here to appear.
     /// </summary>
-    private RepairSheetStatusTypes[] _status = [RepairSheetStatusTypes.Dispatch, RepairSheetStatusTypes.Repair, RepairSheetStatusTypes.Evaluate, RepairSheetStatusTypes.Completed];
+    private RepairSheetStatusTypes[] _status = [RepairSheetStatusTypes.Dispatch, RepairSheetStatusTypes.Processed, RepairSheetStatusTypes.Evaluated, RepairSheetStatusTypes.Completed];
 
     protected override async Task OnInitializedAsync()
     {
@@ -45,10 +45,10 @@ public partial class RepairTab : BusinessAgentComponentBase
                     _repairs = _allRepairs.Where(o => o.Status == RepairSheetStatusTypes.Dispatch).ToList();
                     break;
                 case "2":
-                    _repairs = _allRepairs.Where(o => o.Status == RepairSheetStatusTypes.Repair).ToList();
+                    _repairs = _allRepairs.Where(o => o.Status == RepairSheetStatusTypes.Processed).ToList();
                     break;
                 case "3":
-                    _repairs = _allRepairs.Where(o => o.Status == RepairSheetStatusTypes.Evaluate).ToList();
+                    _repairs = _allRepairs.Where(o => o.Status == RepairSheetStatusTypes.Evaluated).ToList();
                     break;
                 case "4":
                     _repairs = _allRepairs.Where(o => o.Status == RepairSheetStatusTypes.Completed).ToList();

@@ -138,7 +138,7 @@ public class AssistantOrSalesManDetail:BusinessAgentComponentBase
         var requestUrl = AppSettings.BaseApiUrl + "/api/v1/Agent/CustomerFiling/GetCount";
         // Business staff are counted by their own EmployeeNo. For other roles an empty EmployeeNo
         // is sent along with AgentNo.
-        var value = await requestUrl.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new { EmployeeNo = _employee.Role==RoleTypes.Business ? _employee.EmployeeNo:string.Empty, _employee.AgentNo }).ReceiveJson<int>();
+        var value = await requestUrl.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new { EmployeeNo = _employee.Role==RoleTypes.Salesman ? _employee.EmployeeNo:string.Empty, _employee.AgentNo }).ReceiveJson<int>();
         _customerFilingCount = value;
     }
 
@@ -147,7 +147,7 @@ public class AssistantOrSalesManDetail:BusinessAgentComponentBase
         var requestUrl = AppSettings.BaseApiUrl + "/api/v1/Agent/Customer/GetCount";
         // Same scoping as the filing count, but this endpoint takes the employee Guid (Id) instead
         // of EmployeeNo. It sends null when the role isn't Business.
-        Guid? employeeId = _employee.Role == RoleTypes.Business ? Id : null;
+        Guid? employeeId = _employee.Role == RoleTypes.Salesman ? Id : null;
         var value = await requestUrl.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new { EmployeeId = employeeId, _employee.AgentNo }).ReceiveJson<int>();
         _customerCount = value;
     }
@@ -156,7 +156,7 @@ public class AssistantOrSalesManDetail:BusinessAgentComponentBase
     {
         var requestUrl = AppSettings.BaseApiUrl + "/api/v1/Agent/Lease/GetCount";
         // The lease endpoint names the same Guid filter BusinessId.
-        Guid? employeeId = _employee.Role == RoleTypes.Business ? Id : null;
+        Guid? employeeId = _employee.Role == RoleTypes.Salesman ? Id : null;
         var value = await requestUrl.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new { BusinessId = employeeId, _employee.AgentNo }).ReceiveJson<int>();
         _leaseCount = value;
     }
@@ -165,7 +165,7 @@ public class AssistantOrSalesManDetail:BusinessAgentComponentBase
     {
         var requestUrl = AppSettings.BaseApiUrl + "/api/v1/Agent/Order/GetCount";
         // This uses the same EmployeeNo rule as the filing count.
-        var value = await requestUrl.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new { EmployeeNo = _employee.Role==RoleTypes.Business ? _employee.EmployeeNo:string.Empty, _employee.AgentNo }).ReceiveJson<int>();
+        var value = await requestUrl.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new { EmployeeNo = _employee.Role==RoleTypes.Salesman ? _employee.EmployeeNo:string.Empty, _employee.AgentNo }).ReceiveJson<int>();
         _orderCount = value;
     }
 

@@ -1,0 +1,9 @@
+namespace TortaBex.Application.Dto.Devices.Response
+{
+    /// <summary>
+    /// 区域
+    /// </summary>
+    public class AreasResponse
+    {
+    }
+}
