@@ -332,19 +332,6 @@ namespace Masa.Blazor
         }
     }
 
-    public class SnackbarOptions
-    {
-        public string Content { get; set; }
-        public AlertTypes Type { get; set; }
-        public bool Closeable { get; set; }
-        public int? Timeout { get; set; }
-        public string ActionText { get; set; }
-        public string ActionColor { get; set; }
-        public Func<Task> OnAction { get; set; }
-    }
-
-    public enum SnackPosition { TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-
     public class MasaBlazorOptions
     {
         public Theme Theme { get; } = new();
@@ -373,6 +360,19 @@ namespace Masa.Blazor
 
 namespace Masa.Blazor.Presets
 {
+    public class SnackbarOptions
+    {
+        public string Content { get; set; }
+        public AlertTypes Type { get; set; }
+        public bool Closeable { get; set; }
+        public int? Timeout { get; set; }
+        public string ActionText { get; set; }
+        public string ActionColor { get; set; }
+        public Func<Task> OnAction { get; set; }
+    }
+
+    public enum SnackPosition { TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+
     /// <summary>Snackbars of its own, which a page fills through EnqueueSnackbar.</summary>
     public partial class PEnqueuedSnackbars : ComponentBase
     {

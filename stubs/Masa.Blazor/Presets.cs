@@ -7,15 +7,12 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 
-namespace Masa.Blazor
+namespace Masa.Blazor.Presets
 {
     public enum DatePrecision { Year, Month, Day }
 
     public enum DateTimePrecision { Year, Month, Day, Hour, Minute, Second }
-}
 
-namespace Masa.Blazor.Presets
-{
     /// <summary>A picker sheet: the activator opens it, OK hands on what its inputs hold, Cancel drops it.</summary>
     public abstract class PPickerBase : MPopupBase
     {
