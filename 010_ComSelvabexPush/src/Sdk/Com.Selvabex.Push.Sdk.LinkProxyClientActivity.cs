@@ -37,7 +37,7 @@ namespace Com.Selvabex.Push.Sdk {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public LinkProxyClientActivity () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe LinkProxyClientActivity () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			// A handle is already set when the runtime wraps an existing Java activity. A new Java
 			// instance is created only when construction starts from managed code.
 			if (Handle != IntPtr.Zero)

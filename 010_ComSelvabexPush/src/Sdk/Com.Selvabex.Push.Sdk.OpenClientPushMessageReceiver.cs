@@ -58,7 +58,7 @@ namespace Com.Selvabex.Push.Sdk {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public OpenClientPushMessageReceiver () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe OpenClientPushMessageReceiver () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			// A handle is already set when the runtime builds this object for an existing Java
 			// instance. Creating another here would give one managed object two Java peers.
 			if (Handle != IntPtr.Zero)

@@ -40,7 +40,7 @@ namespace Com.Selvabex.Push.Sdk {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public PushServiceReceiver () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe PushServiceReceiver () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			if (Handle != IntPtr.Zero)
 				return;
 

@@ -57,7 +57,7 @@ namespace Com.Galvorio.Hmf.Tasks {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public BuildConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe BuildConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When a Java instance is already attached, return so a second one is not created.
 			if (Handle != IntPtr.Zero)
@@ -110,7 +110,7 @@ namespace Com.Galvorio.Hmf.Tasks {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public CancellationTokenSource () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe CancellationTokenSource () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

@@ -52,7 +52,7 @@ namespace Com.Galvorio.Hms.Utils {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public ReadApkFileUtil ()
+		public unsafe ReadApkFileUtil ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// If a Java instance is already bound to this object, creating a second one would

@@ -9,7 +9,7 @@ namespace Com.Zalmetec.Push.Framework.Aidl {
 	public interface IPushInvoke : global::Android.OS.IInterface {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.zalmetec.push.framework.aidl']/interface[@name='IPushInvoke']/method[@name='call' and count(parameter)=2 and parameter[1][@type='com.zalmetec.push.framework.aidl.DataBuffer'] and parameter[2][@type='com.zalmetec.push.framework.aidl.IPushCallback']]"
-		[Register ("call", "(Lcom/zalmetec/push/framework/aidl/DataBuffer;Lcom/zalmetec/push/framework/aidl/IPushCallback;)V", "GetCall_Lcom_zalmetec_push_framework_aidl_DataBuffer_Lcom_zalmetec_push_framework_aidl_IPushCallback_Handler:Com.Zalmetec.Push.Framework.Aidl.IPushInvokeInvoker, IxneTro")]
+		[Register ("call", "(Lcom/zalmetec/push/framework/aidl/DataBuffer;Lcom/zalmetec/push/framework/aidl/IPushCallback;)V", "GetCall_Lcom_zalmetec_push_framework_aidl_DataBuffer_Lcom_zalmetec_push_framework_aidl_IPushCallback_Handler:Com.Zalmetec.Push.Framework.Aidl.IPushInvokeInvoker, HonorBinding")]
 		void Call (global::Com.Zalmetec.Push.Framework.Aidl.DataBuffer? p0, global::Com.Zalmetec.Push.Framework.Aidl.IPushCallback? p1);
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Igexin.Base.Api {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.igexin.base.api']/class[@name='GTSchedulerManager']"

@@ -26,7 +26,7 @@ namespace Com.Galvorio.Secure.Android.Common.Util {
 		/// &lt;init&gt;
 		/// </java-name>
 		[Register (".ctor", "()V", "")]
-		public SafeStringBuilder ()
+		public unsafe SafeStringBuilder ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already set when the Java side built this object and is only attaching

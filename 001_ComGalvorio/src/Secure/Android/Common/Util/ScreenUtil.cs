@@ -25,7 +25,7 @@ namespace Com.Galvorio.Secure.Android.Common.Util {
 		/// &lt;init&gt;
 		/// </java-name>
 		[Register (".ctor", "()V", "")]
-		public ScreenUtil ()
+		public unsafe ScreenUtil ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Creation is skipped when a handle already exists, so one wrapper never backs two

@@ -26,7 +26,7 @@ namespace Com.Galvorio.Secure.Android.Common.Util {
 		/// &lt;init&gt;
 		/// </java-name>
 		[Register (".ctor", "()V", "")]
-		public SecurityCommonException ()
+		public unsafe SecurityCommonException ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A set handle means the Java exception already exists and is only being attached

@@ -25,7 +25,7 @@ namespace Com.Galvorio.Secure.Android.Common.Util {
 		/// &lt;init&gt;
 		/// </java-name>
 		[Register (".ctor", "()V", "")]
-		public UrlUtil ()
+		public unsafe UrlUtil ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Creation is skipped when the Java object already exists and is only being attached.

@@ -1,0 +1,89 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Galvorio.Agconnect {
+
+	[global::Android.Runtime.Register ("com/galvorio/agconnect/CustomCredentialsProvider", DoNotGenerateAcw=true)]
+	internal partial class ICustomCredentialsProviderInvoker : global::Java.Lang.Object, ICustomCredentialsProvider {
+
+		static IntPtr java_class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+		static readonly XAPeerMembers _members = new XAPeerMembers ("com/galvorio/agconnect/CustomCredentialsProvider", typeof (ICustomCredentialsProviderInvoker));
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		public static global::Com.Galvorio.Agconnect.ICustomCredentialsProvider? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<global::Com.Galvorio.Agconnect.ICustomCredentialsProvider> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.galvorio.agconnect.CustomCredentialsProvider"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public ICustomCredentialsProviderInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		static Delegate? cb_getTokens_Z;
+#pragma warning disable 0169
+		static Delegate GetGetTokens_ZHandler ()
+		{
+			if (cb_getTokens_Z == null)
+				cb_getTokens_Z = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPZ_L) n_GetTokens_Z);
+			return cb_getTokens_Z;
+		}
+
+		static IntPtr n_GetTokens_Z (IntPtr jnienv, IntPtr native__this, bool p0)
+		{
+			global::Com.Galvorio.Agconnect.ICustomCredentialsProvider __this = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Agconnect.ICustomCredentialsProvider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			return JNIEnv.ToLocalJniHandle (__this.GetTokens (p0));
+		}
+#pragma warning restore 0169
+
+		IntPtr id_getTokens_Z;
+		public unsafe global::Com.Galvorio.Hmf.Tasks.Task? GetTokens (bool p0)
+		{
+			if (id_getTokens_Z == IntPtr.Zero)
+				id_getTokens_Z = JNIEnv.GetMethodID (class_ref, "getTokens", "(Z)Lcom/galvorio/hmf/tasks/Task;");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hmf.Tasks.Task> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getTokens_Z, __args), JniHandleOwnership.TransferLocalRef);
+		}
+
+	}
+}

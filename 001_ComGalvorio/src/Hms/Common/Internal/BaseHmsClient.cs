@@ -1,0 +1,41 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Galvorio.Hms.Common.Internal {
+
+	[global::Android.Runtime.Register ("com/galvorio/hms/common/internal/BaseHmsClient", DoNotGenerateAcw=true)]
+	public class BaseHmsClient : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/galvorio/hms/common/internal/BaseHmsClient", typeof (BaseHmsClient));
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected BaseHmsClient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		[global::Android.Runtime.Register ("com/galvorio/hms/common/internal/BaseHmsClient$ConnectionCallbacks", "", "")]
+		public partial interface IConnectionCallbacks : IJavaObject {
+		}
+
+		[global::Android.Runtime.Register ("com/galvorio/hms/common/internal/BaseHmsClient$OnConnectionFailedListener", "", "")]
+		public partial interface IOnConnectionFailedListener : IJavaObject {
+		}
+	}
+}

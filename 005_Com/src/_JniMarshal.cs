@@ -1,0 +1,31 @@
+// JNI marshal delegate shapes that this assembly's Get..Handler methods use: _JniMarshal_PP<arguments>_<return>.
+// The two leading P are the JNIEnv pointer and the receiver's handle; L is an object handle, Z bool, I int, J long, V void.
+internal delegate void _JniMarshal_PPILLL_V (global::System.IntPtr jnienv, global::System.IntPtr native__this, int p0, global::System.IntPtr p1, global::System.IntPtr p2, global::System.IntPtr p3);
+internal delegate void _JniMarshal_PPILL_V (global::System.IntPtr jnienv, global::System.IntPtr native__this, int p0, global::System.IntPtr p1, global::System.IntPtr p2);
+internal delegate bool _JniMarshal_PPIL_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, int p0, global::System.IntPtr p1);
+internal delegate int _JniMarshal_PPLII_I (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, int p1, int p2);
+internal delegate void _JniMarshal_PPLII_V (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, int p1, int p2);
+internal delegate bool _JniMarshal_PPLII_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, int p1, int p2);
+internal delegate bool _JniMarshal_PPLIL_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, int p1, global::System.IntPtr p2);
+internal delegate bool _JniMarshal_PPLI_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, int p1);
+internal delegate bool _JniMarshal_PPLLLI_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1, global::System.IntPtr p2, int p3);
+internal delegate global::System.IntPtr _JniMarshal_PPLLLLLL_L (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1, global::System.IntPtr p2, global::System.IntPtr p3, global::System.IntPtr p4, global::System.IntPtr p5);
+internal delegate int _JniMarshal_PPLLL_I (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1, global::System.IntPtr p2);
+internal delegate global::System.IntPtr _JniMarshal_PPLLL_L (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1, global::System.IntPtr p2);
+internal delegate void _JniMarshal_PPLLL_V (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1, global::System.IntPtr p2);
+internal delegate bool _JniMarshal_PPLLL_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1, global::System.IntPtr p2);
+internal delegate bool _JniMarshal_PPLLZL_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1, bool p2, global::System.IntPtr p3);
+internal delegate bool _JniMarshal_PPLLZ_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1, bool p2);
+internal delegate int _JniMarshal_PPLL_I (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1);
+internal delegate long _JniMarshal_PPLL_J (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1);
+internal delegate global::System.IntPtr _JniMarshal_PPLL_L (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1);
+internal delegate void _JniMarshal_PPLL_V (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1);
+internal delegate bool _JniMarshal_PPLL_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, global::System.IntPtr p1);
+internal delegate bool _JniMarshal_PPLZZ_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0, bool p1, bool p2);
+internal delegate long _JniMarshal_PPL_J (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0);
+internal delegate global::System.IntPtr _JniMarshal_PPL_L (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0);
+internal delegate void _JniMarshal_PPL_V (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0);
+internal delegate bool _JniMarshal_PPL_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr p0);
+internal delegate global::System.IntPtr _JniMarshal_PP_L (global::System.IntPtr jnienv, global::System.IntPtr native__this);
+internal delegate void _JniMarshal_PP_V (global::System.IntPtr jnienv, global::System.IntPtr native__this);
+internal delegate bool _JniMarshal_PP_Z (global::System.IntPtr jnienv, global::System.IntPtr native__this);
