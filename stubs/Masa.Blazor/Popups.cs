@@ -137,13 +137,13 @@ namespace Masa.Blazor
 
         internal event Action Changed;
 
-        public async Task EnqueueSnackbarAsync(string content, AlertTypes type = AlertTypes.None, bool closeable = false, int timeout = 4000)
+        public Task EnqueueSnackbarAsync(string content, AlertTypes type = AlertTypes.None, bool closeable = false, int timeout = 4000)
         {
             var snackbar = new SnackbarOptions { Content = content, Type = type, Closeable = closeable, Timeout = timeout };
             Snackbars.Add(snackbar);
             Changed?.Invoke();
-            await Task.Yield();
             _ = Task.Delay(timeout).ContinueWith(_ => Close(snackbar));
+            return Task.CompletedTask;
         }
 
         internal void Close(SnackbarOptions snackbar)
