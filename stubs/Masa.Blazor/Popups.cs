@@ -93,7 +93,10 @@ namespace Masa.Blazor
             {
                 c.AddContent(0, ChildContent);
                 c.OpenComponent<SnackbarList>(1);
-                c.AddComponentParameter(2, "Items", Service.Snackbars.ToList());
+                lock (Service.Snackbars)
+                {
+                    c.AddComponentParameter(2, "Items", Service.Snackbars.ToList());
+                }
                 c.AddComponentParameter(3, "OnClose", EventCallback.Factory.Create<SnackbarOptions>(this, Service.Close));
                 c.CloseComponent();
                 foreach (var item in Service.Items.ToList())
@@ -131,6 +134,7 @@ namespace Masa.Blazor
     /// <summary>Keeps the snackbars and popups that MApp shows; a popup's task ends with what its component reports.</summary>
     public class PopupService : IPopupService
     {
+        /// <summary>Changed from timers too: taken and changed under its lock.</summary>
         internal List<SnackbarOptions> Snackbars { get; } = new();
 
         internal List<ProviderItem> Items { get; } = new();
@@ -140,7 +144,10 @@ namespace Masa.Blazor
         public Task EnqueueSnackbarAsync(string content, AlertTypes type = AlertTypes.None, bool closeable = false, int timeout = 4000)
         {
             var snackbar = new SnackbarOptions { Content = content, Type = type, Closeable = closeable, Timeout = timeout };
-            Snackbars.Add(snackbar);
+            lock (Snackbars)
+            {
+                Snackbars.Add(snackbar);
+            }
             Changed?.Invoke();
             _ = Task.Delay(timeout).ContinueWith(_ => Close(snackbar));
             return Task.CompletedTask;
@@ -148,7 +155,10 @@ namespace Masa.Blazor
 
         internal void Close(SnackbarOptions snackbar)
         {
-            Snackbars.Remove(snackbar);
+            lock (Snackbars)
+            {
+                Snackbars.Remove(snackbar);
+            }
             Changed?.Invoke();
         }
 
@@ -390,11 +400,11 @@ namespace Masa.Blazor.Presets
             _ = Task.Delay(options.Timeout ?? (Timeout > 0 ? Timeout : 4000)).ContinueWith(_ => Close(options));
         }
 
-        private Task Close(SnackbarOptions options)
+        private Task Close(SnackbarOptions options) => InvokeAsync(() =>
         {
             _items.Remove(options);
-            return InvokeAsync(StateHasChanged);
-        }
+            StateHasChanged();
+        });
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
