@@ -116,7 +116,7 @@ namespace Android.Runtime
             return type != null && (Ancestors(type).Any(t => JniName(t) == className) || type.GetInterfaces().Any(t => JniName(t) == className));
         }
 
-        private static IEnumerable<Type> Ancestors(Type type)
+        public static IEnumerable<Type> Ancestors(Type type)
         {
             for (; type != null; type = type.BaseType)
             {
@@ -187,7 +187,7 @@ namespace Java.Interop
         {
             var type = target.GetType();
             var member = new[] { type }.Concat(type.GetInterfaces())
-                .SelectMany(t => Hierarchy(t).SelectMany(h => h.GetMembers(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)))
+                .SelectMany(t => JavaVm.Ancestors(t).SelectMany(h => h.GetMembers(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)))
                 .Select(m => (Member: m, Register: m.GetCustomAttribute<RegisterAttribute>(false)))
                 .FirstOrDefault(m => m.Register != null && m.Register.Name == name && m.Register.Signature == signature && !string.IsNullOrEmpty(m.Register.Connector));
             if (member.Register == null)
@@ -200,14 +200,6 @@ namespace Java.Interop
             var native = (Delegate)handler.Invoke(null, null);
             var values = new object[] { IntPtr.Zero, ((IJavaObject)target).Handle }.Concat(args.Select(a => a is bool or int or long or float or double ? a : JavaVm.Handle(a))).ToArray();
             return native.DynamicInvoke(values);
-        }
-
-        private static IEnumerable<Type> Hierarchy(Type type)
-        {
-            for (; type != null; type = type.BaseType)
-            {
-                yield return type;
-            }
         }
     }
 }
