@@ -185,6 +185,45 @@ namespace Masa.Blazor
     }
 
     /// <summary>A check box for a bool value.</summary>
+    /// <summary>A single choice among Items, as a select element; the value is ItemValue of the chosen item.</summary>
+    public partial class MSelect<TItem, TItemValue, TValue> : MInputBase<TValue>
+    {
+        protected override TValue CurrentValue { get => Value; set => Value = value; }
+
+        protected override EventCallback<TValue> CurrentValueChanged => ValueChanged;
+
+        private async Task ChooseAsync(string index)
+        {
+            if (!int.TryParse(index, out var i) || Items == null || i < 0 || i >= Items.Count)
+            {
+                return;
+            }
+            Value = (TValue)(object)ItemValue(Items[i]);
+            await ValueChanged.InvokeAsync(Value);
+            await OnSelectedItemUpdate.InvokeAsync(Items[i]);
+        }
+
+        protected override void BuildRenderTree(RenderTreeBuilder b) => Field(b, Label, f =>
+        {
+            f.OpenElement(0, "select");
+            f.AddAttribute(1, "style", TextColor == null ? null : "color:" + CssColor(TextColor));
+            f.AddAttribute(2, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, e => ChooseAsync(e.Value?.ToString())));
+            f.OpenElement(3, "option");
+            f.AddAttribute(4, "value", "");
+            f.CloseElement();
+            for (var i = 0; i < (Items?.Count ?? 0); i++)
+            {
+                f.OpenElement(5, "option");
+                f.AddAttribute(6, "value", i);
+                f.AddAttribute(7, "selected", Equals(ItemValue(Items[i]), Value));
+                f.AddContent(8, ItemText == null ? Items[i]?.ToString() : ItemText(Items[i]));
+                f.CloseElement();
+            }
+            f.CloseElement();
+            f.AddContent(9, ChildContent);
+        }, null);
+    }
+
     public partial class MCheckbox<TValue> : MasaComponentBase
     {
         protected override void BuildRenderTree(RenderTreeBuilder b) => Element(b, "label", "m-checkbox", Color == null ? null : "accent-color:" + CssColor(Color), c =>

@@ -1,8 +1,6 @@
 using BlazorComponent;
 using Masa.Blazor;
 using Microsoft.AspNetCore.Components;
-using Web.Rcl.Pages.return_visit;
-using Web.Rcl.Components.Textarea;
 using Microsoft.AspNetCore.Components.Web;
 using Web.Rcl.Base;
 using Web.Rcl.Extension;

@@ -34,7 +34,7 @@ namespace Web.Rcl.Components.ColorChip
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
-            builder.OpenComponent<ColorChip<TValue>>(0);
+            builder.OpenComponent<Masa.Blazor.Experimental.Components.ColorChip<TValue>>(0);
             builder.AddComponentParameter(1, "Value", Value);
             builder.AddComponentParameter(2, "Colors", Colors);
             builder.AddComponentParameter(3, "Small", Small);

@@ -1,5 +1,6 @@
 using BlazorComponent;
 using Masa.Blazor;
+using Masa.Blazor.Experimental.Components.Helpers;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using System.Diagnostics.CodeAnalysis;
@@ -59,6 +60,21 @@ public partial class EnumLabel<T> : ComponentBase
     /// gets an empty array, and every value of it then maps to an empty colour.
     /// </summary>
     private string[] GetColors => _enumColorsDic.TryGetValue(Value.GetType(), out var colors) ? colors : [];
+
+    /// <summary>
+    /// The text is ValueRender's, else an enum's description, "是"/"否" for a bool, or the value itself;
+    /// the colour is Color's, else the enum's entry in Colors.
+    /// </summary>
+    private void SetColorAndContent()
+    {
+        Content = ValueRender != null ? ValueRender(Value) : Value switch
+        {
+            Enum @enum => @enum.GetDescription().Description,
+            bool value => BoolRender(value),
+            _ => Value?.ToString()
+        };
+        Css = GenChipColorClass(Color != null ? Color(Value) : Value is Enum e ? GetColor(e, Colors) : string.Empty);
+    }
 
     private string GenChipColorClass(string color) => ColorHelper.GenChipColorClass(color);
 

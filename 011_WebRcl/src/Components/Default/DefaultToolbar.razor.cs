@@ -17,14 +17,15 @@ namespace Web.Rcl.Components.Default
         [Parameter] public string Color { get; set; } = "#FFFFFF";
         [Parameter] public string Title { get; set; }
         [Parameter] public RenderFragment ChildContent { get; set; }
+        [Parameter] public string Style { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             // Sequence numbers must stay fixed and unique so the render diff can match frames
             // between renders.
             builder.OpenComponent<MToolbar>(0);
-            // Style from the base is appended after the background, so a background set there
-            // wins. A null Style adds nothing.
+            // Style is appended after the background, so a background set there wins. A null Style
+            // adds nothing.
             builder.AddAttribute(1, "Style", "background: " + Color + "; " + Style);
             builder.AddAttribute(2, "Elevation", (StringNumber)0);
             builder.AddAttribute(3, "ChildContent", (RenderFragment)(toolbarContent =>

@@ -1,27 +1,18 @@
 using BlazorComponent;
 using Flurl.Http;
 using TortaBex.Application.Dto;
-using TortaBex.Application.Dto.Devices.Request;
 using TortaBex.Application.Dto.Devices.Response;
 using TortaBex.Application.Enums;
 using TortaBex.Application.Enums.Agent;
 using TortaBex.Application.Enums.Agents;
 using Microsoft.AspNetCore.Components;
 using System.Threading.Tasks;
-using Web.Rcl.Component.Charts.ECharts;
-using Web.Rcl.Data;
 using Web.Rcl.Extension;
 using Web.Rcl.Service;
-using Microsoft.AspNetCore.Components.Authorization;
-using TortaBex.Application.Dto.Statistics.MarketCampaignScanRecords.Responses;
 using Web.Rcl.Shared;
 using Microsoft.AspNetCore.Components.Forms;
 using Web.Rcl.Base;
-using TortaBex.Application.Enums.Business;
-using TortaBex.Application.Enums.Customers;
 using Microsoft.Extensions.Options;
-using TortaBex.Application.Constants.Business;
-using Web.Rcl.Component.SmartTable;
 
 namespace Web.Rcl.Pages.Home
 {
@@ -100,7 +91,7 @@ namespace Web.Rcl.Pages.Home
                     // On 500 the body is shown as the error text, and the counts keep their
                     // previous values.
                     var errorMessage = await res1.GetStringAsync();
-                    await PopupService.EnqueueSnackbarAsync(errorMessage ?? "请拨打400-000-0000或联系客服解决(code:1000)", AlertTypes.Error, duration: 5000);
+                    await PopupService.EnqueueSnackbarAsync(errorMessage ?? "请拨打400-000-0000或联系客服解决(code:1000)", AlertTypes.Error, timeout: 5000);
                     return;
                 }
                 else if (res1.StatusCode == 401)

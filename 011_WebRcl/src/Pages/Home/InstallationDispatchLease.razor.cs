@@ -17,7 +17,6 @@ using OneOf.Types;
 using Web.Rcl.Base;
 using Web.Rcl.Components.Default;
 using Web.Rcl.Extension;
-using Page = Masa.Blazor.Presets.Page;
 using static Web.Rcl.Extension.NavigationManagerExtension;
 
 namespace Web.Rcl.Pages.Home;

@@ -19,10 +19,8 @@ using Newtonsoft.Json;
 using System.Linq;
 using System.Linq.Expressions;
 using Web.Rcl.Base;
-using Web.Rcl.Components.Input;
 using Web.Rcl.Extension;
 using Web.Rcl.Pages.Workbench.Order;
-using Web.Rcl.Pages.Agent.Customer;
 using static Masa.Blazor.Experimental.Components.Filters;
 using Web.Rcl.Service;
 

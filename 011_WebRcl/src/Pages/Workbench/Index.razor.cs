@@ -5,8 +5,6 @@ using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Components.Web;
 using Web.Rcl.Base;
 using Web.Rcl.Components.NavItem;
-using Web.Rcl.Components.Statistics;
-using Web.Rcl.Components.Textarea;
 
 namespace Web.Rcl.Pages.Workbench;
 

@@ -14,7 +14,6 @@ using Web.Rcl.Base;
 
 
 using Web.Rcl.Components.Default;
-using Web.Rcl.ExtensionSetup;
 using Web.Rcl.Extension;
 
 namespace Web.Rcl.Pages.Home.Todo;

@@ -2,7 +2,6 @@ using BlazorComponent;
 using Flurl.Http;
 using TortaBex.Application.Dto.SalesOrders.PackingOrder.Response;
 using TortaBex.Application.Enums.Agent;
-using TortaBex.Application.Enums.System;
 using Masa.Blazor;
 using Microsoft.AspNetCore.Components;
 using System.Diagnostics.CodeAnalysis;

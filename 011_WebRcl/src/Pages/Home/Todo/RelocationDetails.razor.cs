@@ -2,7 +2,6 @@ using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.AfterSales.Request;
 using TortaBex.Application.Dto.AfterSales.Response;
 using TortaBex.Application.Enums.AfterSales;
-using System.EnumExtensions;
 using Flurl.Http;
 using Masa.Blazor;
 using Microsoft.AspNetCore.Components.Rendering;

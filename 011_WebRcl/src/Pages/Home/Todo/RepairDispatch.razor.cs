@@ -10,8 +10,6 @@ using Web.Rcl.Components.Default;
 using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
-using Web.Rcl.Consts;
-using DeviceState = Web.Rcl.Consts.DeviceState;
 using Web.Rcl.Extension;
 using Web.Rcl.Service;
 

@@ -3,10 +3,8 @@ using System.Threading.Tasks;
 using BlazorComponent;
 using TortaBex.Application.Enums.Platform;
 using Masa.Blazor;
-using Masa.Blazor.Popup.Dialog;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
-using Web.Rcl.Extension.Exceptions;
 using Web.Rcl.Service;
 
 namespace Web.Rcl.Pages.Mine.About;
@@ -88,7 +86,7 @@ public partial class About
             {
                 if(await PopupService.ConfirmAsync("检测到新版本，是否升级", "版本号为：" + updates["LatestVersion"], AlertTypes.Success))
                 {
-                    await upgradeService.DownloadFileAsync("YOUR_APP_STORE_ID");
+                    await upgradeService.DownloadFileAsync("YOUR_APP_STORE_ID", DownloadProgressChanged);
                 }
             }
             else

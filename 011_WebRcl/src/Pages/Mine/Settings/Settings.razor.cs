@@ -1,11 +1,8 @@
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
-using Aliyun.Api.LogService.Domain.Log;
 using BlazorComponent;
 using BlazorComponent.I18n;
 using Flurl.Http;
-using TortaBex.Infrastructure.Utilities;
-using TortaBex.Plugin.B;
 using Masa.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

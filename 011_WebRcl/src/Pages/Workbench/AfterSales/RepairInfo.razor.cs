@@ -83,7 +83,7 @@ public class RepairInfo : BusinessAgentComponentBase
             return string.Empty;
         var res = new List<string>();
 
-        types.ForEach(x =>
+        types.ToList().ForEach(x =>
         {
             res.Add(x.GetDescription().Description);
             return;

@@ -7,7 +7,6 @@ using TortaBex.Application.Dto;
 using System.Net.Http;
 using Flurl.Http;
 using Masa.Blazor;
-using Web.Rcl.Pages.Account;
 
 namespace Web.Rcl.Pages.Workbench.Alarm;
 

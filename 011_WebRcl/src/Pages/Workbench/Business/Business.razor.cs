@@ -1,4 +1,3 @@
-using Aliyun.Api.LogService.Domain.Log;
 using BlazorComponent;
 using Flurl.Http;
 using TortaBex.Application.Dto.Agants.CustomerFiling.Responses;

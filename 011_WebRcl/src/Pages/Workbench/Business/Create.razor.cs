@@ -1,7 +1,6 @@
 using System.Timers;
 using System.Web;
 using BlazorComponent;
-using BlazorComponent.Web;
 using Flurl.Http;
 using TortaBex.Application.Dto.Agants.CustomerFiling.Requests;
 using TortaBex.Application.Enums.Agent;
@@ -172,7 +171,7 @@ public partial class Create : BusinessAgentComponentBase
             {
                 var url = AppSettings.BaseApiUrl + "/api/v1/Agent/CustomerFiling/Create";
                 var token = await GetTokenAsync();
-                var response = await url.WithOAuthBearerToken(token).PostJsonAsync(_request);
+                var response = url.WithOAuthBearerToken(token).PostJsonAsync(_request);
                 var res = await response.ReceiveString();
                 // An empty response body is treated as success; any other body is shown to the
                 // agent as an error message.

@@ -1,7 +1,6 @@
 using BlazorComponent;
 using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.Devices.Response;
-using TortaBex.Application.Dto.Devices.Search;
 using TortaBex.Application.Enums.Devices;
 using Microsoft.AspNetCore.Components;
 using Web.Rcl.Dto.Asc;

@@ -1,6 +1,4 @@
 using Masa.Blazor;
-using Masa.Blazor.Experimental.Components.Datetime.Month;
-using Masa.Blazor.Experimental.Components.Datetime.Year;
 using Masa.Blazor.Presets;
 using Microsoft.AspNetCore.Components;
 using System.Security.Cryptography.X509Certificates;
@@ -10,9 +8,7 @@ using Web.Rcl.Pages.Workbench.Customer.Response;
 using Web.Rcl.Pages.Workbench.Device.Reponse;
 using Flurl.Http;
 using Newtonsoft.Json;
-using static BlazorComponent.EventHelper;
 using static Web.Rcl.Pages.Workbench.Device.Reponse.BusinessFilterLifeResponse;
-using Aliyun.Api.LogService.Domain.Log;
 
 namespace Web.Rcl.Pages.Workbench.Device;
 

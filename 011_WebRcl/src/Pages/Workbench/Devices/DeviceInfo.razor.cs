@@ -1,7 +1,6 @@
 using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.AfterSales.Request;
 using TortaBex.Application.Dto.AfterSales.Response;
-using TortaBex.Application.Dto.Devices.Request;
 using TortaBex.Application.Dto.Devices.Response;
 using TortaBex.Application.Enums.AfterSales;
 using Microsoft.AspNetCore.Components;
@@ -13,9 +12,6 @@ using Web.Rcl.Components.Default;
 using Web.Rcl.Extension;
 using BlazorComponent;
 using Flurl.Http;
-using TortaBex.Application.Dto.Login.Request;
-using TortaBex.Application.Dto.Login.Response;
-using TortaBex.Application.Dto.Passport.Request;
 
 namespace Web.Rcl.Pages.Workbench.Devices
 {

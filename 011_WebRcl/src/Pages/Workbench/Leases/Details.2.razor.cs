@@ -1,20 +1,14 @@
 using System;
 using System.Threading.Tasks;
 using TortaBex.Application.Dto.Lease.Response;
-using TortaBex.Application.Dto.StorePackages.Request;
-using TortaBex.Application.Dto.StorePackages.Response;
 using TortaBex.Application.Enums.Lease;
-using TortaBex.Application.Enums.StorePackage;
 using Masa.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using Newtonsoft.Json.Linq;
 using Web.Rcl.Base;
-using Web.Rcl.Common;
-using Web.Rcl.components.Device;
 using Web.Rcl.Components.Default;
-using Web.Rcl.helper;
 using LeaseDeviceTypeResponse = TortaBex.Application.Dto.Lease.Response.LeaseDeviceTypeResponse;
 using LeaseDevicesPagingResponse = TortaBex.Application.Dto.Devices.Response.LeaseDevicesPagingResponse;
 
@@ -24,6 +18,8 @@ namespace Web.Rcl.Pages.Workbench.Leases;
 /// </summary>
 public partial class Details
 {
+    [Parameter] public string PageType { get; set; }
+
     /// <summary>
     /// Back handler for the toolbar; every PageType value, null included, navigates to the lease
     /// list page.
@@ -33,11 +29,11 @@ public partial class Details
         // A null or empty PageType also takes this branch, because string inequality treats both
         // as different from "list".
         if(PageType!="list"){
-            NavigationManager.NavigateTo("/lease/list" );
+            Navigation.MauiNavigateTo("/lease/index");
         } else if (PageType=="list"){
-            NavigationManager.NavigateTo("/lease/list");
+            Navigation.MauiNavigateTo("/lease/index");
         } else {
-            await _js.InvokeVoidAsync("window.history.back");
+            await Js.InvokeVoidAsync("window.history.back");
         }
    
     }

@@ -8,7 +8,6 @@ using Masa.Blazor;
 using Masa.Blazor.Experimental.Components;
 using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.Devices.Response;
-using TortaBex.Application.Dto.Lease.Common;
 using TortaBex.Application.Dto.Lease.Request;
 using TortaBex.Application.Dto.Lease.Response;
 using Web.Rcl.Base;

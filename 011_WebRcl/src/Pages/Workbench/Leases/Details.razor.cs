@@ -10,7 +10,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using System.Net.Http;
 using Web.Rcl.Base;
-using Web.Rcl.Components.Dialogs;
 using Web.Rcl.Extension;
 using Web.Rcl.Service;
 using Web.Rcl.Shared;
@@ -88,7 +87,7 @@ namespace Web.Rcl.Pages.Workbench.Leases
             if (firstRender)
             {
                 await GetDetail();
-                await GetDeviceList();
+                await GetDevices();
                 _openStopModal = false;
                 _openLockModal = false;
                 tabs = tab;

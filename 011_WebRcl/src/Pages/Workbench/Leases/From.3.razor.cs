@@ -1,15 +1,9 @@
 using TortaBex.Application.Dto.Agants.Customer.Responses;
 using TortaBex.Application.Dto.Agants.Employee.Responses;
-using TortaBex.Application.Dto.Devices.Responses;
-using TortaBex.Application.Dto.FileResource;
 using TortaBex.Application.Dto.Lease.Request;
 using TortaBex.Application.Dto.Lease.Response;
-using TortaBex.Application.Dto.Options.Response;
 using TortaBex.Application.Enums;
 using TortaBex.Application.Enums.Lease;
-using TortaBex.Constant;
-using MASA.Blazor;
-using MASA.Blazor.Experimental.Components;
 using Microsoft.AspNetCore.Components.Web;
 using OneOf;
 using System.Diagnostics.CodeAnalysis;
@@ -17,9 +11,6 @@ using System.Timers;
 using Timer = System.Timers.Timer;
 using Web.Rcl.Base;
 using Web.Rcl.Pages.Workbench.Leases.Contains;
-using Web.Rcl.Pages.Workbench.Leases.Settle.Contains;
-using Web.Rcl.Shared.Receivable;
-using Web.Rcl.Util;
 using BlazorComponent;
 
 namespace Web.Rcl.Pages.Workbench.Leases;

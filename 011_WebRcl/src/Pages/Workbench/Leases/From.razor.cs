@@ -10,7 +10,6 @@ using TortaBex.Application.Enums.Lease;
 using Masa.Blazor;
 using Microsoft.AspNetCore.Components;
 using Web.Rcl.Base;
-using Web.Rcl.Pages.Common;
 using Web.Rcl.Shared;
 using Web.Rcl.Extension;
 using Microsoft.AspNetCore.Components.Web;
@@ -41,16 +40,11 @@ public partial class From : BusinessAgentComponentBase
     private bool _isEmployee = false;
 
 
-    private CustomerDetailResponse _customerSelect;
-    private EmployeeListResponse _employeeSelect;
-    private List<CreateLeaseOrderDevicesTypeRequest> _deviceSelect;
 
     private string customerSelectAddress =>
         _fromModel.Address is { } address ? address.Province + address.City + address.District + address.Address :
         string.Empty;
 
-    private UpdateLeaseRequest _fromModel;
-    private CreateLeaseBillPayPlanRequest _payPlansModel;
     /// <summary>
     /// The range stops at 28 so the chosen pay day exists in every month, including February.
     /// </summary>
@@ -377,7 +371,6 @@ public partial class From : BusinessAgentComponentBase
         StateHasChanged();
     }
 
-    private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
     /// <summary>
     /// Each call cancels the previous pending call, then waits 500 ms. Repeated clicks within that
     /// window send only the last request. The cancelled call is dropped silently by the

@@ -46,7 +46,7 @@ namespace Web.Rcl.Pages.Workbench.Leases
         {
             // Navigation is null-checked, so nothing happens when no navigation service is
             // available.
-            Navigation?.MauiNavigateTo($"/Lease/{leaseId}");
+            Navigation?.MauiNavigateTo($"/lease/details/{leaseId}");
         }
         private void ToCreate(MouseEventArgs args)
         {
@@ -128,7 +128,7 @@ namespace Web.Rcl.Pages.Workbench.Leases
             {
                 // On failure the message shows for 5000 ms and _leases is not reassigned, so the
                 // previous results stay visible.
-                await PopupService.EnqueueSnackbarAsync(e.Message, AlertTypes.Error, duration: 5000);
+                await PopupService.EnqueueSnackbarAsync(e.Message, AlertTypes.Error, timeout: 5000);
 
             }
         }

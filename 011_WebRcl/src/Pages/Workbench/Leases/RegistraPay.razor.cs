@@ -1,8 +1,6 @@
 using Flurl.Http;
 using TortaBex.Application.Dto;
-using TortaBex.Application.Dto.EsignSeal;
 using TortaBex.Application.Dto.Lease.Response;
-using TortaBex.Application.Dto.User.Response;
 using BlazorComponent;
 using System.Linq.Expressions;
 using BlazorComponent.I18n;
@@ -18,16 +16,13 @@ using System.Linq;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using System.Web;
-using Aliyun.Api.LogService.Util.Lz4;
 using Microsoft.AspNetCore.Components.Web.Virtualization;
 using Microsoft.Extensions.Primitives;
-using TortaBex.Application.Dto.Constracts.Request;
 using Web.Rcl.Base;
 using Web.Rcl.Extension;
 using Web.Rcl.Service;
 using TortaBex.Application.Dto.Lease.Request;
 using TortaBex.Application.Enums;
-using TortaBex.Application.Dto.Order.Response;
 
 namespace Web.Rcl.Pages.Workbench.Leases;
 

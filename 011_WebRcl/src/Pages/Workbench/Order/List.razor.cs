@@ -4,7 +4,6 @@ using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.SalesOrders.Order.Response;
 using TortaBex.Application.Enums.SalesOrders;
 using Masa.Blazor;
-using Masa.Blazor.Extensions;
 using Masa.Blazor.Presets;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;

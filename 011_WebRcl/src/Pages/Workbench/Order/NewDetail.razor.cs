@@ -4,7 +4,6 @@ using TortaBex.Application.Dto.Agants.Employee.Responses;
 using TortaBex.Application.Dto.SalesOrders.Order.Request;
 using TortaBex.Application.Dto.SalesOrders.Order.Response;
 using TortaBex.Application.Dto.SalesOrders.PackingOrder.Response;
-using TortaBex.Application.Dto.SalesOrders.ShippingPlan.Request;
 using TortaBex.Application.Enums.Agent;
 using TortaBex.Application.Enums.SalesOrders;
 using Masa.Blazor;

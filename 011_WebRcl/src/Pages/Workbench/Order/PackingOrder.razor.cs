@@ -4,12 +4,10 @@ using TortaBex.Application.Dto.SalesOrders.PackingOrder.Request;
 using TortaBex.Application.Dto.SalesOrders.PackingOrder.Response;
 using TortaBex.Application.Enums.SalesOrders;
 using Masa.Blazor;
-using Masa.Utils.Extensions.Enums;
 using Microsoft.AspNetCore.Components;
 using Newtonsoft.Json;
 using Web.Rcl.Base;
 using Web.Rcl.Extension;
-using Web.Rcl.Services;
 using MouseEventArgs = Microsoft.AspNetCore.Components.Web.MouseEventArgs;
 
 namespace Web.Rcl.Pages.Workbench.Order;

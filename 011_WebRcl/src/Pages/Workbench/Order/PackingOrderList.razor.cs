@@ -3,7 +3,6 @@ using Flurl.Http;
 using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.SalesOrders.PackingOrder.Response;
 using TortaBex.Application.Enums;
-using TortaBex.Application.Enums.Share;
 using Masa.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Web.Rcl.Base;
-using Web.Rcl.Pages.Tool;
 using Web.Rcl.Service;
 using Web.Rcl.Shared;
 

@@ -1,10 +1,8 @@
-using Aliyun.Api.LogService.Domain.Cms.Service;
 using Flurl.Http;
 using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.AfterSales.Response;
 using TortaBex.Application.Dto.SalesOrders.Order.Response;
 using TortaBex.Application.Dto.SalesOrders.PackingOrder.Response;
-using TortaBex.Application.Dto.Users.WorkingGroup.Response;
 using TortaBex.Application.Enums;
 using TortaBex.Application.Enums.Agent;
 using TortaBex.Application.Enums.SalesOrders;
@@ -16,7 +14,6 @@ using Web.Rcl.Extension;
 using Web.Rcl.Pages.Home;
 using Web.Rcl.Shared;
 using OneOf.Types;
-using Web.Rcl.Components.Layout;
 
 namespace Web.Rcl.Pages.Workbench.Order
 {
@@ -141,7 +138,7 @@ namespace Web.Rcl.Pages.Workbench.Order
             if (result.StatusCode != 200)
             {
                 var content = await result.GetStringAsync();
-                await PopupService.EnqueueSnackbarAsync(content ?? "物流信息查询失败", AlertTypes.Error, closeDelay: 5000);
+                await PopupService.EnqueueSnackbarAsync(content ?? "物流信息查询失败", AlertTypes.Error, timeout: 5000);
                 return;
             }
 

@@ -3,10 +3,8 @@ using TortaBex.Application.Dto.Agants.Agent.Requests;
 using TortaBex.Application.Dto.Agants.Agent.Responses;
 using TortaBex.Application.Enums.Agent;
 using Masa.Blazor.Presets;
-using Masa.Blazor.Struct;
 using Web.Rcl.Base;
 using Web.Rcl.Extension;
-using Web.Rcl.Model;
 using Web.Rcl.Service;
 using System.Web;
 

@@ -52,7 +52,7 @@ namespace Web.Rcl.Pages.Home.Todo.Detail
             var url = AppSettings.BaseApiUrl + "/api/v1/Agent/DeviceRelocation/Paging";
             // One request, filtered to TransferPending only, asking for up to 1000 entries. No
             // further pages are fetched.
-            var data = await (await url.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new { statuss = new[] { DeviceRelocationStatusTypes.TransferPending }, skipCount = 1, maxResultCount = 1000 })).ReceiveJson<PagingResult<DeviceRelocationPagingResponse>>();
+            var data = await url.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new { statuss = new[] { DeviceRelocationStatusTypes.TransferPending }, skipCount = 1, maxResultCount = 1000 }).ReceiveJson<PagingResult<DeviceRelocationPagingResponse>>();
             // A null body or null Data leaves an empty list, so the container renders with no
             // cards. An HTTP error status makes Flurl throw before this line, and the previous
             // list stays in place.

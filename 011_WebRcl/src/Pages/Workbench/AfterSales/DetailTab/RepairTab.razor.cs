@@ -6,7 +6,6 @@ using TortaBex.Application.Enums.AfterSales;
 using Microsoft.AspNetCore.Components;
 using Web.Rcl.Base;
 using Web.Rcl.Extension;
-using Web.Rcl.Share;
 
 namespace Web.Rcl.Pages.Workbench.AfterSales.DetailTab;
 
@@ -36,7 +35,7 @@ public partial class RepairTab : BusinessAgentComponentBase
         // request.
         NextTick(() =>
         {
-            switch (_type)
+            switch (_type?.ToString())
             {
                 case "0":
                     _repairs = _allRepairs.Where(o => _status.Contains(o.Status)).ToList();
