@@ -1,5 +1,3 @@
-using CommunityToolkit.Maui.Core.Primitives;
-
 namespace Masa.Blazor.Maui.Plugin.Video;
 
 public partial class VideoPlayer : ContentPage

@@ -9,7 +9,8 @@ using MauiAppAgent.PlatformsAndroid;
 using PopUpMaui;
 using Web.Rcl.Basel;
 using System.Runtime.ExceptionServices;
-using CommunityToolkit.Maui.Core;
+using Microsoft.Maui.Controls.Compatibility.Hosting;
+using RGPopup.Maui.Extensions;
 
 namespace MauiAppAgent;
 
@@ -66,7 +67,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<IUpgradeService, AndroidUpgradeService>();
         builder.Services.AddSingleton<IPhotoPickerService, AndroidPhotoPickerService>();
         builder.Services.AddSingleton<IVideoPlayerService, VideoPlayerService>();
-        builder.Services.AddSingleton<ICommonPopUpService, CommonPopUpService>();
+        builder.Services.AddSingleton<ICommonPopUpService, MauiPopUpService>();
         builder.Services.AddSingleton<MauiPopUpService>();
         builder.Services.AddScoped<ICapturePhotoService, CapturePhotoService>();
         // Register the web view and Masa after the device services, so that components can inject

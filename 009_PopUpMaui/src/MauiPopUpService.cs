@@ -7,7 +7,7 @@ namespace PopUpMaui
     /// Each method pushes onto or pops from the shared PopupNavigation stack, so pop-ups opened
     /// here stack above one another.
     /// </summary>
-    public class MauiPopUpService
+    public class MauiPopUpService : Web.Rcl.Service.ICommonPopUpService
     {
 
         public async Task MauiPopUpCommonPopUpPageAsync(string title, string text1, string tel, string text2)

@@ -9,6 +9,22 @@ namespace Android.Content
     {
         protected Context() { }
         protected Context(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        /// <summary>Raised for each activity that the app asks the system to start.</summary>
+        public static event Action<Context, Intent> ActivityStarted;
+
+        /// <summary>The package name that the host gives the app, as the manifest does on a phone.</summary>
+        public string PackageName { get; set; }
+
+        public ContentResolver ContentResolver { get; } = new();
+
+        public const string TelephonyService = "phone";
+
+        private static readonly Android.Telephony.TelephonyManager Telephony = new();
+
+        public Java.Lang.Object GetSystemService(string name) => name == TelephonyService ? Telephony : null;
+
+        public void StartActivity(Intent intent) => ActivityStarted?.Invoke(this, intent);
     }
 
     [Register("android/content/ContextWrapper", DoNotGenerateAcw = true)]
@@ -21,7 +37,37 @@ namespace Android.Content
     [Register("android/content/Intent", DoNotGenerateAcw = true)]
     public class Intent : Java.Lang.Object
     {
+        public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionPick = "android.intent.action.PICK";
+        public const string ActionChooser = "android.intent.action.CHOOSER";
+        public const string ExtraAllowMultiple = "android.intent.extra.ALLOW_MULTIPLE";
+        public const string ExtraIntent = "android.intent.extra.INTENT";
+        public const string ExtraTitle = "android.intent.extra.TITLE";
+
+        public Intent() { }
+        public Intent(string action) => Action = action;
         public Intent(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public string Action { get; }
+        public Android.Net.Uri Data { get; private set; }
+        public string Type { get; private set; }
+        public string Package { get; private set; }
+        public ActivityFlags Flags { get; private set; }
+        public ClipData ClipData { get; set; }
+        public Dictionary<string, object> Extras { get; } = new();
+
+        public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
+        public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
+        public Intent SetPackage(string packageName) { Package = packageName; return this; }
+        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+        public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
+        public Intent PutExtra(string name, bool value) { Extras[name] = value; return this; }
+        public Intent PutExtra(string name, int value) { Extras[name] = value; return this; }
+        public Intent PutExtra(string name, string value) { Extras[name] = value; return this; }
+        public Intent PutExtra(string name, Intent value) { Extras[name] = value; return this; }
+
+        public static Intent CreateChooser(Intent target, string title) =>
+            new Intent(ActionChooser).PutExtra(ExtraIntent, target).PutExtra(ExtraTitle, title);
     }
 
     [Register("android/content/ContentValues", DoNotGenerateAcw = true)]
@@ -55,6 +101,43 @@ namespace Android.App
     {
         public Activity() { }
         protected Activity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        /// <summary>Raised for each activity started for a result; the host answers through Deliver.</summary>
+        public static event Action<Activity, Android.Content.Intent, int> ActivityForResultStarted;
+
+        public void StartActivityForResult(Android.Content.Intent intent, int requestCode) =>
+            ActivityForResultStarted?.Invoke(this, intent, requestCode);
+
+        /// <summary>The system hands the started activity's result back, as Android does.</summary>
+        public void Deliver(int requestCode, Result resultCode, Android.Content.Intent data) =>
+            OnActivityResult(requestCode, resultCode, data);
+
+        protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
+
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data) { }
+    }
+
+    public enum Result { Canceled = 0, FirstUser = 1, Ok = -1 }
+
+    [Register("android/app/Application", DoNotGenerateAcw = true)]
+    public class Application : Android.Content.ContextWrapper
+    {
+        public Application() => Context = this;
+        protected Application(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) => Context = this;
+
+        /// <summary>The app's context: the last application created in this process.</summary>
+        public static Android.Content.Context Context { get; private set; }
+
+        public virtual void OnCreate() { }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+    public sealed class ApplicationAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public bool MainLauncher { get; set; }
     }
 
     [Register("android/app/Service", DoNotGenerateAcw = true)]

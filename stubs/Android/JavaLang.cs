@@ -108,6 +108,10 @@ namespace Java.Lang
     public sealed class Class : Object
     {
         public Class(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        /// <summary>The Java class of a managed type: its registered name, else its own.</summary>
+        public static Class FromType(Type type) =>
+            new(JavaVm.Class(JavaVm.JniName(type) ?? type.FullName.Replace('.', '/')), JniHandleOwnership.DoNotTransfer);
     }
 
     [Register("java/lang/StringBuilder", DoNotGenerateAcw = true)]

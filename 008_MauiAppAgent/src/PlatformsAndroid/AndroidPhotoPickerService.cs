@@ -6,12 +6,7 @@ using Android.Net;
 using Android.OS;
 using AndroidX.DocumentFile.Provider;
 using Android.App;
-using Android.Content.PM;
-using Android.Graphics;
-using Android.Webkit;
-using AndroidX.ExifInterface.Media;
 using Android.Provider;
-using Plugin.ImageEdit;
 
 namespace MauiAppAgent.PlatformsAndroid;
 

@@ -6,7 +6,6 @@ using Flurl.Http;
 using TortaBex.Application.Enums;
 using Masa.Blazor;
 using Masa.Blazor.Maui.Plugin.QrCode.A12;
-using MauiAppAgent.Util;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;

@@ -19,11 +19,9 @@ using System.Security.Cryptography;
 using Masa.Blazor.Maui.Plugin.QrCode.A12.MasaBarcodeReader2;
 using System.Runtime.ExceptionServices;
 using Flurl.Http;
-using Web.Rcl.Event;
 using Masa.Blazor.Maui;
 using Microsoft.Maui.Controls;
 using Web.Rcl.Extension;
-using Masa.Utils.Extensions.Enums;
 
 namespace MauiAppAgent.Pages.Device;
 

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using Web.Rcl.Base;
 using Web.Rcl;
 using Web.Rcl.Extension;
-using Web.Rcl.Services;
 
 namespace MauiAppAgent.Pages.Device;
 
@@ -99,7 +98,7 @@ public class SearchBluetooth : BusinessAgentComponentBase
     {
         // Replacement flows go to filter activation with an empty Guid. Other flows go to the
         // installation sheet with false as the second route value.
-        Navigation.MauiNavigateTo(IsReplace ? $"/FilterActivate/{deviceName}/{Guid.Empty}" : $"/InstallationSheet/{deviceName}/{false}", replace: false);
+        Navigation.MauiNavigateTo(IsReplace ? $"/FilterActivate/{deviceName}/{Guid.Empty}" : $"/InstallationSheet/{deviceName}/{false}", forceLoad: false);
     }
 
     /// <summary>

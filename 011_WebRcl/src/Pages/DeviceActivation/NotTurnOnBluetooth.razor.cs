@@ -16,6 +16,12 @@ public class NotTurnOnBluetooth : BusinessAgentComponentBase
     [Parameter]
     public EventCallback<bool> ValueChanged { get; set; }
 
+    [Parameter]
+    public bool IsReplace { get; set; }
+
+    [Parameter]
+    public string MaterialNo { get; set; }
+
 
     /// <summary>
     /// Closes the dialog and reports false to the parent before navigating, so the parent's bound
@@ -27,8 +33,9 @@ public class NotTurnOnBluetooth : BusinessAgentComponentBase
 
         await ValueChanged.InvokeAsync(Value);
 
-        // Navigation is skipped when Navigation is null.
-        Navigation?.MauiNavigateTo("/FindDevice");
+        // Navigation is skipped when Navigation is null. Only IoT products are searched over
+        // Bluetooth, so NonIot is false.
+        Navigation?.MauiNavigateTo($"/FindDevice/{IsReplace}/{MaterialNo}/{false}");
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)

@@ -1,0 +1,31 @@
+using Web.Rcl.Service;
+
+namespace MauiAppAgent.Service;
+
+/// <summary>
+/// Photos from the camera or the gallery, each as its file name to its bytes in base64; none when
+/// the person cancels.
+/// </summary>
+public class CapturePhotoService : ICapturePhotoService
+{
+    public async Task<Dictionary<string, string>> TakePhotoAsync()
+    {
+        var photo = await MediaPicker.Default.CapturePhotoAsync();
+        return await ReadAsync(photo == null ? [] : [photo]);
+    }
+
+    public async Task<Dictionary<string, string>> PickPhotoAsync() => await ReadAsync(await MediaPicker.Default.PickPhotosAsync() ?? []);
+
+    private static async Task<Dictionary<string, string>> ReadAsync(List<FileResult> photos)
+    {
+        var result = new Dictionary<string, string>();
+        foreach (var photo in photos)
+        {
+            await using var stream = await photo.OpenReadAsync();
+            using var memory = new MemoryStream();
+            await stream.CopyToAsync(memory);
+            result[photo.FileName] = Convert.ToBase64String(memory.ToArray());
+        }
+        return result;
+    }
+}
