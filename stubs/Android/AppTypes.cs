@@ -50,8 +50,6 @@ namespace Android.Net
 
         private Uri(string value) => _value = value;
 
-        public string Scheme => new System.Uri(_value).Scheme;
-
         public string Path => System.Uri.UnescapeDataString(new System.Uri(_value).AbsolutePath);
 
         public static Uri Parse(string uriString) => new(uriString);
