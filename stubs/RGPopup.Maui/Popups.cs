@@ -17,6 +17,9 @@ namespace RGPopup.Maui.Services
         IReadOnlyList<PopupPage> PopupStack { get; }
         Task PushAsync(PopupPage page, bool animate = true);
         Task PopAsync(bool animate = true);
+
+        /// <summary>Raised after each push and pop, for the host that draws the stack.</summary>
+        event EventHandler StackChanged;
     }
 
     public static class PopupNavigation
@@ -29,9 +32,12 @@ namespace RGPopup.Maui.Services
 
             public IReadOnlyList<PopupPage> PopupStack => _stack;
 
+            public event EventHandler StackChanged;
+
             public Task PushAsync(PopupPage page, bool animate = true)
             {
                 _stack.Add(page);
+                StackChanged?.Invoke(this, EventArgs.Empty);
                 return Task.CompletedTask;
             }
 
@@ -42,6 +48,7 @@ namespace RGPopup.Maui.Services
                     throw new InvalidOperationException("No popup page to pop.");
                 }
                 _stack.RemoveAt(_stack.Count - 1);
+                StackChanged?.Invoke(this, EventArgs.Empty);
                 return Task.CompletedTask;
             }
         }

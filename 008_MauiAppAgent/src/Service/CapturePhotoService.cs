@@ -21,10 +21,8 @@ public class CapturePhotoService : ICapturePhotoService
         var result = new Dictionary<string, string>();
         foreach (var photo in photos)
         {
-            await using var stream = await photo.OpenReadAsync();
-            using var memory = new MemoryStream();
-            await stream.CopyToAsync(memory);
-            result[photo.FileName] = Convert.ToBase64String(memory.ToArray());
+            // The picker hands over its copy in the app's cache, a file that can be read directly.
+            result[photo.FileName] = Convert.ToBase64String(await File.ReadAllBytesAsync(photo.FullPath));
         }
         return result;
     }

@@ -1,0 +1,52 @@
+using Microsoft.Playwright;
+using Xunit;
+
+namespace MauiAppAgent.Tests;
+
+/// <summary>The app starts on the Android host and shows in a browser, with its native pages over it.</summary>
+public class AndroidHostTests
+{
+    [Fact]
+    public async Task StartsAndPrintsTheAddressOfItsWebView()
+    {
+        await using var phone = await AppOnPhone.StartAsync();
+
+        var hostPage = await new HttpClient().GetStringAsync(phone.Url);
+
+        Assert.Contains("<div id=\"app\">", hostPage);
+        Assert.Contains("_framework/blazor.webview.js", hostPage);
+        Assert.Contains("_host/host.js", hostPage);
+    }
+
+    [Fact]
+    public async Task ShowsLoginAndStaysOnItWhenTheBackEndCannotBeReached()
+    {
+        await using var phone = await AppOnPhone.StartAsync();
+        var page = await phone.OpenAsync("/");
+
+        await page.WaitForURLAsync("**/login");
+        await page.FillAsync("input >> nth=0", "13800000000");
+        await page.CheckAsync("input[type=checkbox]");
+        await page.ClickAsync("text=获取验证码");
+        await phone.WaitForOutputAsync("FlurlHttpException");
+
+        await Assertions.Expect(page.GetByText("获取验证码")).ToBeVisibleAsync();
+        Assert.Equal(0, await page.GetByText("秒后重新获取").CountAsync());
+    }
+
+    [Fact]
+    public async Task SignOutPopupShowsOverTheWebViewAndItsConfirmReachesTheApp()
+    {
+        await using var phone = await AppOnPhone.StartAsync(new() { ["Account"] = "{}", ["Token"] = "stored" });
+        var page = await phone.OpenAsync("/Settings");
+
+        await page.ClickAsync("text=退出登录");
+        var overlay = page.Locator("#native-overlay");
+        await Assertions.Expect(overlay).ToContainTextAsync("您要退出登录吗？");
+        await overlay.GetByText("确认").ClickAsync();
+
+        await page.WaitForURLAsync("**/Login");
+        await Assertions.Expect(overlay).ToBeHiddenAsync();
+        Assert.DoesNotContain("Token", File.ReadAllText(Path.Combine(phone.DataFolder, "preferences.json")));
+    }
+}

@@ -1,0 +1,99 @@
+using System.Diagnostics;
+using System.Text;
+using System.Text.Json;
+using Microsoft.Playwright;
+
+namespace MauiAppAgent.Tests;
+
+/// <summary>
+/// The app started as the README starts it (the Android host program, built by the solution), on a
+/// fresh data folder, and Debian's chromium to look at it.
+/// </summary>
+public sealed class AppOnPhone : IAsyncDisposable
+{
+    private readonly Process _process;
+    private readonly StringBuilder _output = new();
+    private IPlaywright _playwright;
+    private IBrowser _browser;
+
+    public string DataFolder { get; } = Directory.CreateTempSubdirectory("phone").FullName;
+
+    public string Url { get; private set; }
+
+    private AppOnPhone(Dictionary<string, string> preferences)
+    {
+        if (preferences != null)
+        {
+            File.WriteAllText(Path.Combine(DataFolder, "preferences.json"), JsonSerializer.Serialize(new Dictionary<string, object> { [""] = preferences }));
+        }
+        var root = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "MauiAppAgent.slnx")))
+        {
+            root = Path.GetDirectoryName(root);
+        }
+        _process = Process.Start(new ProcessStartInfo("dotnet", ["run", "--no-build", "--project", "stubs/AndroidHost", "--", "--port", "0", "--data", DataFolder])
+        {
+            WorkingDirectory = root,
+            RedirectStandardOutput = true,
+            RedirectStandardError = true,
+        });
+        _process.OutputDataReceived += (_, line) => { lock (_output) _output.AppendLine(line.Data); };
+        _process.ErrorDataReceived += (_, line) => { lock (_output) _output.AppendLine(line.Data); };
+        _process.BeginOutputReadLine();
+        _process.BeginErrorReadLine();
+    }
+
+    /// <summary>Starts the app with these values already in its preferences, as a phone keeps them.</summary>
+    public static async Task<AppOnPhone> StartAsync(Dictionary<string, string> preferences = null)
+    {
+        var phone = new AppOnPhone(preferences);
+        var line = await phone.WaitForOutputAsync("Open http");
+        phone.Url = line.Split("Open ")[1].Split(' ')[0];
+        return phone;
+    }
+
+    public string Output
+    {
+        get { lock (_output) return _output.ToString(); }
+    }
+
+    /// <summary>The first line of the program's output that holds the text.</summary>
+    public async Task<string> WaitForOutputAsync(string text)
+    {
+        for (var waited = 0; waited < 60_000; waited += 100)
+        {
+            var line = Output.Split('\n').FirstOrDefault(l => l.Contains(text));
+            if (line != null)
+            {
+                return line;
+            }
+            await Task.Delay(100);
+        }
+        throw new TimeoutException($"No \"{text}\" in:\n{Output}");
+    }
+
+    public async Task<IPage> OpenAsync(string path)
+    {
+        _playwright ??= await Playwright.CreateAsync();
+        _browser ??= await _playwright.Chromium.LaunchAsync(new()
+        {
+            ExecutablePath = "/usr/bin/chromium",
+            Args = ["--no-sandbox", "--disable-gpu", "--disable-quic", "--no-first-run", "--disable-background-networking", "--disable-component-update", "--disable-sync"],
+        });
+        var page = await _browser.NewPageAsync();
+        await page.GotoAsync(Url + path.TrimStart('/'));
+        return page;
+    }
+
+    public async ValueTask DisposeAsync()
+    {
+        if (_browser != null)
+        {
+            await _browser.DisposeAsync();
+        }
+        _playwright?.Dispose();
+        _process.Kill(true);
+        await _process.WaitForExitAsync();
+        Directory.Delete(DataFolder, true);
+    }
+}
