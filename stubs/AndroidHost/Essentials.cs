@@ -88,7 +88,7 @@ public sealed class ManifestAppInfo(string packageName, string name, string vers
     public string PackageName => packageName;
     public string Name => name;
     public string VersionString => versionName;
-    public Version Version => Version.Parse(versionName.Contains('.') ? versionName : versionName + ".0");
+    public Version Version => Version.Parse(versionName);
     public string BuildString => versionCode;
     public AppTheme RequestedTheme => AppTheme.Light;
     public AppPackagingModel PackagingModel => AppPackagingModel.Packaged;

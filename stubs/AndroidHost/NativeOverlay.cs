@@ -120,7 +120,6 @@ public static class NativeOverlay
             actions[id] = action;
             return new { kind, text, id };
         }
-        var tap = element is View view ? view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() : null;
         switch (element)
         {
             case Label { FormattedText: { } formatted } label:
@@ -131,7 +130,7 @@ public static class NativeOverlay
                 }
                 yield break;
             case Label label:
-                yield return tap == null ? new { kind = "text", text = label.Text } : Act("tap", label.Text, _ => SendTapped.Invoke(tap, [label, null]));
+                yield return new { kind = "text", text = label.Text };
                 yield break;
             case Button button:
                 yield return Act("button", button.Text, _ => button.SendClicked());
@@ -145,10 +144,6 @@ public static class NativeOverlay
             case MediaElement media:
                 yield return new { kind = "video", text = media.Source?.Uri?.ToString() };
                 yield break;
-        }
-        if (tap != null)
-        {
-            yield return Act("tap", "", _ => SendTapped.Invoke(tap, [element, null]));
         }
         foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>())
         {

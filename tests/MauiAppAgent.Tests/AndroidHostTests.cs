@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Microsoft.Playwright;
 using Xunit;
 
@@ -24,7 +25,7 @@ public class AndroidHostTests
         await using var phone = await AppOnPhone.StartAsync();
         var page = await phone.OpenAsync("/");
 
-        await page.WaitForURLAsync("**/login");
+        await Assertions.Expect(page).ToHaveURLAsync(new Regex("/login$"));
         await page.FillAsync("input >> nth=0", "13800000000");
         await page.CheckAsync("input[type=checkbox]");
         await page.ClickAsync("text=获取验证码");
@@ -45,7 +46,7 @@ public class AndroidHostTests
         await Assertions.Expect(overlay).ToContainTextAsync("您要退出登录吗？");
         await overlay.GetByText("确认").ClickAsync();
 
-        await page.WaitForURLAsync("**/Login");
+        await Assertions.Expect(page).ToHaveURLAsync(new Regex("/Login$"));
         await Assertions.Expect(overlay).ToBeHiddenAsync();
         Assert.DoesNotContain("Token", File.ReadAllText(Path.Combine(phone.DataFolder, "preferences.json")));
     }
