@@ -1,4 +1,5 @@
 // Stand-in for the Masa.Blazor packages: layout and display components, rendered as plain HTML.
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using BlazorComponent;
 using Microsoft.AspNetCore.Components;
@@ -276,7 +277,7 @@ namespace Masa.Blazor
     {
         protected override void BuildRenderTree(RenderTreeBuilder b) =>
             Element(b, "pre", "m-echarts", Join(";", CssSize("width", Width), CssSize("height", Height), "overflow:auto"),
-                TextContent(JsonSerializer.Serialize(Option, new JsonSerializerOptions { WriteIndented = true })));
+                TextContent(JsonSerializer.Serialize(Option, new JsonSerializerOptions { WriteIndented = true, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping })));
     }
 
     public partial class MOverlay : MasaComponentBase

@@ -20,7 +20,7 @@ public sealed class AppOnPhone : IAsyncDisposable
 
     public string Url { get; private set; }
 
-    private AppOnPhone(Dictionary<string, string> preferences)
+    private AppOnPhone(Dictionary<string, string> preferences, string backend)
     {
         if (preferences != null)
         {
@@ -31,7 +31,8 @@ public sealed class AppOnPhone : IAsyncDisposable
         {
             root = Path.GetDirectoryName(root);
         }
-        _process = Process.Start(new ProcessStartInfo("dotnet", ["run", "--no-build", "--project", "stubs/AndroidHost", "--", "--port", "0", "--data", DataFolder])
+        string[] routing = backend == null ? [] : ["--backend", backend];
+        _process = Process.Start(new ProcessStartInfo("dotnet", ["run", "--no-build", "--project", "stubs/AndroidHost", "--", "--port", "0", "--data", DataFolder, .. routing])
         {
             WorkingDirectory = root,
             RedirectStandardOutput = true,
@@ -43,10 +44,10 @@ public sealed class AppOnPhone : IAsyncDisposable
         _process.BeginErrorReadLine();
     }
 
-    /// <summary>Starts the app with these values already in its preferences, as a phone keeps them.</summary>
-    public static async Task<AppOnPhone> StartAsync(Dictionary<string, string> preferences = null)
+    /// <summary>Starts the app with these values already in its preferences, as a phone keeps them, its requests going to the back-end at this address.</summary>
+    public static async Task<AppOnPhone> StartAsync(Dictionary<string, string> preferences = null, string backend = null)
     {
-        var phone = new AppOnPhone(preferences);
+        var phone = new AppOnPhone(preferences, backend);
         var line = await phone.WaitForOutputAsync("Open http");
         phone.Url = line.Split("Open ")[1].Split(' ')[0];
         return phone;
@@ -84,6 +85,10 @@ public sealed class AppOnPhone : IAsyncDisposable
         await page.GotoAsync(Url + path.TrimStart('/'));
         return page;
     }
+
+    /// <summary>The values in the app's preferences now.</summary>
+    public Dictionary<string, string> Preferences =>
+        JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(File.ReadAllText(Path.Combine(DataFolder, "preferences.json")))[""];
 
     public async ValueTask DisposeAsync()
     {

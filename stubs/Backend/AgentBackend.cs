@@ -1,0 +1,81 @@
+// Stand-in for the company's back-ends: one program on 127.0.0.1 that serves the paths that the app
+// calls on all its hosts (the paths don't collide), from the state in Store.
+using Microsoft.AspNetCore.Authentication.JwtBearer;
+using Microsoft.AspNetCore.DataProtection;
+using Microsoft.IdentityModel.Tokens;
+
+namespace Backend;
+
+public static class AgentBackend
+{
+    /// <summary>The command line: --port N (5200; 0 takes a free one), --seed FILE (seed.json beside the program).</summary>
+    public static WebApplication Build(string[] args)
+    {
+        var port = 5200;
+        var seed = Path.Combine(AppContext.BaseDirectory, "seed.json");
+        for (var i = 0; i + 1 < args.Length; i += 2)
+        {
+            switch (args[i])
+            {
+                case "--port": port = int.Parse(args[i + 1]); break;
+                case "--seed": seed = Path.GetFullPath(args[i + 1]); break;
+                default: throw new ArgumentException($"Unknown option {args[i]}; the options are --port and --seed.");
+            }
+        }
+        var store = new Store(Store.Load(seed));
+
+        var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
+        builder.Logging.SetMinimumLevel(LogLevel.Warning);
+        builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
+        builder.Services.AddSingleton(store);
+        // Nothing that it signs outlives the program: no keys on disk.
+        builder.Services.AddDataProtection().UseEphemeralDataProtectionProvider();
+        builder.Services.ConfigureHttpJsonOptions(options => options.SerializerOptions.PropertyNamingPolicy = null);
+        builder.Services.AddAuthorization();
+        builder.Services.AddAuthentication(JwtBearerDefaults.AuthenticationScheme).AddJwtBearer(options =>
+        {
+            options.MapInboundClaims = false;
+            options.TokenValidationParameters = new TokenValidationParameters
+            {
+                ValidateIssuer = false,
+                ValidateAudience = false,
+                IssuerSigningKey = store.Key,
+                ClockSkew = TimeSpan.Zero,
+            };
+        });
+
+        var app = builder.Build();
+        // One request at a time, so that the lists in the store need no locks.
+        var gate = new SemaphoreSlim(1);
+        app.Use(async (context, next) =>
+        {
+            await gate.WaitAsync();
+            try
+            {
+                await next();
+            }
+            finally
+            {
+                gate.Release();
+            }
+        });
+        app.UseAuthentication();
+        app.UseAuthorization();
+        app.MapUsers();
+        app.MapConfiguration();
+        app.MapHome();
+        return app;
+    }
+
+    /// <summary>An error that the app shows: its text as the body.</summary>
+    public static IResult Error(string message, int statusCode = 400) => Results.Text(message, "text/plain; charset=utf-8", statusCode: statusCode);
+
+    /// <summary>Endpoints for a signed-in caller: a valid bearer token whose account still has a role, else 401.</summary>
+    public static RouteGroupBuilder MapSignedIn(this WebApplication app, string prefix)
+    {
+        var group = app.MapGroup(prefix);
+        group.RequireAuthorization().AddEndpointFilter(async (context, next) =>
+            context.HttpContext.RequestServices.GetRequiredService<Store>().CallerOf(context.HttpContext.User) == null ? Results.Unauthorized() : await next(context));
+        return group;
+    }
+}

@@ -1,0 +1,241 @@
+// Stand-in for the company's back-ends: the state that they keep, in memory. It starts from
+// seed.json (the agents and all that each one owns) and holds what sign-in adds: accounts, the SMS
+// codes sent and the refresh tokens given out.
+using System.ComponentModel;
+using System.Reflection;
+using System.Security.Claims;
+using System.Security.Cryptography;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using Microsoft.IdentityModel.JsonWebTokens;
+using Microsoft.IdentityModel.Tokens;
+using TortaBex.Application.Dto.AfterSales.Response;
+using TortaBex.Application.Dto.Agants.Agent.Responses;
+using TortaBex.Application.Dto.Agants.Customer.Responses;
+using TortaBex.Application.Dto.Agants.Employee.Responses;
+using TortaBex.Application.Dto.Devices.Response;
+using TortaBex.Application.Dto.Lease.Response;
+using TortaBex.Application.Dto.SalesOrders.Order.Response;
+using TortaBex.Application.Dto.SalesOrders.PackingOrder.Response;
+using TortaBex.Application.Enums.Agents;
+
+namespace Backend;
+
+/// <summary>What the back-end starts from: the agents with what each one owns, the messages, the agreements.</summary>
+public class Seed
+{
+    /// <summary>The day that the seed's dates are written for; on loading they move by the days from it to today.</summary>
+    public DateTime SeedDate { get; set; }
+
+    public string PrivacyStatement { get; set; }
+
+    public string ServiceAgreement { get; set; }
+
+    public List<AgentData> Agents { get; set; } = [];
+
+    public List<SiteMessage> Messages { get; set; } = [];
+}
+
+/// <summary>One agent and what it owns. A secondary agent is one whose Agent.ParentId is its parent's Id.</summary>
+public class AgentData
+{
+    public AgentDetailsResponse Agent { get; set; }
+
+    public List<EmployeeListResponse> Employees { get; set; } = [];
+
+    public List<MechanicDetailsResponse> Mechanics { get; set; } = [];
+
+    public List<CustomerDetailResponse> Customers { get; set; } = [];
+
+    public List<AgentDevicesPagingResponse> Devices { get; set; } = [];
+
+    public List<DeviceAlarm> Alarms { get; set; } = [];
+
+    public List<OrderListResponse> Orders { get; set; } = [];
+
+    public List<PackingOrderListResponse> PackingOrders { get; set; } = [];
+
+    public List<LeaseDetailsResponse> Leases { get; set; } = [];
+
+    public List<InstallSheetPagingResponse> InstallSheets { get; set; } = [];
+
+    public List<RepairSheetPagingResponse> RepairSheets { get; set; } = [];
+
+    public List<DeviceRelocationPagingResponse> Relocations { get; set; } = [];
+}
+
+/// <summary>An alarm that a device reported.</summary>
+public class DeviceAlarm
+{
+    public string DeviceNo { get; set; }
+
+    public string AlarmName { get; set; }
+
+    public DateTime CreationTime { get; set; }
+}
+
+/// <summary>A message of the site's message centre, sent to the user with this mobile number.</summary>
+public class SiteMessage
+{
+    public Guid Id { get; set; }
+
+    public string Mobile { get; set; }
+
+    public string Title { get; set; }
+
+    public string Content { get; set; }
+
+    public DateTime SendTime { get; set; }
+
+    public bool IsRead { get; set; }
+}
+
+/// <summary>A user who signed in: the JWT's sub is its Id.</summary>
+public class Account
+{
+    public Guid Id { get; set; }
+
+    public string Mobile { get; set; }
+
+    public string AccountNo { get; set; }
+
+    /// <summary>The push client id and platform that ActivationAccessToken brings.</summary>
+    public string ClientId { get; set; }
+
+    public int ClientType { get; set; }
+}
+
+/// <summary>An SMS code sent to a number, for signing in or for registering.</summary>
+public record SmsCode(string Code, bool Register, DateTime Expires);
+
+/// <summary>What signing in gives: a JWT and the refresh token that gets new ones.</summary>
+public record TokenPair(string Token, string RefreshToken);
+
+/// <summary>Who calls: the account of the bearer token, the role it signs in with (its first) and that role's agent.</summary>
+public record Caller(Account Account, EmployeeByMobileResponse Role, AgentData Agent)
+{
+    public bool IsMechanic => Role.Role == RoleTypes.Mechanic;
+
+    public static ValueTask<Caller> BindAsync(HttpContext context) =>
+        ValueTask.FromResult(context.RequestServices.GetRequiredService<Store>().CallerOf(context.User));
+}
+
+public class Store
+{
+    public Store(Seed seed) => Data = seed;
+
+    public Seed Data { get; }
+
+    public List<Account> Accounts { get; } = [];
+
+    /// <summary>The last code sent to each number.</summary>
+    public Dictionary<string, SmsCode> Codes { get; } = [];
+
+    public Dictionary<string, Guid> RefreshTokens { get; } = [];
+
+    public SymmetricSecurityKey Key { get; } = new(RandomNumberGenerator.GetBytes(32));
+
+    public TimeSpan TokenLifetime { get; } = TimeSpan.FromHours(2);
+
+    /// <summary>Reads the seed file, moving its dates by the days from its SeedDate to today.</summary>
+    public static Seed Load(string path)
+    {
+        var text = File.ReadAllText(path);
+        var seedDate = JsonDocument.Parse(text).RootElement.GetProperty(nameof(Seed.SeedDate)).GetDateTime();
+        var options = new JsonSerializerOptions { Converters = { new JsonStringEnumConverter(), new ShiftedDates(DateTime.Today - seedDate.Date) } };
+        return JsonSerializer.Deserialize<Seed>(text, options);
+    }
+
+    /// <summary>"Sends" a four-digit code: it is printed here, as the SMS would bring it.</summary>
+    public void SendCode(string mobile, bool register)
+    {
+        var code = RandomNumberGenerator.GetInt32(10000).ToString("D4");
+        Codes[mobile] = new SmsCode(code, register, DateTime.UtcNow.AddMinutes(5));
+        Console.WriteLine($"SMS to {mobile}: {(register ? "registration" : "sign-in")} code {code}");
+    }
+
+    /// <summary>True once for the code last sent to the number for this purpose, within its five minutes.</summary>
+    public bool UseCode(string mobile, string code, bool register)
+    {
+        if (Codes.TryGetValue(mobile, out var sent) && sent.Code == code && sent.Register == register && sent.Expires > DateTime.UtcNow)
+        {
+            Codes.Remove(mobile);
+            return true;
+        }
+        return false;
+    }
+
+    /// <summary>The roles that a number signs in with: the enabled employees and mechanics that have it, in every agent.</summary>
+    public List<EmployeeByMobileResponse> RolesOf(string mobile) =>
+        Data.Agents.SelectMany(agent => agent.Employees.Where(e => e.Mobile == mobile && e.Status)
+                .Select(e => Role(agent, e.Id, e.EmployeeNo, e.Name, e.Role, e.Sex, e.Birthday, e.CreationTime, e.CreationTime, DateTime.MaxValue))
+                .Concat(agent.Mechanics.Where(m => m.MechanicMobile == mobile && m.Status)
+                    .Select(m => Role(agent, m.Id, m.MechanicNo, m.MechanicName, RoleTypes.Mechanic, m.Sex, default, m.CreationTime, m.StartProofDate, m.EndProofDate))))
+            .Select(role => { role.EmployeeMobile = mobile; return role; })
+            .ToList();
+
+    private static EmployeeByMobileResponse Role(AgentData agent, Guid id, string number, string name, RoleTypes role, TortaBex.Application.Enums.SexTypes sex,
+        DateTime birthday, DateTime creationTime, DateTime validFrom, DateTime validTo) => new()
+    {
+        AgentId = agent.Agent.Id,
+        AgentNo = agent.Agent.AgentNo,
+        AgentName = agent.Agent.AgentName,
+        AgentContactName = agent.Agent.ContactName,
+        AgentMobile = agent.Agent.Mobile,
+        AgentType = agent.Agent.Type,
+        EmployeeId = id,
+        EmployeeNo = number,
+        EmployeeName = name,
+        Role = role,
+        RoleName = typeof(RoleTypes).GetField(role.ToString())?.GetCustomAttribute<DescriptionAttribute>()?.Description,
+        Sex = sex,
+        Birthday = birthday,
+        CreationTime = creationTime,
+        StartAccountValidDate = validFrom,
+        EndAccountValidDate = validTo,
+    };
+
+    /// <summary>The account of a number, made on its first sign-in.</summary>
+    public Account AccountOf(string mobile)
+    {
+        var account = Accounts.FirstOrDefault(a => a.Mobile == mobile);
+        if (account == null)
+        {
+            account = new Account { Id = Guid.NewGuid(), Mobile = mobile, AccountNo = $"U{Accounts.Count + 1:D6}" };
+            Accounts.Add(account);
+        }
+        return account;
+    }
+
+    /// <summary>A compact JWT signed with this back-end's key, with sub (the account's Id) and exp.</summary>
+    public string IssueToken(Account account, DateTime expires) => new JsonWebTokenHandler().CreateToken(new SecurityTokenDescriptor
+    {
+        Claims = new Dictionary<string, object> { [JwtRegisteredClaimNames.Sub] = account.Id.ToString() },
+        IssuedAt = expires - TokenLifetime,
+        NotBefore = expires - TokenLifetime,
+        Expires = expires,
+        SigningCredentials = new SigningCredentials(Key, SecurityAlgorithms.HmacSha256),
+    });
+
+    public TokenPair SignIn(Account account)
+    {
+        var refreshToken = Convert.ToHexString(RandomNumberGenerator.GetBytes(16));
+        RefreshTokens[refreshToken] = account.Id;
+        return new TokenPair(IssueToken(account, DateTime.UtcNow + TokenLifetime), refreshToken);
+    }
+
+    /// <summary>The caller of a request whose bearer token was checked; null when its account or its roles are gone.</summary>
+    public Caller CallerOf(ClaimsPrincipal user)
+    {
+        var account = Accounts.FirstOrDefault(a => a.Id.ToString() == user.FindFirstValue(JwtRegisteredClaimNames.Sub));
+        var role = account == null ? null : RolesOf(account.Mobile).FirstOrDefault();
+        return role == null ? null : new Caller(account, role, Data.Agents.First(a => a.Agent.Id == role.AgentId));
+    }
+
+    private sealed class ShiftedDates(TimeSpan shift) : JsonConverter<DateTime>
+    {
+        public override DateTime Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) => reader.GetDateTime() + shift;
+
+        public override void Write(Utf8JsonWriter writer, DateTime value, JsonSerializerOptions options) => writer.WriteStringValue(value);
+    }
+}
