@@ -70,12 +70,15 @@ public static class AgentBackend
     /// <summary>An error that the app shows: its text as the body.</summary>
     public static IResult Error(string message, int statusCode = 400) => Results.Text(message, "text/plain; charset=utf-8", statusCode: statusCode);
 
-    /// <summary>Endpoints for a signed-in caller: a valid bearer token whose account still has a role, else 401.</summary>
+    /// <summary>
+    /// Endpoints for a signed-in caller, each taking the Caller: a valid bearer token whose account
+    /// still has a role, else 401.
+    /// </summary>
     public static RouteGroupBuilder MapSignedIn(this WebApplication app, string prefix)
     {
         var group = app.MapGroup(prefix);
         group.RequireAuthorization().AddEndpointFilter(async (context, next) =>
-            context.HttpContext.RequestServices.GetRequiredService<Store>().CallerOf(context.HttpContext.User) == null ? Results.Unauthorized() : await next(context));
+            context.Arguments.OfType<Caller>().Any() ? await next(context) : Results.Unauthorized());
         return group;
     }
 }
