@@ -68,7 +68,7 @@ public static class AgentBackend
     }
 
     /// <summary>An error that the app shows: its text as the body.</summary>
-    public static IResult Error(string message, int statusCode = 400) => Results.Text(message, "text/plain; charset=utf-8", statusCode: statusCode);
+    public static IResult Error(string message) => Results.Text(message, "text/plain; charset=utf-8", statusCode: 400);
 
     /// <summary>
     /// Endpoints for a signed-in caller, each taking the Caller: a valid bearer token whose account

@@ -111,9 +111,11 @@ public record SmsCode(string Code, bool Register, DateTime Expires);
 /// <summary>What signing in gives: a JWT and the refresh token that gets new ones.</summary>
 public record TokenPair(string Token, string RefreshToken);
 
-/// <summary>Who calls: the account of the bearer token, the role it signs in with (its first) and that role's agent.</summary>
-public record Caller(Account Account, EmployeeByMobileResponse Role, AgentData Agent)
+/// <summary>Who calls: the account of the bearer token, its roles, the one it signs in with (its first) and that role's agent.</summary>
+public record Caller(Account Account, List<EmployeeByMobileResponse> Roles, AgentData Agent)
 {
+    public EmployeeByMobileResponse Role => Roles[0];
+
     public bool IsMechanic => Role.Role == RoleTypes.Mechanic;
 
     public static ValueTask<Caller> BindAsync(HttpContext context) =>
@@ -228,8 +230,8 @@ public class Store
     public Caller CallerOf(ClaimsPrincipal user)
     {
         var account = Accounts.FirstOrDefault(a => a.Id.ToString() == user.FindFirstValue(JwtRegisteredClaimNames.Sub));
-        var role = account == null ? null : RolesOf(account.Mobile).FirstOrDefault();
-        return role == null ? null : new Caller(account, role, Data.Agents.First(a => a.Agent.Id == role.AgentId));
+        var roles = account == null ? [] : RolesOf(account.Mobile);
+        return roles.Count == 0 ? null : new Caller(account, roles, Data.Agents.First(a => a.Agent.Id == roles[0].AgentId));
     }
 
     private sealed class ShiftedDates(TimeSpan shift) : JsonConverter<DateTime>

@@ -70,7 +70,7 @@ public static class UsersApi
 
         users.MapPost("/RefreshToken", (string refreshToken, Store store) =>
         {
-            var account = store.Accounts.FirstOrDefault(a => refreshToken != null && store.RefreshTokens.TryGetValue(refreshToken, out var id) && a.Id == id);
+            var account = refreshToken != null && store.RefreshTokens.TryGetValue(refreshToken, out var id) ? store.Accounts.FirstOrDefault(a => a.Id == id) : null;
             return account == null
                 ? AgentBackend.Error("登录已失效，请重新登录")
                 : Results.Ok(new TokenPair(store.IssueToken(account, DateTime.UtcNow + store.TokenLifetime), refreshToken));
@@ -87,19 +87,15 @@ public static class UsersApi
             }
             return Results.Ok();
         });
-        signedIn.MapGet("/Get", (Caller caller, Store store) =>
+        signedIn.MapGet("/Get", (Caller caller) => new AgentAccountModel
         {
-            var roles = store.RolesOf(caller.Account.Mobile);
-            return new AgentAccountModel
-            {
-                Id = caller.Account.Id,
-                Mobile = caller.Account.Mobile,
-                AccountNo = caller.Account.AccountNo,
-                NickName = caller.Role.EmployeeName,
-                TrueName = caller.Role.EmployeeName,
-                ThisLoginRole = caller.Role,
-                Role = roles,
-            };
+            Id = caller.Account.Id,
+            Mobile = caller.Account.Mobile,
+            AccountNo = caller.Account.AccountNo,
+            NickName = caller.Role.EmployeeName,
+            TrueName = caller.Role.EmployeeName,
+            ThisLoginRole = caller.Role,
+            Role = caller.Roles,
         });
     }
 
