@@ -30,7 +30,11 @@ public static class AgentBackend
         builder.Services.AddSingleton(store);
         // Nothing that it signs outlives the program: no keys on disk.
         builder.Services.AddDataProtection().UseEphemeralDataProtectionProvider();
-        builder.Services.ConfigureHttpJsonOptions(options => options.SerializerOptions.PropertyNamingPolicy = null);
+        builder.Services.ConfigureHttpJsonOptions(options =>
+        {
+            options.SerializerOptions.PropertyNamingPolicy = null;
+            options.SerializerOptions.IncludeFields = true;
+        });
         builder.Services.AddAuthorization();
         builder.Services.AddAuthentication(JwtBearerDefaults.AuthenticationScheme).AddJwtBearer(options =>
         {
@@ -64,11 +68,21 @@ public static class AgentBackend
         app.MapUsers();
         app.MapConfiguration();
         app.MapHome();
+        app.MapCustomers();
+        app.MapDevices();
+        app.MapPackingOrders();
+        app.MapInstallSheets();
+        app.MapMechanics();
+        app.MapAfterSales();
+        app.MapLeases();
         return app;
     }
 
     /// <summary>An error that the app shows: its text as the body.</summary>
     public static IResult Error(string message) => Results.Text(message, "text/plain; charset=utf-8", statusCode: 400);
+
+    /// <summary>A business rule that refuses the request: 299, which the app reads as a 2xx whose body is the error that it shows.</summary>
+    public static IResult Refuse(string message) => Results.Text(message, "text/plain; charset=utf-8", statusCode: 299);
 
     /// <summary>
     /// Endpoints for a signed-in caller, each taking the Caller: a valid bearer token whose account

@@ -9,6 +9,7 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using Microsoft.IdentityModel.JsonWebTokens;
 using Microsoft.IdentityModel.Tokens;
+using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.AfterSales.Response;
 using TortaBex.Application.Dto.Agants.Agent.Responses;
 using TortaBex.Application.Dto.Agants.Customer.Responses;
@@ -144,8 +145,19 @@ public class Store
     {
         var text = File.ReadAllText(path);
         var seedDate = JsonDocument.Parse(text).RootElement.GetProperty(nameof(Seed.SeedDate)).GetDateTime();
-        var options = new JsonSerializerOptions { Converters = { new JsonStringEnumConverter(), new ShiftedDates(DateTime.Today - seedDate.Date) } };
+        var options = new JsonSerializerOptions { IncludeFields = true, Converters = { new JsonStringEnumConverter(), new ShiftedDates(DateTime.Today - seedDate.Date) } };
         return JsonSerializer.Deserialize<Seed>(text, options);
+    }
+
+    /// <summary>A copy of the value as another type that has (some of) its members: how one record is served in another shape.</summary>
+    public static T Copy<T>(object value) =>
+        JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(value, new JsonSerializerOptions { IncludeFields = true }), new JsonSerializerOptions { IncludeFields = true });
+
+    /// <summary>One page of the items, and how many there are in all.</summary>
+    public static PagingResult<T> Page<T>(IEnumerable<T> items, int pageIndex, int pageSize)
+    {
+        var all = items.ToList();
+        return new PagingResult<T> { TotalCount = all.Count, Data = all.Skip((int)Math.Min(all.Count, (Math.Max(pageIndex, 1) - 1L) * pageSize)).Take(pageSize).ToList() };
     }
 
     /// <summary>"Sends" a four-digit code: it is printed here, as the SMS would bring it.</summary>

@@ -2,7 +2,6 @@
 // (for a mechanic, the sheets given to that mechanic).
 using TortaBex.Application.Dto.Devices.Response;
 using TortaBex.Application.Enums.AfterSales;
-using TortaBex.Application.Enums.Lease;
 using TortaBex.Application.Enums.SalesOrders;
 
 namespace Backend;
@@ -57,23 +56,19 @@ public static class HomeApi
     private static AgentStatisticsResponse Todo(Caller caller)
     {
         var agent = caller.Agent;
-        var mechanic = caller.IsMechanic ? caller.Account.Mobile : null;
-        var nextMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
         return new AgentStatisticsResponse
         {
             ArrivalConfirmationQuantity = agent.PackingOrders.Count(p => p.Receipt == ReceiptTypes.ReceivedNo),
-            MaintenanceDispatcherQuantity = mechanic == null
-                ? agent.RepairSheets.Count(r => r.Status == RepairSheetStatusTypes.NotProcessed)
-                : agent.RepairSheets.Count(r => r.MechanicMobile == mechanic && r.Status == RepairSheetStatusTypes.Dispatch),
-            // Unpaid plans due this month or before, of the leases that run.
-            LeaseRenewalQuantity = agent.Leases.Where(l => l.Status is not (AgentLeaseStatus.Draft or AgentLeaseStatus.Cancel or AgentLeaseStatus.Terminated))
-                .SelectMany(l => l.PayPlans).Count(p => p.PayAmount < p.Amount && p.PlanPayMonth < nextMonth),
+            MaintenanceDispatcherQuantity = caller.IsMechanic
+                ? MechanicApi.Repairs(caller).Count()
+                : agent.RepairSheets.Count(r => r.Status == RepairSheetStatusTypes.NotProcessed),
+            LeaseRenewalQuantity = LeaseApi.Reminders(agent).Count(),
             TodayOrderQuantity = agent.Orders.Count(o => o.CreationTime.Date == DateTime.Today),
             CumulativeOrderQuantity = agent.Orders.Count,
-            InstallSheetDispatcherQuantity = agent.InstallSheets.Count(s => s.Status == InstallSheetStatusTypes.NotInstalled && (mechanic == null || s.MechanicMobile == mechanic)),
-            RelocationDispatcherQuantity = mechanic == null
-                ? agent.Relocations.Count(r => r.Status == DeviceRelocationStatusTypes.TransferPending)
-                : agent.Relocations.Count(r => r.MechanicMobile == mechanic && r.Status == DeviceRelocationStatusTypes.Dispatch),
+            InstallSheetDispatcherQuantity = MechanicApi.Upcoming(caller).Count(),
+            RelocationDispatcherQuantity = caller.IsMechanic
+                ? MechanicApi.Relocations(caller).Count()
+                : agent.Relocations.Count(r => r.Status == DeviceRelocationStatusTypes.TransferPending),
         };
     }
 }

@@ -1,0 +1,76 @@
+// Stand-in for the main gateway: the repair sheets and the device relocations of the caller's agent,
+// and their dispatch to a mechanic.
+using System.Text.Json;
+using TortaBex.Application.Enums.AfterSales;
+
+namespace Backend;
+
+/// <summary>A mechanic of the agent and the days that they come, for a repair or a relocation.</summary>
+public record DispatchRequest(Guid Id, DateTime AppointDateStart, DateTime AppointDateEnd, string MechanicFullName, string MechanicMobile, string MechanicNo);
+
+public static class AfterSalesApi
+{
+    public static void MapAfterSales(this WebApplication app)
+    {
+        // The screens send their filters under different names (type, statusType or RepairSheetStatus; the paging as pageIndex and pageSize).
+        var repairs = app.MapSignedIn("/api/v1/Agent/RepairSheet");
+        repairs.MapPost("/Paging", (Caller caller, JsonElement body) =>
+        {
+            var type = Member(body, "type") is { ValueKind: JsonValueKind.Number } number ? (RepairSheetOrderTypes?)number.GetInt32() : null;
+            var statuses = Numbers(body, "statusType", "RepairSheetStatus");
+            return Store.Page(caller.Agent.RepairSheets
+                .Where(r => type == null || r.RepairSheetType == type)
+                .Where(r => statuses == null || statuses.Contains((int)r.Status))
+                .OrderByDescending(r => r.CreationTime), Number(body, 1, "pageIndex"), Number(body, int.MaxValue, "pageSize"));
+        });
+        repairs.MapPost("/UpdateByDispatch", (Caller caller, DispatchRequest request) =>
+        {
+            var sheet = caller.Agent.RepairSheets.FirstOrDefault(r => r.Id == request.Id);
+            var refusal = sheet == null ? AgentBackend.Refuse("维修单不存在") : Refusal(caller, request);
+            if (refusal != null)
+            {
+                return refusal;
+            }
+            (sheet.MechanicName, sheet.MechanicMobile, sheet.MechanicNo) = (request.MechanicFullName, request.MechanicMobile, request.MechanicNo);
+            (sheet.StartInstallTime, sheet.EndInstallTime, sheet.DispatchTime) = (request.AppointDateStart, request.AppointDateEnd, DateTime.Now);
+            sheet.Status = RepairSheetStatusTypes.Dispatch;
+            return Results.Ok();
+        });
+
+        // The same again under Status or statuss, and PageIndex, current or skipCount with PageSize or maxResultCount.
+        var relocations = app.MapSignedIn("/api/v1/Agent/DeviceRelocation");
+        relocations.MapPost("/Paging", (Caller caller, JsonElement body) =>
+        {
+            var statuses = Numbers(body, "Status", "statuss");
+            return Store.Page(caller.Agent.Relocations.Where(r => statuses == null || statuses.Contains((int)r.Status)).OrderByDescending(r => r.CreationTime),
+                Number(body, 1, "PageIndex", "current", "skipCount"), Number(body, int.MaxValue, "PageSize", "maxResultCount"));
+        });
+        relocations.MapPost("/UpdateByDispatch", (Caller caller, DispatchRequest request) =>
+        {
+            var relocation = caller.Agent.Relocations.FirstOrDefault(r => r.Id == request.Id);
+            var refusal = relocation == null ? AgentBackend.Refuse("移装单不存在") : Refusal(caller, request);
+            if (refusal != null)
+            {
+                return refusal;
+            }
+            (relocation.MechanicName, relocation.MechanicMobile, relocation.MechanicNo) = (request.MechanicFullName, request.MechanicMobile, request.MechanicNo);
+            relocation.DispatchTime = DateTime.Now;
+            relocation.Status = DeviceRelocationStatusTypes.Dispatch;
+            return Results.Ok();
+        });
+    }
+
+    /// <summary>Why the dispatch can't be: the mechanic isn't the agent's, or the days end before they start; null when it can.</summary>
+    private static IResult Refusal(Caller caller, DispatchRequest request) =>
+        caller.Agent.Mechanics.All(m => m.MechanicNo != request.MechanicNo) ? AgentBackend.Refuse("技工不存在")
+        : request.AppointDateEnd < request.AppointDateStart ? AgentBackend.Refuse("上门结束日期不能早于开始日期")
+        : null;
+
+    private static JsonElement? Member(JsonElement body, params string[] names) => body.ValueKind != JsonValueKind.Object ? null
+        : body.EnumerateObject().Where(p => names.Contains(p.Name, StringComparer.OrdinalIgnoreCase)).Select(p => (JsonElement?)p.Value).FirstOrDefault();
+
+    private static int Number(JsonElement body, int fallback, params string[] names) => Member(body, names) is { ValueKind: JsonValueKind.Number } number ? number.GetInt32() : fallback;
+
+    private static List<int> Numbers(JsonElement body, params string[] names) =>
+        Member(body, names) is { ValueKind: JsonValueKind.Array } array ? array.EnumerateArray().Select(e => e.GetInt32()).ToList() : null;
+}

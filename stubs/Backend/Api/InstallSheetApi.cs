@@ -1,0 +1,89 @@
+// Stand-in for the main gateway: the installation sheets of the caller's agent, which give devices
+// to a mechanic to install.
+using TortaBex.Application.Dto.AfterSales.Request;
+using TortaBex.Application.Dto.AfterSales.Response;
+using TortaBex.Application.Enums.AfterSales;
+
+namespace Backend;
+
+public static class InstallSheetApi
+{
+    public static void MapInstallSheets(this WebApplication app)
+    {
+        var sheets = app.MapSignedIn("/api/v1/Agent/InstallSheet");
+        sheets.MapGet("/Paging", (Caller caller, int pageIndex = 1, int pageSize = int.MaxValue) =>
+            Store.Page(caller.Agent.InstallSheets.OrderByDescending(s => s.DispatchTime), pageIndex, pageSize));
+        sheets.MapGet("/Get", (Caller caller, Guid id) => Details(caller.Agent.InstallSheets.FirstOrDefault(s => s.Id == id)));
+        // Devices of a packing order, or from stock.
+        sheets.MapPost("/Create", (Caller caller, CreateInstallSheetRequest request) =>
+        {
+            var packed = caller.Agent.PackingOrders.Where(p => p.PackingOrderNo == request.PackingOrderNo).SelectMany(PackingOrderApi.Devices).ToList();
+            return Create(caller, request, () => packed.Where(d => request.DeviceDetails.Any(x => x.DeviceNo == d.DeviceNo)).ToList().ForEach(d => d.IsDispatch = true));
+        });
+        // Devices of a lease.
+        sheets.MapPost("/CreateByLease", (Caller caller, CreateInstallSheetRequest request) =>
+        {
+            var lease = caller.Agent.Leases.FirstOrDefault(l => l.Id == request.LeaseId);
+            return lease == null
+                ? AgentBackend.Refuse("租赁单不存在")
+                : Create(caller, request, () => lease.DeviceTypes.SelectMany(t => t.DevicesDetails).Where(d => request.DeviceDetails.Any(x => x.DeviceNo == d.DeviceNo)).ToList().ForEach(d => d.IsDispatch = true));
+        });
+    }
+
+    /// <summary>
+    /// A sheet that waits for the mechanic, one of the agent's, to install its devices; a device that
+    /// waits on another sheet can't be given again. Dispatched marks the devices where they came from.
+    /// </summary>
+    private static IResult Create(Caller caller, CreateInstallSheetRequest request, Action dispatched)
+    {
+        var agent = caller.Agent;
+        if (request.DeviceDetails.Count == 0)
+        {
+            return AgentBackend.Refuse("请选择设备");
+        }
+        if (agent.Mechanics.All(m => m.MechanicNo != request.MechanicNo))
+        {
+            return AgentBackend.Refuse("技工不存在");
+        }
+        var waiting = request.DeviceDetails.FirstOrDefault(d => agent.InstallSheets.Any(s => s.Status == InstallSheetStatusTypes.NotInstalled && s.InstallSheetDetailsDevice.Any(x => x.DeviceNo == d.DeviceNo)));
+        if (waiting != null)
+        {
+            return AgentBackend.Refuse($"设备{waiting.DeviceNo}已派工，请勿重复派工");
+        }
+        var sheet = Store.Copy<InstallSheetPagingResponse>(request);
+        sheet.Id = Guid.NewGuid();
+        sheet.InstallSheetNo = $"IS{DateTime.Now:yyyyMMdd}{agent.InstallSheets.Count + 1:D3}";
+        sheet.SourcePackingOrderNo = request.PackingOrderNo;
+        sheet.DeviceNum = request.DeviceDetails.Count;
+        sheet.Status = InstallSheetStatusTypes.NotInstalled;
+        sheet.CreationTime = DateTime.Now;
+        sheet.InstallSheetDetailsDevice = request.DeviceDetails.Select(d =>
+        {
+            var detail = Store.Copy<InstallSheetDetailsDeviceResponse>(request);
+            detail.InstallSheetId = sheet.Id;
+            detail.ProductSN = d.ProductSN;
+            detail.ProductName = d.ProductName;
+            detail.DeviceNo = d.DeviceNo;
+            detail.DeviceImage = d.DeviceImage;
+            detail.DeviceName = d.DeviceName;
+            detail.SourceNo = d.SourceNo;
+            detail.Status = InstallSheetStatusTypes.NotInstalled;
+            return detail;
+        }).ToList();
+        agent.InstallSheets.Add(sheet);
+        dispatched();
+        return Results.Ok();
+    }
+
+    /// <summary>A sheet with its devices, as its details.</summary>
+    public static IResult Details(InstallSheetPagingResponse sheet)
+    {
+        if (sheet == null)
+        {
+            return AgentBackend.Error("安装单不存在");
+        }
+        var details = Store.Copy<InstallSheetDetailsResponse>(sheet);
+        details.InstallSheetDetails = sheet.InstallSheetDetailsDevice;
+        return Results.Ok(details);
+    }
+}
