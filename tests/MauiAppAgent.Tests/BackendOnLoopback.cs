@@ -35,5 +35,13 @@ public sealed class BackendOnLoopback : IAsyncDisposable
         };
     }
 
+    /// <summary>A client of the back-end that calls as this number, signed in.</summary>
+    public HttpClient ClientOf(string mobile)
+    {
+        var client = new HttpClient { BaseAddress = new Uri(Url) };
+        client.DefaultRequestHeaders.Authorization = new("Bearer", Store.SignIn(Store.AccountOf(mobile)).Token);
+        return client;
+    }
+
     public ValueTask DisposeAsync() => _app.DisposeAsync();
 }

@@ -1,0 +1,199 @@
+using System.Net.Http.Json;
+using System.Text.RegularExpressions;
+using Microsoft.Playwright;
+using TortaBex.Application.Dto;
+using TortaBex.Application.Dto.AfterSales.Response;
+using TortaBex.Application.Enums.AfterSales;
+using Xunit;
+using static Microsoft.Playwright.Assertions;
+
+namespace MauiAppAgent.Tests;
+
+/// <summary>The agent manager's todo and dispatch screens, on the seed data: arrival, the installation wizards, repair and relocation dispatch, the work-order lists.</summary>
+public class TodoTests
+{
+    private const string Manager = "13800000001";
+
+    /// <summary>Opens a route that no screen links to, as typing it would.</summary>
+    private static Task GoAsync(AppOnPhone phone, IPage page, string path) => page.GotoAsync(phone.Url + path.TrimStart('/'));
+
+    private static Task NextAsync(IPage page, string button = "下一步") => page.ClickAsync($"button:visible:has-text('{button}')");
+
+    private static async Task ScanAsync(IPage page, string code)
+    {
+        await page.ClickAsync("button:has-text('扫码确认')");
+        await page.FillAsync("#native-overlay input[placeholder=相机看到的码]", code);
+        await page.ClickAsync("#native-overlay button:text-is('扫码')");
+    }
+
+    private static Task PickDateAsync(IPage page) => page.FillAsync(".m-date-picker input >> nth=0", DateTime.Today.ToString("yyyy-MM-dd"));
+
+    [Fact]
+    public async Task APackingOrderFoundByItsScannedTrackingCodeIsConfirmedAndThenShowsInTheRecord()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/Todo?tab=0");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"PO20261208001[\s\S]*TC20261208001[\s\S]*到货确认"));
+
+        await ScanAsync(page, "http://qr.example/index.html#/QRcode/TC20261208001");
+        await Expect(page).ToHaveURLAsync(new Regex("/PackingListDetails/PO20261208001$"));
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"畅饮\s*X2[\s\S]*08800000007[\s\S]*08800000008"));
+        await page.ClickAsync("button:text-is('到货确认')");
+        await Expect(page).ToHaveURLAsync(new Regex("/ArrivalConfirm/true/PO20261208001$"));
+
+        await GoAsync(phone, page, "/ArrivalConfirmRecord");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"共\s*2\s*条[\s\S]*PO20261208001[\s\S]*PO20261110001"));
+        // Confirmed once: scanning it again only warns.
+        await GoAsync(phone, page, "/Todo?tab=0");
+        await ScanAsync(page, "TC20261208001");
+        await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("跟踪单：PO20261208001已经确认过");
+    }
+
+    [Fact]
+    public async Task TheInstallationWizardGivesAReceivedPackingOrdersDeviceToTheMechanic()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/InstallationDispatch");
+        await Expect(page.Locator(".m-list-item", new() { HasText = "上海明德小学" })).ToBeVisibleAsync();
+        await NextAsync(page);
+        await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择用户！");
+
+        await page.ClickAsync(".m-list-item:has-text('上海明德小学')");
+        await NextAsync(page);
+        await page.ClickAsync(".m-list-item:has-text('明德路8号')");
+        await NextAsync(page);
+        await PickDateAsync(page);
+        await NextAsync(page);
+        await page.ClickAsync(".m-list-item:has-text('张强')");
+        await NextAsync(page);
+        await page.ClickAsync(".m-list-item:has-text('PO20261110001')");
+        await NextAsync(page);
+        // Its other device already waits on a sheet.
+        await Expect(page.Locator(".m-list-item", new() { HasText = "11900000004" })).ToHaveClassAsync(new Regex("m-disabled"));
+        await page.ClickAsync(".m-list-item:has-text('11900000005')");
+        await NextAsync(page, "提交");
+        await Expect(page.Locator("body")).ToContainTextAsync("提交成功");
+
+        var upcoming = await backend.ClientOf("13800000003").GetFromJsonAsync<PagingResult<InstallSheetPagingResponse>>("/api/v1/Agent/Mechanic/InstallSheetUpcomingList?pageIndex=1&pageSize=1000");
+        Assert.Contains(upcoming.Data, s => s.SourcePackingOrderNo == "PO20261110001" && s.InstallSheetDetailsDevice.Single().DeviceNo == "11900000005");
+        await GoAsync(phone, page, "/AllWorkOrdersTabs");
+        await page.ClickAsync("button:has-text('mdi-chevron-down') >> nth=0");
+        await Expect(page.GetByText("11900000005")).ToBeVisibleAsync();
+    }
+
+    [Fact]
+    public async Task ANewDispatchFromStockRefusesADeviceThatWaitsOnASheetAndTakesAnother()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/NewInstallationDispatch");
+        await Expect(page.Locator(".m-list-item", new() { HasText = "上海明德小学" })).ToBeVisibleAsync();
+        // The first customer, address and mechanic and the days from today come chosen.
+        for (var step = 1; step <= 4; step++)
+        {
+            await NextAsync(page);
+            await Expect(page.Locator(".m-stepper__step--complete")).ToHaveCountAsync(step);
+        }
+        ILocator Stock(string deviceNo) => page.Locator(".m-card:not(:has(.m-card))", new() { HasText = deviceNo }).Locator("input[type=checkbox]");
+
+        await page.ClickAsync("button:has-text('来自库存')");
+        await Stock("11900000004").ClickAsync();
+        await page.ClickAsync("button:has-text('确定')");
+        await NextAsync(page);
+        await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("设备11900000004已派工，请勿重复派工");
+
+        await page.ClickAsync("text=mdi-delete");
+        await page.ClickAsync("button:has-text('来自库存')");
+        await Stock("11900000004").ClickAsync();
+        await Stock("15800000011").ClickAsync();
+        await page.ClickAsync("button:has-text('确定')");
+        await NextAsync(page);
+        await Expect(page.Locator("body")).ToContainTextAsync("提交成功");
+        var sheet = backend.Store.Data.Agents[0].InstallSheets.Last();
+        Assert.Equal(("15800000011", "张强", InstallSheetSourceTypes.Artificial), (sheet.InstallSheetDetailsDevice.Single().DeviceNo, sheet.MechanicName, sheet.SourceType));
+    }
+
+    [Fact]
+    public async Task ALeasesDeviceIsGivenToTheMechanicFromTheLeaseWizard()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/InstallationDispatchLease/00000009-0000-4000-8000-000000000002");
+        await Expect(page.Locator(".m-date-picker")).ToBeVisibleAsync();
+        await NextAsync(page);
+        await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择日期！");
+
+        await PickDateAsync(page);
+        await NextAsync(page);
+        await page.ClickAsync(".m-list-item:has-text('张强')");
+        await NextAsync(page);
+        await page.ClickAsync(".m-data-table input[type=checkbox]");
+        await NextAsync(page, "提交");
+        await Expect(page.Locator("body")).ToContainTextAsync("提交成功");
+
+        var agent = backend.Store.Data.Agents[0];
+        Assert.True(agent.Leases.Single(l => l.LeaseNo == "L0002").DeviceTypes[0].DevicesDetails.Single().IsDispatch);
+        var sheet = agent.InstallSheets.Last();
+        Assert.Equal(("15800000011", InstallSheetSourceTypes.LeaseOrder, "上海明德小学"), (sheet.InstallSheetDetailsDevice.Single().DeviceNo, sheet.SourceType, sheet.CustomerName));
+    }
+
+    [Fact]
+    public async Task RepairAndRelocationAreDispatchedToAMechanicWhoThenHasThem()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/MaintenanceDetails");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"您有\s*1\s*条维修待办[\s\S]*RS20261211001"));
+        await GoAsync(phone, page, "/RelocationDetails");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"您有\s*1\s*条移装待办[\s\S]*RL20261211001"));
+
+        // The repair goes to the mechanic who handled it, who comes chosen; the relocation to the other one.
+        foreach (var (tab, other) in new[] { (1, false), (3, true) })
+        {
+            await GoAsync(phone, page, $"/Todo?tab={tab}");
+            await page.ClickAsync("button:has-text('立即派工')");
+            await Expect(page.Locator("body")).ToContainTextAsync("已为您自动勾选");
+            if (other)
+            {
+                await page.ClickAsync("label.m-radio >> nth=1");
+            }
+            await NextAsync(page);
+            await Expect(page.Locator(".m-stepper__step--complete")).ToHaveCountAsync(1);
+            await NextAsync(page);
+            await Expect(page.Locator("body")).ToContainTextAsync("提交成功");
+        }
+
+        var repairs = await backend.ClientOf("13800000003").GetFromJsonAsync<PagingResult<RepairSheetPagingResponse>>("/api/v1/Agent/Mechanic/RepairSheetList");
+        Assert.Contains("RS20261120001", repairs.Data.Select(r => r.RepairSheetNo));
+        var relocations = await backend.ClientOf("13800000004").GetFromJsonAsync<PagingResult<DeviceRelocationPagingResponse>>("/api/v1/Agent/Mechanic/RelocationList");
+        Assert.Equal("RL20261210001", relocations.Data.Single().RelocationNo);
+    }
+
+    [Fact]
+    public async Task TheRenewalTabShowsTheOverdueRentAndTheInstallationTodoTheWaitingSheet()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/Todo?tab=2");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"周先生\s*超期12天[\s\S]*L0001[\s\S]*剩余租金\s*300元\s*期数\s*第3期"));
+
+        await GoAsync(phone, page, "/InstallationDetails");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"您有\s*1\s*条安装派工信息[\s\S]*11900000004\s*畅饮（温热款）\s*未安装"));
+    }
+
+    [Fact]
+    public async Task AllWorkOrdersListsTheInstallationRepairAndRelocationSheets()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/AllWorkOrdersTabs");
+        var body = page.Locator("body");
+        await Expect(body).ToContainTextAsync(new Regex(@"未安装\s*技工\s*张强[\s\S]*已安装"));
+        await page.ClickAsync("button.m-tab:has-text('维修派工')");
+        await Expect(body).ToContainTextAsync(new Regex(@"待处理[\s\S]*RS20261211001[\s\S]*已派工\s*技工\s*张强\s*报修单号\s*RS20261210001[\s\S]*已完成[\s\S]*RS20261120001"));
+        await page.ClickAsync("button.m-tab:has-text('移装派工')");
+        await Expect(body).ToContainTextAsync(new Regex(@"待移装[\s\S]*RL20261211001[\s\S]*待转移[\s\S]*RL20261210001[\s\S]*已派工\s*技工\s*张强[\s\S]*RL20261209001"));
+    }
+}
