@@ -69,10 +69,10 @@ public class SearchDeviceInventory: BusinessAgentComponentBase
         }
     }
     /// <summary>
-    /// This check runs after every render, not only the first. The list is fetched again on each
-    /// render while the dialog is shown and a ValueChage handler exists.
+    /// The list is fetched each time the parent shows the dialog, while a ValueChage handler
+    /// exists.
     /// </summary>
-    protected override async Task OnAfterRenderAsync(bool firstRender)
+    protected override async Task OnParametersSetAsync()
     {
         
         if(ValueChage.HasDelegate && IsShow)
@@ -80,7 +80,7 @@ public class SearchDeviceInventory: BusinessAgentComponentBase
             await GetListAsync();
         }
         
-        await base.OnAfterRenderAsync(firstRender);
+        await base.OnParametersSetAsync();
     }
 
     /// <summary>
