@@ -149,9 +149,10 @@ public class Store
         return JsonSerializer.Deserialize<Seed>(text, options);
     }
 
+    private static readonly JsonSerializerOptions CopyOptions = new() { IncludeFields = true };
+
     /// <summary>A copy of the value as another type that has (some of) its members: how one record is served in another shape.</summary>
-    public static T Copy<T>(object value) =>
-        JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(value, new JsonSerializerOptions { IncludeFields = true }), new JsonSerializerOptions { IncludeFields = true });
+    public static T Copy<T>(object value) => JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(value, CopyOptions), CopyOptions);
 
     /// <summary>One page of the items, and how many there are in all.</summary>
     public static PagingResult<T> Page<T>(IEnumerable<T> items, int pageIndex, int pageSize)
