@@ -48,6 +48,7 @@ public partial class Index : BusinessAgentComponentBase
             else
             {
                 await GetAgentStatistics();
+                StateHasChanged();
             }
         }
         await base.OnAfterRenderAsync(firstRender);
