@@ -48,6 +48,9 @@ public class DispatchRulesTests
 
         Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/api/v1/Agent/InstallSheet/Create", Sheet("11900000005", packingOrderNo: "PO20261110001"))).StatusCode);
         Assert.Equal(["PO20261208001"], await PackingOrdersAsync(client, "Receipt=2&IsDispatch=False"));
+        // The wizard left the product out; the sheet has it from the stock.
+        var device = backend.Store.Data.Agents[0].InstallSheets.Last().InstallSheetDetailsDevice.Single();
+        Assert.Equal(("2060150001", "畅饮（温热款）"), (device.ProductSN, device.ProductName));
     }
 
     [Fact]
@@ -105,5 +108,25 @@ public class DispatchRulesTests
 
         backend.Store.Data.Agents[0].Leases[0].Status = AgentLeaseStatus.Terminated;
         Assert.Empty((await client.GetFromJsonAsync<PagingResult<PayReminderPagingResponse>>(reminders)).Data);
+    }
+
+    [Fact]
+    public async Task HandlingTakesOnlyWhatWaitsForTheCaller()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        const string handle = "/api/v1/Agent/RepairSheet/UpdateByMechanicHandling";
+        var waiting = new { RepairSheetId = "0000000c-0000-4000-8000-000000000001", RepairSheetTypes = new[] { 3 }, RepairFees = 0, Description = "", HandleContent = "" };
+        // 刘洋 has neither 张强's repair nor a repair for its device.
+        var liu = backend.ClientOf("13800000004");
+        Assert.Equal((HttpStatusCode.BadRequest, "维修单不存在或已处理"), await SendAsync(liu.PostAsJsonAsync(handle, waiting with { RepairSheetId = "0000000c-0000-4000-8000-000000000002" })));
+        Assert.Empty(await liu.GetStringAsync("/api/v1/Agent/Mechanic/RepairSheetDetailsByDeviceNo?deviceNo=15800000002"));
+
+        // The agent handles what waits in its todo, once.
+        var manager = backend.ClientOf("13800000001");
+        Assert.Equal((HttpStatusCode.OK, ""), await SendAsync(manager.PostAsJsonAsync(handle, waiting)));
+        Assert.Equal((HttpStatusCode.BadRequest, "维修单不存在或已处理"), await SendAsync(manager.PostAsJsonAsync(handle, waiting)));
+        var relocation = new { RelocationId = "0000000d-0000-4000-8000-000000000003", RepairFees = 0, HandleContent = "" };
+        Assert.Equal((HttpStatusCode.OK, ""), await SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/DeviceRelocation/UpdateByMechanicHandling", relocation)));
+        Assert.Equal(TortaBex.Application.Enums.AfterSales.DeviceRelocationStatusTypes.Complete, backend.Store.Data.Agents[0].Relocations[2].Status);
     }
 }

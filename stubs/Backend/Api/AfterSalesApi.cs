@@ -1,6 +1,7 @@
 // Stand-in for the main gateway: the repair sheets and the device relocations of the caller's agent,
-// and their dispatch to a mechanic.
+// their dispatch to a mechanic and its handling.
 using System.Text.Json;
+using TortaBex.Application.Dto.AfterSales.Request;
 using TortaBex.Application.Enums.AfterSales;
 
 namespace Backend;
@@ -36,6 +37,20 @@ public static class AfterSalesApi
             sheet.Status = RepairSheetStatusTypes.Dispatch;
             return Results.Ok();
         });
+        // A mechanic handles the repairs given to them; the agent's other roles those that wait (the todo's list).
+        repairs.MapPost("/UpdateByMechanicHandling", (Caller caller, UpdateRepairSheetByMechanicHandlingRequest request) =>
+        {
+            var sheet = (caller.IsMechanic ? MechanicApi.Repairs(caller) : caller.Agent.RepairSheets.Where(r => r.Status is RepairSheetStatusTypes.NotProcessed or RepairSheetStatusTypes.Dispatch))
+                .FirstOrDefault(r => r.Id == request.RepairSheetId);
+            if (sheet == null)
+            {
+                return AgentBackend.Error("维修单不存在或已处理");
+            }
+            (sheet.RepairSheetTypes, sheet.Types) = (request.RepairSheetTypes, string.Join(",", request.RepairSheetTypes.Select(t => (int)t)));
+            (sheet.RepairFees, sheet.Description, sheet.HandleContent) = (request.RepairFees, request.Description, request.HandleContent);
+            sheet.Status = RepairSheetStatusTypes.Processed;
+            return Results.Ok();
+        });
 
         // The same again under Status or statuss, and PageIndex, current or skipCount with PageSize or maxResultCount.
         var relocations = app.MapSignedIn("/api/v1/Agent/DeviceRelocation");
@@ -56,6 +71,19 @@ public static class AfterSalesApi
             (relocation.MechanicName, relocation.MechanicMobile, relocation.MechanicNo) = (request.MechanicFullName, request.MechanicMobile, request.MechanicNo);
             relocation.DispatchTime = DateTime.Now;
             relocation.Status = DeviceRelocationStatusTypes.Dispatch;
+            return Results.Ok();
+        });
+        // A mechanic relocates the devices given to them; the agent's other roles those that wait (the todo's list).
+        relocations.MapPost("/UpdateByMechanicHandling", (Caller caller, UpdateRelocationByMechanicHandlingRequest request) =>
+        {
+            var relocation = (caller.IsMechanic ? MechanicApi.Relocations(caller) : caller.Agent.Relocations.Where(r => r.Status == DeviceRelocationStatusTypes.PendingRelocation))
+                .FirstOrDefault(r => r.Id == request.RelocationId);
+            if (relocation == null)
+            {
+                return AgentBackend.Error("移装单不存在或已处理");
+            }
+            (relocation.RepairFees, relocation.HandleContent, relocation.ActualRelocationTime) = (request.RepairFees, request.HandleContent, DateTime.Now);
+            relocation.Status = DeviceRelocationStatusTypes.Complete;
             return Results.Ok();
         });
     }

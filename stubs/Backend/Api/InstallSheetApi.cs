@@ -60,9 +60,10 @@ public static class InstallSheetApi
         sheet.InstallSheetDetailsDevice = request.DeviceDetails.Select(d =>
         {
             var detail = Store.Copy<InstallSheetDetailsDeviceResponse>(request);
+            var product = Product(agent, d.DeviceNo);
             detail.InstallSheetId = sheet.Id;
-            detail.ProductSN = d.ProductSN;
-            detail.ProductName = d.ProductName;
+            detail.ProductSN = string.IsNullOrEmpty(d.ProductSN) ? product.ProductSN : d.ProductSN;
+            detail.ProductName = string.IsNullOrEmpty(d.ProductName) ? product.ProductName : d.ProductName;
             detail.DeviceNo = d.DeviceNo;
             detail.DeviceImage = d.DeviceImage;
             detail.DeviceName = d.DeviceName;
@@ -74,6 +75,15 @@ public static class InstallSheetApi
         dispatched();
         return Results.Ok();
     }
+
+    /// <summary>
+    /// The product of a device as the agent's stock or the packing order that brought it knows it: the
+    /// wizards leave it out where their screens don't hold it.
+    /// </summary>
+    private static (string ProductSN, string ProductName) Product(AgentData agent, string deviceNo) =>
+        agent.Devices.Where(d => d.DeviceNo == deviceNo).Select(d => (d.ProductSN, d.ProductName))
+            .Concat(agent.PackingOrders.SelectMany(p => p.PackingSubOrder).Where(s => s.DeviceInfo.Any(d => d.DeviceNo == deviceNo)).Select(s => (s.MaterialNo, s.ProductName)))
+            .FirstOrDefault();
 
     /// <summary>A sheet with its devices, as its details.</summary>
     public static IResult Details(InstallSheetPagingResponse sheet)

@@ -18,6 +18,11 @@ public static class MechanicApi
         mechanics.MapGet("/InstallSheetUpcomingDetails", (Caller caller, Guid id) => InstallSheetApi.Details(Upcoming(caller).FirstOrDefault(s => s.Id == id)));
         mechanics.MapGet("/RepairSheetList", (Caller caller, int pageIndex = 1, int pageSize = int.MaxValue) => Store.Page(Repairs(caller), pageIndex, pageSize));
         mechanics.MapGet("/RelocationList", (Caller caller, int pageIndex = 1, int pageSize = int.MaxValue) => Store.Page(Relocations(caller), pageIndex, pageSize));
+        // The device's sheet that the mechanic is to handle; no body when there is none, which the app reads as null.
+        mechanics.MapGet("/RepairSheetDetailsByDeviceNo", (Caller caller, string deviceNo) =>
+            Results.Json(Repairs(caller).Where(r => r.DeviceNo == deviceNo).Select(Store.Copy<RepairSheetDetailsResponse>).FirstOrDefault()));
+        mechanics.MapGet("/RelocationDetailsByDeviceNo", (Caller caller, string deviceNo) =>
+            Results.Json(Relocations(caller).Where(r => r.DeviceNo == deviceNo).Select(Store.Copy<DeviceRelocationDetailsResponse>).FirstOrDefault()));
     }
 
     /// <summary>The sheets that wait for installation: a mechanic's own; for the agent's other roles, all of them.</summary>
