@@ -27,6 +27,7 @@ public class SearchBluetooth : BusinessAgentComponentBase
     private bool _popupConfirm;
 
     private bool _userConfirmed;
+    private bool _bluetoothOff;
 
     /// <summary>
     /// 使用等待/通知机制的单线程方案
@@ -69,8 +70,8 @@ public class SearchBluetooth : BusinessAgentComponentBase
 
 
     /// <summary>
-    /// Does nothing when Bluetooth is off. While a scan runs, the image carries the "xin" class,
-    /// and the class is cleared once results are in.
+    /// When Bluetooth is off, asks for it to be turned on (NotTurnOnBluetooth). While a scan runs,
+    /// the image carries the "xin" class, and the class is cleared once results are in.
     /// </summary>
     private async Task ScanForDevicesAsync()
     {
@@ -90,6 +91,11 @@ public class SearchBluetooth : BusinessAgentComponentBase
             // rendered.
             DeviceNameList = bluetoothDeviceList.Where(o => !string.IsNullOrEmpty(o.LocalName) && o.LocalName.StartsWith(prefix)).Select(o => o.LocalName).Distinct().ToList();
             _imgClass = "";
+            await InvokeAsync(StateHasChanged);
+        }
+        else
+        {
+            _bluetoothOff = true;
             await InvokeAsync(StateHasChanged);
         }
     }
@@ -342,6 +348,12 @@ public class SearchBluetooth : BusinessAgentComponentBase
             }));
             contentBuilder.CloseComponent();
         }));
+        builder.CloseComponent();
+        builder.OpenComponent<Web.Rcl.Pages.DeviceActivation.NotTurnOnBluetooth>(400);
+        builder.AddComponentParameter(401, "Value", _bluetoothOff);
+        builder.AddComponentParameter(402, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => _bluetoothOff = value));
+        builder.AddComponentParameter(403, "IsReplace", IsReplace);
+        builder.AddComponentParameter(404, "MaterialNo", MaterialNo);
         builder.CloseComponent();
     }
 }

@@ -42,9 +42,9 @@ namespace Web.Rcl.Pages.DeviceActivation
         protected override async Task OnInitializedAsync()
         {
             token = await _localStorgeService.GetToken();
-            // NonIot must have a value here. True shows the fixed non-IoT picture; false looks the
-            // product up by device number.
-            if (!NonIot.Value)
+            // True shows the fixed non-IoT picture; false, or none (the route from LinkDevice), looks
+            // the product up by device number.
+            if (NonIot != true)
             {
                 var rest = await GetProductByDeviceSerialNoAsync(DeviceNo);
                 _imageUrl = rest.ImgUrl;

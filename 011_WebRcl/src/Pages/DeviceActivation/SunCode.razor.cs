@@ -53,7 +53,10 @@ public class SunCode : BusinessAgentComponentBase
             // before it can be used as an img source.
             _wxSunUrl = "data:image/jpg;base64," + data.Result;
         }
-        _wxSunUrl = "https://img-cdn.example/AppAgent/image/TempSunCode.jpg";
+        else
+        {
+            _wxSunUrl = "https://img-cdn.example/AppAgent/image/TempSunCode.jpg";
+        }
         StateHasChanged();
     }
 
