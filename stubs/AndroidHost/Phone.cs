@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Xml.Linq;
 using Android.Runtime;
+using Masa.Blazor.Maui.Plugin.Bluetooth;
 using MauiAppAgent.PlatformsAndroid;
 using Microsoft.AspNetCore.Components.WebView.Maui;
 using Microsoft.Maui.ApplicationModel;
@@ -17,7 +18,7 @@ using Intent = Android.Content.Intent;
 
 namespace AndroidHost;
 
-/// <summary>The command line: --port N, --backend URL, --test-mode on|off, --data FOLDER.</summary>
+/// <summary>The command line: --port N, --backend URL, --test-mode on|off, --data FOLDER, --bluetooth on|off, --purifiers NAMES.</summary>
 public sealed class PhoneOptions
 {
     public int Port { get; set; } = 5100;
@@ -29,6 +30,11 @@ public sealed class PhoneOptions
     public bool? TestMode { get; set; }
 
     public string DataFolder { get; set; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MauiAppAgent.AndroidHost");
+
+    public bool Bluetooth { get; set; } = true;
+
+    /// <summary>The purifiers in Bluetooth range by name; one named NAME:silent answers nothing.</summary>
+    public string[] Purifiers { get; set; } = [];
 
     public static PhoneOptions Parse(string[] args)
     {
@@ -42,7 +48,9 @@ public sealed class PhoneOptions
                 case "--backend": options.Backend = new Uri(value); break;
                 case "--test-mode": options.TestMode = value == "on"; break;
                 case "--data": options.DataFolder = Path.GetFullPath(value); break;
-                default: throw new ArgumentException($"Unknown option {args[i]}; the options are --port, --backend, --test-mode and --data.");
+                case "--bluetooth": options.Bluetooth = value == "on"; break;
+                case "--purifiers": options.Purifiers = value.Split(',', StringSplitOptions.RemoveEmptyEntries); break;
+                default: throw new ArgumentException($"Unknown option {args[i]}; the options are --port, --backend, --test-mode, --data, --bluetooth and --purifiers.");
             }
         }
         return options;
@@ -87,6 +95,9 @@ public static class Phone
         {
             DiagnosticListener.AllListeners.Subscribe(new BackendRoute(options.Backend));
         }
+        MasaMauiBluetoothService.Enabled = options.Bluetooth;
+        MasaMauiBluetoothService.DevicesInRange.AddRange(options.Purifiers.Select(name => name.Split(':'))
+            .Select(name => new BluetoothDevice(name[0]) { Answer = name.ElementAtOrDefault(1) == "silent" ? null : BluetoothDevice.PurifierAnswer }));
         Android.Content.Context.ActivityStarted += (_, intent) => OnActivityStarted(intent);
         Android.App.Activity.ActivityForResultStarted += OnActivityForResultStarted;
 

@@ -75,6 +75,9 @@ public static class AgentBackend
         app.MapMechanics();
         app.MapAfterSales();
         app.MapLeases();
+        app.MapProducts();
+        app.MapOss();
+        app.MapIot();
         return app;
     }
 

@@ -13,6 +13,7 @@ using TortaBex.Application.Dto;
 using TortaBex.Application.Dto.AfterSales.Response;
 using TortaBex.Application.Dto.Agants.Agent.Responses;
 using TortaBex.Application.Dto.Agants.Customer.Responses;
+using TortaBex.Application.Dto.Agants.ProductInfo.Responses;
 using TortaBex.Application.Dto.Agants.Employee.Responses;
 using TortaBex.Application.Dto.Devices.Response;
 using TortaBex.Application.Dto.Lease.Response;
@@ -35,6 +36,42 @@ public class Seed
     public List<AgentData> Agents { get; set; } = [];
 
     public List<SiteMessage> Messages { get; set; } = [];
+
+    /// <summary>The product catalogue.</summary>
+    public List<ProductInfoListResponse> Products { get; set; } = [];
+
+    /// <summary>Provinces, their cities and their districts.</summary>
+    public List<Region> Regions { get; set; } = [];
+
+    /// <summary>The filter cartridges that the filter server knows, and the device that each is bound to.</summary>
+    public List<Filter> Filters { get; set; } = [];
+}
+
+/// <summary>A province, city or district of the region tree.</summary>
+public class Region
+{
+    public string Text { get; set; }
+
+    public Guid Value { get; set; }
+
+    public List<Region> Children { get; set; } = [];
+}
+
+/// <summary>A filter cartridge: its uuid (what its QR code carries, encrypted), the number printed on it, its level and maximum life.</summary>
+public class Filter
+{
+    public string FilterCode { get; set; }
+
+    public string FilterNo { get; set; }
+
+    public int Level { get; set; }
+
+    public string MaxLife { get; set; }
+
+    /// <summary>The device that it is bound to; none while it is new.</summary>
+    public string DeviceNo { get; set; }
+
+    public TortaBex.Application.Enums.Devices.FilterActivationStates State { get; set; }
 }
 
 /// <summary>One agent and what it owns. A secondary agent is one whose Agent.ParentId is its parent's Id.</summary>
@@ -138,6 +175,9 @@ public class Store
 
     public SymmetricSecurityKey Key { get; } = new(RandomNumberGenerator.GetBytes(32));
 
+    /// <summary>The files uploaded to the object storage, by path.</summary>
+    public Dictionary<string, byte[]> Files { get; } = [];
+
     public TimeSpan TokenLifetime { get; } = TimeSpan.FromHours(2);
 
     /// <summary>Reads the seed file, moving its dates by the days from its SeedDate to today.</summary>
@@ -160,6 +200,9 @@ public class Store
         var all = items.ToList();
         return new PagingResult<T> { TotalCount = all.Count, Data = all.Skip((int)Math.Min(all.Count, (Math.Max(pageIndex, 1) - 1L) * pageSize)).Take(pageSize).ToList() };
     }
+
+    /// <summary>A device of any agent, as the IoT server knows it; null for a number that it doesn't know.</summary>
+    public AgentDevicesPagingResponse Device(string deviceNo) => Data.Agents.SelectMany(a => a.Devices).FirstOrDefault(d => d.DeviceNo == deviceNo);
 
     /// <summary>"Sends" a four-digit code: it is printed here, as the SMS would bring it.</summary>
     public void SendCode(string mobile, bool register)

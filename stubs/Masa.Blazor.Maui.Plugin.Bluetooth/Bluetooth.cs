@@ -75,6 +75,13 @@ public class BluetoothDevice
 
     /// <summary>What the purifier notifies for bytes written to a service; null: no answer.</summary>
     public Func<Guid, byte[], byte[]> Answer { get; set; }
+
+    /// <summary>
+    /// How a purifier answers a command frame of the IoT server's stand-in (0xA5, command, type, length,
+    /// data): 0x5A, command, type, 0 when done; nothing for other bytes.
+    /// </summary>
+    public static byte[] PurifierAnswer(Guid service, byte[] frame) =>
+        frame.Length >= 4 && frame[0] == 0xA5 && frame.Length == 4 + frame[3] ? [0x5A, frame[1], frame[2], 0x00] : null;
 }
 
 public class RemoteGattServer

@@ -6,6 +6,9 @@ using TortaBex.Application.Enums.AfterSales;
 
 namespace Backend;
 
+/// <summary>A sheet that the caller takes over.</summary>
+public record SheetOfCaller(Guid Id);
+
 public static class InstallSheetApi
 {
     public static void MapInstallSheets(this WebApplication app)
@@ -14,6 +17,50 @@ public static class InstallSheetApi
         sheets.MapGet("/Paging", (Caller caller, int pageIndex = 1, int pageSize = int.MaxValue) =>
             Store.Page(caller.Agent.InstallSheets.OrderByDescending(s => s.DispatchTime), pageIndex, pageSize));
         sheets.MapGet("/Get", (Caller caller, Guid id) => Details(caller.Agent.InstallSheets.FirstOrDefault(s => s.Id == id)));
+        // The newest sheet that holds the device, with the number of its mechanic.
+        sheets.MapGet("/GetByDeviceNo", (Caller caller, string deviceNo) =>
+        {
+            var sheet = caller.Agent.InstallSheets.LastOrDefault(s => s.InstallSheetDetailsDevice.Any(d => d.DeviceNo == deviceNo));
+            if (sheet == null)
+            {
+                return AgentBackend.Error("未找到此设备的派工单");
+            }
+            var found = Store.Copy<InstallSheetByDeviceNoResponse>(sheet);
+            found.MechanicNo = caller.Agent.Mechanics.FirstOrDefault(m => m.MechanicMobile == sheet.MechanicMobile)?.MechanicNo;
+            return Results.Ok(found);
+        });
+        // The caller takes the sheet over as its installer.
+        sheets.MapPost("/UpdateMechanic", (Caller caller, SheetOfCaller request) =>
+        {
+            var sheet = caller.Agent.InstallSheets.FirstOrDefault(s => s.Id == request.Id);
+            if (sheet == null)
+            {
+                return AgentBackend.Error("安装单不存在");
+            }
+            (sheet.MechanicName, sheet.MechanicMobile) = (caller.Role.EmployeeName, caller.Account.Mobile);
+            foreach (var detail in sheet.InstallSheetDetailsDevice)
+            {
+                (detail.MechanicName, detail.MechanicMobile) = (sheet.MechanicName, sheet.MechanicMobile);
+            }
+            return Results.Ok();
+        });
+        // The photos of an installed device: it counts as installed, and the sheet when all its devices are.
+        sheets.MapPost("/UpdateImages", (Caller caller, UpdateInstallSheetImagesRequest request) =>
+        {
+            var sheet = caller.Agent.InstallSheets.FirstOrDefault(s => s.Id == request.InstallSheetId);
+            var detail = sheet?.InstallSheetDetailsDevice.FirstOrDefault(d => d.DeviceNo == request.DeviceNo);
+            if (detail == null || request.ImageUrl.Count == 0)
+            {
+                return AgentBackend.Error(detail == null ? "安装单中没有此设备" : "请至少拍一张照片！");
+            }
+            (detail.Status, detail.InstallTime) = (detail.Status == InstallSheetStatusTypes.Activated ? InstallSheetStatusTypes.Activated : InstallSheetStatusTypes.Installed, DateTime.Now);
+            sheet.InstalledDeviceNum = sheet.InstallSheetDetailsDevice.Count(d => d.Status != InstallSheetStatusTypes.NotInstalled);
+            if (sheet.InstalledDeviceNum == sheet.DeviceNum)
+            {
+                sheet.Status = InstallSheetStatusTypes.Installed;
+            }
+            return Results.Ok();
+        });
         // Devices of a packing order, or from stock.
         sheets.MapPost("/Create", (Caller caller, CreateInstallSheetRequest request) =>
         {
