@@ -20,7 +20,7 @@ public sealed class AppOnPhone : IAsyncDisposable
 
     public string Url { get; private set; }
 
-    private AppOnPhone(Dictionary<string, string> preferences, string backend)
+    private AppOnPhone(Dictionary<string, string> preferences, string backend, string[] options)
     {
         if (preferences != null)
         {
@@ -32,7 +32,7 @@ public sealed class AppOnPhone : IAsyncDisposable
             root = Path.GetDirectoryName(root);
         }
         string[] routing = backend == null ? [] : ["--backend", backend];
-        _process = Process.Start(new ProcessStartInfo("dotnet", ["run", "--no-build", "--project", "stubs/AndroidHost", "--", "--port", "0", "--data", DataFolder, .. routing])
+        _process = Process.Start(new ProcessStartInfo("dotnet", ["run", "--no-build", "--project", "stubs/AndroidHost", "--", "--port", "0", "--data", DataFolder, .. routing, .. options])
         {
             WorkingDirectory = root,
             RedirectStandardOutput = true,
@@ -44,10 +44,13 @@ public sealed class AppOnPhone : IAsyncDisposable
         _process.BeginErrorReadLine();
     }
 
-    /// <summary>Starts the app with these values already in its preferences, as a phone keeps them, its requests going to the back-end at this address.</summary>
-    public static async Task<AppOnPhone> StartAsync(Dictionary<string, string> preferences = null, string backend = null)
+    /// <summary>
+    /// Starts the app with these values already in its preferences, as a phone keeps them, its requests
+    /// going to the back-end at this address, and the host's other options (Bluetooth, purifiers in range).
+    /// </summary>
+    public static async Task<AppOnPhone> StartAsync(Dictionary<string, string> preferences = null, string backend = null, params string[] options)
     {
-        var phone = new AppOnPhone(preferences, backend);
+        var phone = new AppOnPhone(preferences, backend, options);
         var line = await phone.WaitForOutputAsync("Open http");
         phone.Url = line.Split("Open ")[1].Split(' ')[0];
         return phone;
