@@ -114,7 +114,11 @@ public class DeviceActivationTests
         Assert.Equal((FilterActivationStates.Activated, "15800000001"), backend.Store.Data.Filters.Where(f => f.FilterNo == "F2026000004").Select(f => (f.State, f.DeviceNo)).Single());
 
         // A purifier that doesn't answer can't be locked for its filter.
-        await page.GotoAsync(phone.Url + "FilterActivate/15800000002/00000000-0000-0000-0000-000000000000");
+        await page.ClickAsync(".d-flex.flex-column:has-text('更换换芯') button");
+        await page.Locator("text=畅饮PRO").First.ClickAsync();
+        await page.ClickAsync(".m-tab:has-text('附近设备')");
+        await page.Locator("text=15800000002").First.DispatchEventAsync("click");
+        await Expect(page).ToHaveURLAsync(new Regex("/FilterActivate/15800000002/00000000-0000-0000-0000-000000000000$"));
         await TapFilterAsync(page, "更换");
         await page.ClickAsync("#native-overlay button:text-is('手动输入')");
         await page.FillAsync(".m-dialog input", "F2026000007");
@@ -131,8 +135,10 @@ public class DeviceActivationTests
         await page.Locator("text=净饮壶").First.ClickAsync();
         await Expect(page).ToHaveURLAsync(new Regex("/FindDevice/False/2090010001/True$"));
         await TypeSerialAsync(page, "11900000004");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"客户名称\s*上海明德小学"));
         await page.ClickAsync("button:has-text('提交')");
         await Expect(page).ToHaveURLAsync(new Regex($"/InstallationPhoto/11900000004/{SheetOf11900000004}/True$"));
+        await Expect(page.Locator("body")).ToContainTextAsync("拍摄安装照片");
 
         await page.GotoAsync(phone.Url + "FindDevice/False/2060150001/False");
         await page.ClickAsync(".m-tab:has-text('附近设备')");
