@@ -24,12 +24,6 @@ public class DispatchRulesTests
         DeviceDetails = new[] { new { DeviceNo = deviceNo } },
     };
 
-    private static async Task<(HttpStatusCode, string)> SendAsync(Task<HttpResponseMessage> call)
-    {
-        var response = await call;
-        return (response.StatusCode, await response.Content.ReadAsStringAsync());
-    }
-
     private static async Task<List<string>> PackingOrdersAsync(HttpClient client, string query) =>
         (await client.GetFromJsonAsync<PagingResult<PackingOrderListResponse>>("/api/v1/Agent/PackingOrder/GetList?" + query)).Data.Select(p => p.PackingOrderNo).ToList();
 
@@ -41,9 +35,9 @@ public class DispatchRulesTests
         Assert.Equal(["PO20261208001"], await PackingOrdersAsync(client, "Receipt=1"));
         Assert.Equal(["PO20261110001"], await PackingOrdersAsync(client, "Receipt=2&IsDispatch=False"));
 
-        Assert.Equal((HttpStatusCode.OK, ""), await SendAsync(client.PutAsJsonAsync("/api/v1/Agent/PackingOrder/ArrivalConfirmation", new { packingOrderNo = "PO20261208001" })));
+        Assert.Equal((HttpStatusCode.OK, ""), await BackendOnLoopback.SendAsync(client.PutAsJsonAsync("/api/v1/Agent/PackingOrder/ArrivalConfirmation", new { packingOrderNo = "PO20261208001" })));
         Assert.Equal((HttpStatusCode.BadRequest, "装箱单PO20261208001已经确认过收货"),
-            await SendAsync(client.PutAsJsonAsync("/api/v1/Agent/PackingOrder/ArrivalConfirmation", new { packingOrderNo = "PO20261208001" })));
+            await BackendOnLoopback.SendAsync(client.PutAsJsonAsync("/api/v1/Agent/PackingOrder/ArrivalConfirmation", new { packingOrderNo = "PO20261208001" })));
         Assert.Empty(await PackingOrdersAsync(client, "Receipt=1"));
 
         Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/api/v1/Agent/InstallSheet/Create", Sheet("11900000005", packingOrderNo: "PO20261110001"))).StatusCode);
@@ -59,9 +53,9 @@ public class DispatchRulesTests
         await using var backend = await BackendOnLoopback.StartAsync();
         var client = backend.ClientOf("13800000001");
         const string create = "/api/v1/Agent/InstallSheet/Create";
-        Assert.Equal(((HttpStatusCode)299, "设备11900000004已派工，请勿重复派工"), await SendAsync(client.PostAsJsonAsync(create, Sheet("11900000004"))));
-        Assert.Equal(((HttpStatusCode)299, "技工不存在"), await SendAsync(client.PostAsJsonAsync(create, Sheet("11900000005", "M9999"))));
-        Assert.Equal(((HttpStatusCode)299, "租赁单不存在"), await SendAsync(client.PostAsJsonAsync("/api/v1/Agent/InstallSheet/CreateByLease", Sheet("15800000011", leaseId: Guid.NewGuid()))));
+        Assert.Equal(((HttpStatusCode)299, "设备11900000004已派工，请勿重复派工"), await BackendOnLoopback.SendAsync(client.PostAsJsonAsync(create, Sheet("11900000004"))));
+        Assert.Equal(((HttpStatusCode)299, "技工不存在"), await BackendOnLoopback.SendAsync(client.PostAsJsonAsync(create, Sheet("11900000005", "M9999"))));
+        Assert.Equal(((HttpStatusCode)299, "租赁单不存在"), await BackendOnLoopback.SendAsync(client.PostAsJsonAsync("/api/v1/Agent/InstallSheet/CreateByLease", Sheet("15800000011", leaseId: Guid.NewGuid()))));
         Assert.Single(backend.Store.Data.Agents[0].InstallSheets, s => s.Status == TortaBex.Application.Enums.AfterSales.InstallSheetStatusTypes.NotInstalled);
     }
 
@@ -71,13 +65,13 @@ public class DispatchRulesTests
         await using var backend = await BackendOnLoopback.StartAsync();
         var repair = new { Id = "0000000c-0000-4000-8000-000000000001", AppointDateStart = DateTime.Today.AddDays(1), AppointDateEnd = DateTime.Today.AddDays(2), MechanicFullName = "张强", MechanicMobile = "13800000003", MechanicNo = "M0001" };
         const string dispatch = "/api/v1/Agent/RepairSheet/UpdateByDispatch";
-        Assert.Equal(((HttpStatusCode)299, "维修单不存在"), await SendAsync(backend.ClientOf("13800000005").PostAsJsonAsync(dispatch, repair)));
+        Assert.Equal(((HttpStatusCode)299, "维修单不存在"), await BackendOnLoopback.SendAsync(backend.ClientOf("13800000005").PostAsJsonAsync(dispatch, repair)));
         var client = backend.ClientOf("13800000001");
-        Assert.Equal(((HttpStatusCode)299, "上门结束日期不能早于开始日期"), await SendAsync(client.PostAsJsonAsync(dispatch, repair with { AppointDateEnd = DateTime.Today })));
+        Assert.Equal(((HttpStatusCode)299, "上门结束日期不能早于开始日期"), await BackendOnLoopback.SendAsync(client.PostAsJsonAsync(dispatch, repair with { AppointDateEnd = DateTime.Today })));
         Assert.Equal(((HttpStatusCode)299, "技工不存在"),
-            await SendAsync(client.PostAsJsonAsync("/api/v1/Agent/DeviceRelocation/UpdateByDispatch", repair with { Id = "0000000d-0000-4000-8000-000000000001", MechanicNo = "M9999" })));
+            await BackendOnLoopback.SendAsync(client.PostAsJsonAsync("/api/v1/Agent/DeviceRelocation/UpdateByDispatch", repair with { Id = "0000000d-0000-4000-8000-000000000001", MechanicNo = "M9999" })));
 
-        Assert.Equal((HttpStatusCode.OK, ""), await SendAsync(client.PostAsJsonAsync(dispatch, repair)));
+        Assert.Equal((HttpStatusCode.OK, ""), await BackendOnLoopback.SendAsync(client.PostAsJsonAsync(dispatch, repair)));
         var sheet = backend.Store.Data.Agents[0].RepairSheets[0];
         Assert.Equal((TortaBex.Application.Enums.AfterSales.RepairSheetStatusTypes.Dispatch, "13800000003", DateTime.Today.AddDays(1)), (sheet.Status, sheet.MechanicMobile, sheet.StartInstallTime));
     }
@@ -118,15 +112,15 @@ public class DispatchRulesTests
         var waiting = new { RepairSheetId = "0000000c-0000-4000-8000-000000000001", RepairSheetTypes = new[] { 3 }, RepairFees = 0, Description = "", HandleContent = "" };
         // 刘洋 has neither 张强's repair nor a repair for its device.
         var liu = backend.ClientOf("13800000004");
-        Assert.Equal((HttpStatusCode.BadRequest, "维修单不存在或已处理"), await SendAsync(liu.PostAsJsonAsync(handle, waiting with { RepairSheetId = "0000000c-0000-4000-8000-000000000002" })));
+        Assert.Equal((HttpStatusCode.BadRequest, "维修单不存在或已处理"), await BackendOnLoopback.SendAsync(liu.PostAsJsonAsync(handle, waiting with { RepairSheetId = "0000000c-0000-4000-8000-000000000002" })));
         Assert.Empty(await liu.GetStringAsync("/api/v1/Agent/Mechanic/RepairSheetDetailsByDeviceNo?deviceNo=15800000002"));
 
         // The agent handles what waits in its todo, once.
         var manager = backend.ClientOf("13800000001");
-        Assert.Equal((HttpStatusCode.OK, ""), await SendAsync(manager.PostAsJsonAsync(handle, waiting)));
-        Assert.Equal((HttpStatusCode.BadRequest, "维修单不存在或已处理"), await SendAsync(manager.PostAsJsonAsync(handle, waiting)));
+        Assert.Equal((HttpStatusCode.OK, ""), await BackendOnLoopback.SendAsync(manager.PostAsJsonAsync(handle, waiting)));
+        Assert.Equal((HttpStatusCode.BadRequest, "维修单不存在或已处理"), await BackendOnLoopback.SendAsync(manager.PostAsJsonAsync(handle, waiting)));
         var relocation = new { RelocationId = "0000000d-0000-4000-8000-000000000003", RepairFees = 0, HandleContent = "" };
-        Assert.Equal((HttpStatusCode.OK, ""), await SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/DeviceRelocation/UpdateByMechanicHandling", relocation)));
+        Assert.Equal((HttpStatusCode.OK, ""), await BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/DeviceRelocation/UpdateByMechanicHandling", relocation)));
         Assert.Equal(TortaBex.Application.Enums.AfterSales.DeviceRelocationStatusTypes.Complete, backend.Store.Data.Agents[0].Relocations[2].Status);
     }
 }
