@@ -70,6 +70,8 @@ public static class AgentBackend
         app.MapHome();
         app.MapCustomers();
         app.MapDevices();
+        app.MapReadings();
+        app.MapSecondary();
         app.MapPackingOrders();
         app.MapInstallSheets();
         app.MapMechanics();

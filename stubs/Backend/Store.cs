@@ -45,6 +45,29 @@ public class Seed
 
     /// <summary>The filter cartridges that the filter server knows, and the device that each is bound to.</summary>
     public List<Filter> Filters { get; set; } = [];
+
+    /// <summary>What the devices reported, for their run charts and today's figures.</summary>
+    public List<DeviceReading> Readings { get; set; } = [];
+}
+
+/// <summary>One report of a device: the TDS of the water that comes in and of the pure water (ppm), the water made since the last one (L) and the energy used (kWh).</summary>
+public class DeviceReading
+{
+    public string DeviceNo { get; set; }
+
+    public DateTime Time { get; set; }
+
+    public double InWater { get; set; }
+
+    public double PureWater { get; set; }
+
+    public double Water { get; set; }
+
+    public double Cold { get; set; }
+
+    public double Hot { get; set; }
+
+    public double FastHot { get; set; }
 }
 
 /// <summary>A province, city or district of the region tree.</summary>
@@ -79,6 +102,12 @@ public class AgentData
 {
     public AgentDetailsResponse Agent { get; set; }
 
+    /// <summary>The password that locking a device asks for; none until the agent sets it.</summary>
+    public string DeviceLockPassword { get; set; }
+
+    /// <summary>The sites where its devices stand.</summary>
+    public List<AreasListByDeviceResponse> Areas { get; set; } = [];
+
     public List<EmployeeListResponse> Employees { get; set; } = [];
 
     public List<MechanicDetailsResponse> Mechanics { get; set; } = [];
@@ -107,7 +136,18 @@ public class DeviceAlarm
 {
     public string DeviceNo { get; set; }
 
+    public Guid AlarmId { get; set; }
+
     public string AlarmName { get; set; }
+
+    public TortaBex.Application.Enums.AfterSales.AlarmLevels AlarmLevel { get; set; }
+
+    public string ProcessingStatusName { get; set; }
+
+    public string Solution { get; set; }
+
+    /// <summary>The video of the solution, a path of the object storage.</summary>
+    public string MovieUrl { get; set; }
 
     public DateTime CreationTime { get; set; }
 }
@@ -178,6 +218,9 @@ public class Store
     /// <summary>The files uploaded to the object storage, by path.</summary>
     public Dictionary<string, byte[]> Files { get; } = [];
 
+    /// <summary>The installation photos of each device, by its number.</summary>
+    public Dictionary<string, List<string>> InstallPhotos { get; } = [];
+
     public TimeSpan TokenLifetime { get; } = TimeSpan.FromHours(2);
 
     /// <summary>Reads the seed file, moving its dates by the days from its SeedDate to today.</summary>
@@ -190,6 +233,9 @@ public class Store
     }
 
     private static readonly JsonSerializerOptions CopyOptions = new() { IncludeFields = true };
+
+    /// <summary>The text that an enum's member is shown with.</summary>
+    public static string Description(Enum value) => value.GetType().GetField(value.ToString())?.GetCustomAttribute<DescriptionAttribute>()?.Description;
 
     /// <summary>A copy of the value as another type that has (some of) its members: how one record is served in another shape.</summary>
     public static T Copy<T>(object value) => JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(value, CopyOptions), CopyOptions);
@@ -245,7 +291,7 @@ public class Store
         EmployeeNo = number,
         EmployeeName = name,
         Role = role,
-        RoleName = typeof(RoleTypes).GetField(role.ToString())?.GetCustomAttribute<DescriptionAttribute>()?.Description,
+        RoleName = Description(role),
         Sex = sex,
         Birthday = birthday,
         CreationTime = creationTime,

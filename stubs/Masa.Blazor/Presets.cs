@@ -66,7 +66,7 @@ namespace Masa.Blazor.Presets
             var items = roots?.ToList() ?? [];
             for (var level = 0; items.Count > 0; level++)
             {
-                var depth = level;
+                var (depth, levelItems) = (level, items);
                 var current = chosen.Count > depth ? items.FirstOrDefault(i => Equals(value(i), chosen[depth])) : default;
                 c.OpenElement(0, "select");
                 c.AddAttribute(1, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, e =>
@@ -74,7 +74,7 @@ namespace Masa.Blazor.Presets
                     chosen.RemoveRange(depth, chosen.Count - depth);
                     if (int.TryParse(e.Value?.ToString(), out var index) && index >= 0)
                     {
-                        chosen.Add(value(items[index]));
+                        chosen.Add(value(levelItems[index]));
                     }
                 }));
                 c.AddMarkupContent(2, "<option value=\"-1\"></option>");

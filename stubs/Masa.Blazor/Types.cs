@@ -66,7 +66,7 @@ namespace BlazorComponent
     {
         public ActivatorProps(Func<Task> open)
         {
-            Attrs = new Dictionary<string, object> { ["onclick"] = EventCallback.Factory.Create(this, open) };
+            Attrs = new Dictionary<string, object> { ["onclick"] = EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, open) };
         }
 
         public Dictionary<string, object> Attrs { get; }

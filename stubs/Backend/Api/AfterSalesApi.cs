@@ -13,13 +13,14 @@ public static class AfterSalesApi
 {
     public static void MapAfterSales(this WebApplication app)
     {
-        // The screens send their filters under different names (type, statusType or RepairSheetStatus; the paging as pageIndex and pageSize).
+        // The screens send their filters under different names (type, statusType or RepairSheetStatus, DeviceNo; the paging as pageIndex and pageSize).
         var repairs = app.MapSignedIn("/api/v1/Agent/RepairSheet");
         repairs.MapPost("/Paging", (Caller caller, JsonElement body) =>
         {
             var type = Member(body, "type") is { ValueKind: JsonValueKind.Number } number ? (RepairSheetOrderTypes?)number.GetInt32() : null;
             var statuses = Numbers(body, "statusType", "RepairSheetStatus");
-            return Store.Page(caller.Agent.RepairSheets
+            var deviceNo = Member(body, "DeviceNo")?.GetString();
+            return Store.Page((deviceNo == null ? caller.Agent.RepairSheets : DevicesApi.Repairs(caller, deviceNo))
                 .Where(r => type == null || r.RepairSheetType == type)
                 .Where(r => statuses == null || statuses.Contains((int)r.Status))
                 .OrderByDescending(r => r.CreationTime), Number(body, 1, "pageIndex"), Number(body, int.MaxValue, "pageSize"));

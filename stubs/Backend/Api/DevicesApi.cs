@@ -1,14 +1,152 @@
-// Stand-in for the main gateway: the devices of the caller's agent.
+// Stand-in for the main gateway: the devices of the caller's agent, their sites, details, alarms and
+// repairs, their transfer to a secondary agent, and locking them.
+using System.Text.Json;
+using TortaBex.Application.Dto.AfterSales.Response;
+using TortaBex.Application.Dto.Devices.Response;
+using TortaBex.Application.Enums.AfterSales;
+
 namespace Backend;
 
 public static class DevicesApi
 {
     public static void MapDevices(this WebApplication app)
     {
-        // IsInventory=true gives the devices in stock, not yet installed; like matches the number or the names.
-        app.MapSignedIn("/api/v1/Agent/Devices").MapGet("/PagingByAgent", (Caller caller, bool? isInventory, string like, int pageIndex = 1, int pageSize = int.MaxValue) =>
-            Store.Page(caller.Agent.Devices
+        var devices = app.MapSignedIn("/api/v1/Agent/Devices");
+        // IsInventory=true gives the devices in stock, not yet installed; like matches the number or the names; Status the device's state;
+        // MechanicMobile those that the mechanic installed; AgentNo those of a secondary agent; deviceNos (repeated) these devices.
+        devices.MapGet("/PagingByAgent", (Caller caller, Store store, bool? isInventory, string like, int? status, string mechanicMobile, string agentNo,
+            string[] deviceNos, int pageIndex = 1, int pageSize = int.MaxValue) =>
+        {
+            var owner = string.IsNullOrEmpty(agentNo) || agentNo == caller.Agent.Agent.AgentNo ? caller.Agent
+                : store.Data.Agents.FirstOrDefault(a => a.Agent.AgentNo == agentNo && a.Agent.ParentId == caller.Agent.Agent.Id);
+            var installed = caller.Agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice).Where(d => d.MechanicMobile == mechanicMobile).Select(d => d.DeviceNo).ToList();
+            return Store.Page((owner?.Devices ?? [])
                 .Where(d => isInventory == null || d.IsInventory == isInventory)
-                .Where(d => string.IsNullOrEmpty(like) || new[] { d.DeviceNo, d.DeviceName, d.ProductName }.Any(text => text?.Contains(like) == true)), pageIndex, pageSize));
+                .Where(d => status == null || (int)d.Status == status)
+                .Where(d => deviceNos.Length == 0 || deviceNos.Contains(d.DeviceNo))
+                .Where(d => string.IsNullOrEmpty(mechanicMobile) || installed.Contains(d.DeviceNo))
+                .Where(d => string.IsNullOrEmpty(like) || new[] { d.DeviceNo, d.DeviceName, d.ProductName }.Any(text => text?.Contains(like) == true))
+                .Select(d => Listed(caller, d)), pageIndex, pageSize);
+        });
+        // The devices that stand at a customer's.
+        devices.MapGet("/PagingByEstateCompany", (Caller caller, Guid tenantId, int pageIndex = 1, int pageSize = int.MaxValue) =>
+            Store.Page(caller.Agent.Devices.Where(d => d.TenantId == tenantId).Select(d => Listed(caller, d)), pageIndex, pageSize));
+        devices.MapGet("/GetByNo", (Caller caller, Store store, string deviceNo) =>
+            caller.Agent.Devices.FirstOrDefault(d => d.DeviceNo == deviceNo) is { } device ? Results.Ok(Details(caller, store, device)) : AgentBackend.Error("设备不存在"));
+        devices.MapGet("/GetLeaseDevicesPaging", (Caller caller, Guid leaseId) =>
+        {
+            var numbers = caller.Agent.Leases.Where(l => l.Id == leaseId).SelectMany(l => l.DeviceTypes).SelectMany(t => t.DevicesDetails).Select(d => d.DeviceNo).ToList();
+            return Store.Page(caller.Agent.Devices.Where(d => numbers.Contains(d.DeviceNo)).Select(d => Listed(caller, d)), 1, int.MaxValue);
+        });
+        // Two shapes: Islock or IsLock, Password or PassWord. Locking asks for the agent's lock password; the device must be online to take the command.
+        devices.MapPost("/SetOrUnLockByDeviceSerialNo", (Caller caller, JsonElement body) =>
+        {
+            var device = caller.Agent.Devices.FirstOrDefault(d => d.DeviceNo == Text(body, "DeviceSerialNo"));
+            var isLock = Member(body, "IsLock")?.GetBoolean() == true;
+            var refusal = device == null ? "设备不存在"
+                : isLock && (caller.Agent.DeviceLockPassword == null || caller.Agent.DeviceLockPassword != Text(body, "Password")) ? "锁机密码不正确"
+                : device.OnLineState == 0 ? "设备离线，无法下发指令" : null;
+            if (refusal != null)
+            {
+                return AgentBackend.Refuse(refusal);
+            }
+            device.LockStatus = isLock;
+            return Results.Ok();
+        });
+        // Devices in stock go to a secondary agent of the caller's, under three shapes: ToAgentNo, or AgentNo when SuperiorAgentNo is the caller.
+        devices.MapPost("/Transfer", (Caller caller, Store store, JsonElement body) =>
+        {
+            var to = Text(body, "ToAgentNo") ?? (Text(body, "SuperiorAgentNo") != null ? Text(body, "AgentNo") : null);
+            var target = store.Data.Agents.FirstOrDefault(a => a.Agent.AgentNo == to && a.Agent.ParentId == caller.Agent.Agent.Id);
+            var numbers = Member(body, "DeviceNos")?.EnumerateArray().Select(e => e.GetString()).ToList() ?? [];
+            var moved = caller.Agent.Devices.Where(d => numbers.Contains(d.DeviceNo)).ToList();
+            var refusal = target == null ? "只能授权给本代理商的二级代理商"
+                : numbers.Count == 0 || moved.Count < numbers.Count ? "设备不存在"
+                : moved.FirstOrDefault(d => !d.IsInventory) is { } installed ? $"设备{installed.DeviceNo}已安装，不能授权" : null;
+            if (refusal != null)
+            {
+                return AgentBackend.Refuse(refusal);
+            }
+            foreach (var device in moved)
+            {
+                caller.Agent.Devices.Remove(device);
+                (device.AgentNo, device.AgentName, device.AgentMobile) = (target.Agent.AgentNo, target.Agent.AgentName, target.Agent.Mobile);
+                target.Devices.Add(device);
+            }
+            return Results.Ok();
+        });
+        // The alarms of the devices whose number holds the keyword, newest first; the solution's video is served by the object storage.
+        devices.MapPost("/GetBusinessAlarmList", (Caller caller, HttpRequest request, JsonElement body) =>
+            Store.Page(caller.Agent.Alarms.Where(a => a.DeviceNo.Contains(Text(body, "Keyword") ?? "")).OrderByDescending(a => a.CreationTime).Select(a => new
+            {
+                a.AlarmId,
+                a.AlarmName,
+                a.AlarmLevel,
+                AlarmLevelName = Store.Description(a.AlarmLevel),
+                a.CreationTime,
+                a.ProcessingStatusName,
+                a.Solution,
+                MovieUrl = string.IsNullOrEmpty(a.MovieUrl) ? a.MovieUrl : $"{request.Scheme}://{request.Host}/oss/{a.MovieUrl}",
+            }), Member(body, "Page")?.GetInt32() ?? 1, Member(body, "Rows")?.GetInt32() ?? int.MaxValue));
+
+        app.MapSignedIn("/api/v1/Agent/Areas").MapGet("/GetListByDevice", (Caller caller) =>
+            caller.Agent.Areas.Where(a => caller.Agent.Devices.Any(d => d.AreaId == a.AreasId)));
+        app.MapSignedIn("/api/v1/Agent/RepairSheets").MapGet("/ByDeviceNo", (Caller caller, string deviceNo) =>
+            Store.Page(Repairs(caller, deviceNo), 1, int.MaxValue));
     }
+
+    /// <summary>The repair sheets of one device, newest first.</summary>
+    public static IEnumerable<RepairSheetPagingResponse> Repairs(Caller caller, string deviceNo) =>
+        caller.Agent.RepairSheets.Where(r => r.DeviceNo == deviceNo).OrderByDescending(r => r.CreationTime);
+
+    /// <summary>A device as the lists show it: with the days left of its lease.</summary>
+    private static AgentDevicesPagingResponse Listed(Caller caller, AgentDevicesPagingResponse device)
+    {
+        var lease = caller.Agent.Leases.FirstOrDefault(l => l.Id == device.LeaseBillId);
+        device.LeaseRemainingMonthDay = lease == null ? 0 : Math.Max(0, (lease.HireEndTime.Date - DateTime.Today).Days);
+        return device;
+    }
+
+    /// <summary>The details of a device: its customer and site, its agent and the installation that put it there.</summary>
+    private static DevicesDetailsByAgentResponse Details(Caller caller, Store store, AgentDevicesPagingResponse device)
+    {
+        var details = Store.Copy<DevicesDetailsByAgentResponse>(device);
+        details.LeaseId = device.LeaseBillId;
+        if (device.TenantId is { } tenantId)
+        {
+            details.Customer = new DevicesDetailsByAgentCustomerResponse
+            {
+                Id = device.Id,
+                DeviceNameAlias = device.DeviceNameAlias,
+                TenantId = tenantId,
+                TenantName = device.TenantName,
+                TenantMobile = device.TenantMobile,
+                AreasBuilding = new AreasBuildingResponse { TenantId = tenantId, AreasId = device.AreaId ?? Guid.Empty, BuildingName = device.AreasBuildingName },
+            };
+        }
+        var agent = caller.Agent.Agent;
+        details.AfterBelong = new DevicesDetailsByAgentAfterBelongResponse { AgentNo = agent.AgentNo, AgentName = agent.AgentName, AgentMobile = agent.Mobile, AgentType = agent.Type, AgentContactName = agent.ContactName };
+        var installed = caller.Agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice)
+            .LastOrDefault(d => d.DeviceNo == device.DeviceNo && d.Status is InstallSheetStatusTypes.Installed or InstallSheetStatusTypes.Activated);
+        if (installed != null)
+        {
+            details.InstallBill = new DevicesDetailsByAgentInstallResponse
+            {
+                MechanicName = installed.MechanicName,
+                MechanicMobile = installed.MechanicMobile,
+                BindDate = device.BindDate,
+                Province = installed.Province,
+                City = installed.City,
+                District = installed.District,
+                Address = installed.Address,
+                Images = store.InstallPhotos.GetValueOrDefault(device.DeviceNo) ?? [],
+            };
+        }
+        return details;
+    }
+
+    private static JsonElement? Member(JsonElement body, string name) => body.ValueKind != JsonValueKind.Object ? null
+        : body.EnumerateObject().Where(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase)).Select(p => (JsonElement?)p.Value).FirstOrDefault();
+
+    private static string Text(JsonElement body, string name) => Member(body, name) is { ValueKind: JsonValueKind.String } text ? text.GetString() : null;
 }

@@ -45,7 +45,7 @@ public static class InstallSheetApi
             return Results.Ok();
         });
         // The photos of an installed device: it counts as installed, and the sheet when all its devices are.
-        sheets.MapPost("/UpdateImages", (Caller caller, UpdateInstallSheetImagesRequest request) =>
+        sheets.MapPost("/UpdateImages", (Caller caller, Store store, UpdateInstallSheetImagesRequest request) =>
         {
             var sheet = caller.Agent.InstallSheets.FirstOrDefault(s => s.Id == request.InstallSheetId);
             var detail = sheet?.InstallSheetDetailsDevice.FirstOrDefault(d => d.DeviceNo == request.DeviceNo);
@@ -53,6 +53,7 @@ public static class InstallSheetApi
             {
                 return AgentBackend.Error(detail == null ? "安装单中没有此设备" : "请至少拍一张照片！");
             }
+            store.InstallPhotos[detail.DeviceNo] = request.ImageUrl;
             (detail.Status, detail.InstallTime) = (detail.Status == InstallSheetStatusTypes.Activated ? InstallSheetStatusTypes.Activated : InstallSheetStatusTypes.Installed, DateTime.Now);
             sheet.InstalledDeviceNum = sheet.InstallSheetDetailsDevice.Count(d => d.Status != InstallSheetStatusTypes.NotInstalled);
             if (sheet.InstalledDeviceNum == sheet.DeviceNum)

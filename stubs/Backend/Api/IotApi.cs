@@ -120,17 +120,21 @@ public static class IotApi
 
     /// <summary>
     /// The device's filters as the filter-life response has them: each level's life, state and code from
-    /// the filter bound to it, else from the device (a device in stock waits for its filters).
+    /// the filter bound to it, else from the device (a device in stock waits for its filters); whether it runs normally and its signal.
     /// </summary>
     private static Dictionary<string, object> FilterLife(Store store, AgentDevicesPagingResponse device)
     {
-        var life = new Dictionary<string, object> { ["OnLineState"] = device.OnLineState, ["Lock"] = device.LockStatus, ["MaterialNo"] = device.ProductSN };
+        var life = new Dictionary<string, object> { ["OnLineState"] = device.OnLineState, ["RunState"] = (int)device.Status, ["Rssi"] = device.RSSI, ["Lock"] = device.LockStatus, ["MaterialNo"] = device.ProductSN };
         for (var level = 1; level <= Levels.Length; level++)
         {
             var name = Levels[level - 1];
             var filter = Bound(store, device.DeviceNo, level);
-            life[name + "PercenLife"] = filter?.State == FilterActivationStates.Activating ? 1.0 : typeof(DevicesResponseBase).GetProperty(name).GetValue(device);
-            life[name + "ActivationState"] = filter?.State ?? (device.IsInventory ? FilterActivationStates.WaitActivate : FilterActivationStates.Activated);
+            var percent = filter?.State == FilterActivationStates.Activating ? 1.0 : (double)typeof(DevicesResponseBase).GetProperty(name).GetValue(device);
+            var state = filter?.State ?? (device.IsInventory ? FilterActivationStates.WaitActivate : FilterActivationStates.Activated);
+            (life[name + "PercenLife"], life[name + "ActivationState"]) = (percent, state);
+            // An activated filter lasts what is left of its life: that share of its maximum life, in days, from today.
+            life[name + "WarrantyEndDate"] = state is FilterActivationStates.Activated or FilterActivationStates.Renewed
+                ? DateTime.Today.AddDays(Math.Round(percent * double.Parse(filter?.MaxLife ?? "365"))) : default;
             life[name[0] + name[1..].ToLowerInvariant() + "FilterCode"] = filter?.FilterCode;
             life[name + "ShowName"] = ShowNames[level - 1];
         }

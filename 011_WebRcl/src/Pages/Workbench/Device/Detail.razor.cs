@@ -47,7 +47,7 @@ namespace Web.Rcl.Pages.Workbench.Device
      
         private async Task GetRepairSheetList()
         {
-            var uri = $"{AppSettings.BaseApiUrl}/api/v1/Agent/RepairSheets/ByDeviceNo";
+            var uri = $"{AppSettings.BaseApiUrl}/api/v1/Agent/RepairSheets/ByDeviceNo?deviceNo={DeviceNo}";
             var token = await GetTokenAsync();
             var response = await uri.WithOAuthBearerToken(token).GetJsonAsync<PagingResult<RepairSheetPagingResponse>>();
             _repairs = response.Data;
