@@ -95,9 +95,9 @@ public class DeviceWorkbenchTests
     {
         await using var backend = await BackendOnLoopback.StartAsync();
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/lease/details/00000009-0000-4000-8000-000000000001");
+        // The details open on their devices' tab once they have loaded.
+        var page = await phone.OpenAsync("/lease/details/00000009-0000-4000-8000-000000000001/1");
         var device = backend.Store.Data.Agents[0].Devices.Single(d => d.DeviceNo == "15800000002");
-        await page.ClickAsync(".m-tab:has-text('设备信息')");
         await page.Locator("button:text-is('解锁')").DispatchEventAsync("click");
         await Expect(page.Locator(".m-dialog").First).ToContainTextAsync("是否解锁设备 15800000002");
         await page.ClickAsync(".m-dialog button:text-is('确定')");
@@ -105,7 +105,6 @@ public class DeviceWorkbenchTests
         Assert.False(device.LockStatus);
 
         await page.ReloadAsync();
-        await page.ClickAsync(".m-tab:has-text('设备信息')");
         await page.Locator("button:text-is('锁机')").DispatchEventAsync("click");
         await page.FillAsync(".m-dialog input", "111111");
         await page.ClickAsync(".m-dialog button:text-is('确定')");
