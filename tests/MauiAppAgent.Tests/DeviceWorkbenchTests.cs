@@ -37,6 +37,13 @@ public class DeviceWorkbenchTests
         await Expect(page.Locator("body")).ToContainTextAsync("15800000011");
         await Expect(page.Locator("body")).Not.ToContainTextAsync("11900000005");
         Assert.Contains(backend.Store.Data.Agents[1].Devices, d => d.DeviceNo == "11900000005" && d.AgentName == "浦东二级代理商");
+
+        // A customer's devices: those at its site, with no stock to transfer.
+        page = await phone.OpenAsync("/CustomerDetail/00000004-0000-4000-8000-000000000002");
+        await Expect(page.Locator("body")).ToContainTextAsync("周先生");
+        await page.ClickAsync(".m-tab:has-text('设备')");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"全部\s*告警\s*正常\s*mdi-magnify[\s\S]*漕溪路66弄3号[\s\S]*15800000002"));
+        await Expect(page.Locator("body")).Not.ToContainTextAsync("15800000001");
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 // Stand-in for the main gateway: the customers of the caller's agent.
 using TortaBex.Application.Dto.Agants.Customer.Responses;
+using TortaBex.Application.Dto.Estates;
 
 namespace Backend;
 
@@ -14,6 +15,11 @@ public static class CustomerApi
             .Select(c => ListItem(caller.Agent, c)), pageIndex, pageSize));
         customers.MapGet("/Get", (Caller caller, Guid id) =>
             caller.Agent.Customers.FirstOrDefault(c => c.CustomerId == id) is { } customer ? Results.Ok(customer) : AgentBackend.Error("客户不存在"));
+        // The customer as a tenant: its company and the agent that it belongs to.
+        customers.MapGet("/GetTenantDetail", (Caller caller, Guid id) =>
+            caller.Agent.Customers.FirstOrDefault(c => c.CustomerId == id) is { } customer
+                ? Results.Ok(new TenantDetailResponse(customer.Name, customer.CustomerNo, customer.ContactNumber, customer.Contact, caller.Agent.Agent.AgentNo, caller.Agent.Agent.AgentName, caller.Agent.Agent.Mobile))
+                : AgentBackend.Error("客户不存在"));
     }
 
     private static CustomerListResponse ListItem(AgentData agent, CustomerDetailResponse customer)
