@@ -69,6 +69,7 @@ public static class AgentBackend
         app.MapConfiguration();
         app.MapHome();
         app.MapCustomers();
+        app.MapCustomerFilings();
         app.MapDevices();
         app.MapReadings();
         app.MapSecondary();
@@ -88,6 +89,10 @@ public static class AgentBackend
 
     /// <summary>A business rule that refuses the request: 299, which the app reads as a 2xx whose body is the error that it shows.</summary>
     public static IResult Refuse(string message) => Results.Text(message, "text/plain; charset=utf-8", statusCode: 299);
+
+    /// <summary>A member of a JSON body under any of these names, in any case (the screens name the same value differently).</summary>
+    public static System.Text.Json.JsonElement? Member(System.Text.Json.JsonElement body, params string[] names) => body.ValueKind != System.Text.Json.JsonValueKind.Object ? null
+        : body.EnumerateObject().Where(p => names.Contains(p.Name, StringComparer.OrdinalIgnoreCase)).Select(p => (System.Text.Json.JsonElement?)p.Value).FirstOrDefault();
 
     /// <summary>
     /// Endpoints for a signed-in caller, each taking the Caller: a valid bearer token whose account

@@ -114,6 +114,12 @@ public class AgentData
 
     public List<CustomerDetailResponse> Customers { get; set; } = [];
 
+    /// <summary>The people of its customers who use the devices, and the devices that each may use.</summary>
+    public List<CustomerStaff> CustomerStaff { get; set; } = [];
+
+    /// <summary>The business opportunities that it reported.</summary>
+    public List<CustomerFiling> Filings { get; set; } = [];
+
     public List<AgentDevicesPagingResponse> Devices { get; set; } = [];
 
     public List<DeviceAlarm> Alarms { get; set; } = [];
@@ -129,6 +135,21 @@ public class AgentData
     public List<RepairSheetPagingResponse> RepairSheets { get; set; } = [];
 
     public List<DeviceRelocationPagingResponse> Relocations { get; set; } = [];
+}
+
+/// <summary>One of a customer's people, with the devices that they may use.</summary>
+public class CustomerStaff : TortaBex.Application.Dto.Estates.EstateEmployee.Response.EstateEmployeePagingResposne
+{
+    public List<StaffDevice> Devices { get; set; } = [];
+}
+
+/// <summary>A device that one of a customer's people may manage or only view.</summary>
+public record StaffDevice(string DeviceNo, TortaBex.Application.Enums.Devices.EmployeeDevicesCodeType Type);
+
+/// <summary>A business opportunity, with the employee who reported it.</summary>
+public class CustomerFiling : TortaBex.Application.Dto.Agants.CustomerFiling.Responses.CustomerFilingListResponse
+{
+    public string EmployeeNo { get; set; }
 }
 
 /// <summary>An alarm that a device reported.</summary>

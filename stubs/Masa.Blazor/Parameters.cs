@@ -228,7 +228,7 @@ namespace Masa.Blazor
         [Parameter] public RenderFragment ChildContent { get; set; }
         [Parameter] public string Color { get; set; }
         [Parameter] public StringNumber Height { get; set; }
-        [Parameter] public StringBoolean Rounded { get; set; }
+        [Parameter] public object Rounded { get; set; }
         [Parameter] public StringNumber Size { get; set; }
         [Parameter] public bool Tile { get; set; }
         [Parameter] public StringNumber Width { get; set; }

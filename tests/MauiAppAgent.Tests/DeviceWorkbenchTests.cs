@@ -63,7 +63,9 @@ public class DeviceWorkbenchTests
         await page.ClickAsync("button:has-text('月')");
         await page.Locator(".m-picker select").SelectOptionAsync(new SelectOptionValue { Label = "整年" });
         await page.ClickAsync(".m-picker button:text-is('确认')");
+        // The title changes with the choice; the chart when its figures have come.
         await Expect(page.Locator("body")).ToContainTextAsync($"{DateTime.UtcNow.Year}整年制水总量");
+        await Expect(page.Locator(".m-echarts")).ToContainTextAsync(new Regex(@"""\d+月"""));
         var chart = JsonDocument.Parse(await page.Locator(".m-echarts").InnerTextAsync()).RootElement;
         Assert.Equal(backend.Store.Data.Readings.Where(r => r.DeviceNo == "15800000002" && r.Time.Year == DateTime.UtcNow.Year).OrderBy(r => r.Time).Select(r => $"{r.Time.Month}月").Distinct(),
             chart.GetProperty("xAxis").GetProperty("data").EnumerateArray().Select(e => e.GetString()));

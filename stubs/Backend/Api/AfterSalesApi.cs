@@ -17,9 +17,9 @@ public static class AfterSalesApi
         var repairs = app.MapSignedIn("/api/v1/Agent/RepairSheet");
         repairs.MapPost("/Paging", (Caller caller, JsonElement body) =>
         {
-            var type = Member(body, "type") is { ValueKind: JsonValueKind.Number } number ? (RepairSheetOrderTypes?)number.GetInt32() : null;
+            var type = AgentBackend.Member(body, "type") is { ValueKind: JsonValueKind.Number } number ? (RepairSheetOrderTypes?)number.GetInt32() : null;
             var statuses = Numbers(body, "statusType", "RepairSheetStatus");
-            var deviceNo = Member(body, "DeviceNo")?.GetString();
+            var deviceNo = AgentBackend.Member(body, "DeviceNo")?.GetString();
             return Store.Page((deviceNo == null ? caller.Agent.RepairSheets : DevicesApi.Repairs(caller, deviceNo))
                 .Where(r => type == null || r.RepairSheetType == type)
                 .Where(r => statuses == null || statuses.Contains((int)r.Status))
@@ -95,11 +95,8 @@ public static class AfterSalesApi
         : request.AppointDateEnd < request.AppointDateStart ? AgentBackend.Refuse("上门结束日期不能早于开始日期")
         : null;
 
-    private static JsonElement? Member(JsonElement body, params string[] names) => body.ValueKind != JsonValueKind.Object ? null
-        : body.EnumerateObject().Where(p => names.Contains(p.Name, StringComparer.OrdinalIgnoreCase)).Select(p => (JsonElement?)p.Value).FirstOrDefault();
-
-    private static int Number(JsonElement body, int fallback, params string[] names) => Member(body, names) is { ValueKind: JsonValueKind.Number } number ? number.GetInt32() : fallback;
+    private static int Number(JsonElement body, int fallback, params string[] names) => AgentBackend.Member(body, names) is { ValueKind: JsonValueKind.Number } number ? number.GetInt32() : fallback;
 
     private static List<int> Numbers(JsonElement body, params string[] names) =>
-        Member(body, names) is { ValueKind: JsonValueKind.Array } array ? array.EnumerateArray().Select(e => e.GetInt32()).ToList() : null;
+        AgentBackend.Member(body, names) is { ValueKind: JsonValueKind.Array } array ? array.EnumerateArray().Select(e => e.GetInt32()).ToList() : null;
 }

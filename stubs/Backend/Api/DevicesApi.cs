@@ -42,7 +42,7 @@ public static class DevicesApi
         devices.MapPost("/SetOrUnLockByDeviceSerialNo", (Caller caller, JsonElement body) =>
         {
             var device = caller.Agent.Devices.FirstOrDefault(d => d.DeviceNo == Text(body, "DeviceSerialNo"));
-            var isLock = Member(body, "IsLock")?.GetBoolean() == true;
+            var isLock = AgentBackend.Member(body, "IsLock")?.GetBoolean() == true;
             var refusal = device == null ? "设备不存在"
                 : isLock && (caller.Agent.DeviceLockPassword == null || caller.Agent.DeviceLockPassword != Text(body, "Password")) ? "锁机密码不正确"
                 : device.OnLineState == 0 ? "设备离线，无法下发指令" : null;
@@ -58,7 +58,7 @@ public static class DevicesApi
         {
             var to = Text(body, "ToAgentNo") ?? (Text(body, "SuperiorAgentNo") != null ? Text(body, "AgentNo") : null);
             var target = store.Data.Agents.FirstOrDefault(a => a.Agent.AgentNo == to && a.Agent.ParentId == caller.Agent.Agent.Id);
-            var numbers = Member(body, "DeviceNos")?.EnumerateArray().Select(e => e.GetString()).ToList() ?? [];
+            var numbers = AgentBackend.Member(body, "DeviceNos")?.EnumerateArray().Select(e => e.GetString()).ToList() ?? [];
             var moved = caller.Agent.Devices.Where(d => numbers.Contains(d.DeviceNo)).ToList();
             var refusal = target == null ? "只能授权给本代理商的二级代理商"
                 : numbers.Count == 0 || moved.Count < numbers.Count ? "设备不存在"
@@ -87,7 +87,7 @@ public static class DevicesApi
                 a.ProcessingStatusName,
                 a.Solution,
                 MovieUrl = string.IsNullOrEmpty(a.MovieUrl) ? a.MovieUrl : $"{request.Scheme}://{request.Host}/oss/{a.MovieUrl}",
-            }), Member(body, "Page")?.GetInt32() ?? 1, Member(body, "Rows")?.GetInt32() ?? int.MaxValue));
+            }), AgentBackend.Member(body, "Page")?.GetInt32() ?? 1, AgentBackend.Member(body, "Rows")?.GetInt32() ?? int.MaxValue));
 
         app.MapSignedIn("/api/v1/Agent/Areas").MapGet("/GetListByDevice", (Caller caller) =>
             caller.Agent.Areas.Where(a => caller.Agent.Devices.Any(d => d.AreaId == a.AreasId)));
@@ -145,8 +145,5 @@ public static class DevicesApi
         return details;
     }
 
-    private static JsonElement? Member(JsonElement body, string name) => body.ValueKind != JsonValueKind.Object ? null
-        : body.EnumerateObject().Where(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase)).Select(p => (JsonElement?)p.Value).FirstOrDefault();
-
-    private static string Text(JsonElement body, string name) => Member(body, name) is { ValueKind: JsonValueKind.String } text ? text.GetString() : null;
+    private static string Text(JsonElement body, string name) => AgentBackend.Member(body, name) is { ValueKind: JsonValueKind.String } text ? text.GetString() : null;
 }

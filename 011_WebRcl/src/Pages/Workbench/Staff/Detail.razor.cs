@@ -47,7 +47,7 @@ namespace Web.Rcl.Pages.Workbench.Staff
         {
             var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/DevicesEmployeeCodes/Paging";
             // PageSize is Int32.MaxValue, so every assigned device comes back on page 1.
-            url += $"?PageIndex={1}&PageSize={Int32.MaxValue}&TenantId={CustomerId}&AccountId={Id}";
+            url += $"?PageIndex={1}&PageSize={Int32.MaxValue}&TenantId={CustomerId}&AccountId={_employee.AccountId}";
             var employee = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<EmployeeDevicesCodePagingResponse>>();
 
             // A zero count or missing Data leaves _list as the empty list it started as, so the
