@@ -124,9 +124,9 @@ public class AgentData
 
     public List<DeviceAlarm> Alarms { get; set; } = [];
 
-    public List<OrderListResponse> Orders { get; set; } = [];
+    public List<OrderDetailsResponse> Orders { get; set; } = [];
 
-    public List<PackingOrderListResponse> PackingOrders { get; set; } = [];
+    public List<PackingOrder> PackingOrders { get; set; } = [];
 
     public List<LeaseDetailsResponse> Leases { get; set; } = [];
 
@@ -150,6 +150,12 @@ public record StaffDevice(string DeviceNo, TortaBex.Application.Enums.Devices.Em
 public class CustomerFiling : TortaBex.Application.Dto.Agants.CustomerFiling.Responses.CustomerFilingListResponse
 {
     public string EmployeeNo { get; set; }
+}
+
+/// <summary>A packing order shipped to the agent, with the route that its carrier reports for its waybill.</summary>
+public class PackingOrder : PackingOrderListResponse
+{
+    public List<TortaBex.Application.Dto.AfterSales.Response.Logistics> Route { get; set; } = [];
 }
 
 /// <summary>An alarm that a device reported.</summary>
@@ -253,12 +259,12 @@ public class Store
         return JsonSerializer.Deserialize<Seed>(text, options);
     }
 
-    private static readonly JsonSerializerOptions CopyOptions = new() { IncludeFields = true };
+    private static readonly JsonSerializerOptions CopyOptions = new() { IncludeFields = true, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull };
 
     /// <summary>The text that an enum's member is shown with.</summary>
     public static string Description(Enum value) => value.GetType().GetField(value.ToString())?.GetCustomAttribute<DescriptionAttribute>()?.Description;
 
-    /// <summary>A copy of the value as another type that has (some of) its members: how one record is served in another shape.</summary>
+    /// <summary>A copy of the value as another type that has (some of) its members: how one record is served in another shape (a member that is null keeps the other type's default).</summary>
     public static T Copy<T>(object value) => JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(value, CopyOptions), CopyOptions);
 
     /// <summary>One page of the items, and how many there are in all.</summary>

@@ -32,7 +32,9 @@ public class DeviceWorkbenchTests
         await page.ClickAsync("text=浦东二级代理商");
         await page.ClickAsync("button:text-is('授权')");
         await Expect(page.Locator(".m-dialog")).ToContainTextAsync("设备：11900000005");
-        await page.ClickAsync(".m-dialog button:text-is('确定')");
+        // The transfer reloads the page.
+        await page.RunAndWaitForNavigationAsync(() => page.ClickAsync(".m-dialog button:text-is('确定')"));
+        await Expect(page.Locator("body")).ToContainTextAsync("15800000002");
         await page.ClickAsync(".m-tab:has-text('在库')");
         await Expect(page.Locator("body")).ToContainTextAsync("15800000011");
         await Expect(page.Locator("body")).Not.ToContainTextAsync("11900000005");

@@ -19,7 +19,7 @@ public class HomeTests
             await Assertions.Expect(page.Locator(".m-badge", new() { HasText = badge }).Locator(".m-badge__badge")).ToHaveTextAsync(count);
         }
         await Assertions.Expect(page.Locator(".m-card--outlined", new() { HasText = "今日订单" })).ToHaveTextAsync(new Regex(@"今日订单\s*1\s*条"));
-        await Assertions.Expect(page.Locator(".m-card--outlined", new() { HasText = "累计订单" })).ToHaveTextAsync(new Regex(@"累计订单\s*3\s*条"));
+        await Assertions.Expect(page.Locator(".m-card--outlined", new() { HasText = "累计订单" })).ToHaveTextAsync(new Regex(@"累计订单\s*4\s*条"));
         foreach (var (ring, count) in new[] { ("离线设备", "1/7"), ("锁机设备", "1/7"), ("未安装", "3/7") })
         {
             await Assertions.Expect(page.Locator(".m-progress-circular", new() { HasText = ring })).ToHaveTextAsync(new Regex($@"%\s*{count.Replace("/", @"\s*/")}\s*{ring}"));

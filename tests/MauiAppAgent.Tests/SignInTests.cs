@@ -112,7 +112,7 @@ public class SignInTests
         var page = await phone.OpenAsync("/AgentsOne");
 
         await Assertions.Expect(page.GetByText("累计订单")).ToBeVisibleAsync();
-        await Assertions.Expect(page.Locator(".m-card--outlined", new() { HasText = "累计订单" })).ToContainTextAsync("3");
+        await Assertions.Expect(page.Locator(".m-card--outlined", new() { HasText = "累计订单" })).ToContainTextAsync("4");
         var token = new System.IdentityModel.Tokens.Jwt.JwtSecurityToken(phone.Preferences["Token"]);
         Assert.True(token.ValidTo > DateTime.UtcNow.AddHours(1));
     }

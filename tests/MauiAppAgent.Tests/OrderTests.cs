@@ -1,0 +1,128 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json;
+using System.Text.RegularExpressions;
+using TortaBex.Application.Dto;
+using TortaBex.Application.Dto.SalesOrders.Order.Response;
+using Xunit;
+using static Microsoft.Playwright.Assertions;
+
+namespace MauiAppAgent.Tests;
+
+/// <summary>The manager 王建国's orders, their salesman, shipping and logistics, and the packing orders; then the back-end's rules under them.</summary>
+public class OrderTests
+{
+    private const string Manager = "13800000001";
+
+    [Fact]
+    public async Task TheOrderListIsSearchedAndItsDatesChecked()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/OrderList");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"SO20261213001[\s\S]*SO20261210001[\s\S]*吴先生[\s\S]*SO20261201001[\s\S]*SO20261105001"));
+        await page.FillAsync("input[type=search]", "温热");
+        await page.PressAsync("input[type=search]", "Enter");
+        await Expect(page.Locator(".m-card:has-text('SO2026')")).ToHaveCountAsync(1);
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"SO20261105001[\s\S]*已完成"));
+
+        await page.Locator("button:has-text('/')").First.DispatchEventAsync("click");
+        await page.FillAsync(".m-picker input[type=date]", DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"));
+        await page.ClickAsync(".m-picker button:text-is('确认')");
+        await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("开始时间不能大于截止时间！");
+    }
+
+    [Fact]
+    public async Task AnOrdersDetailsShowItsDevicesAndPartsAndTakeASalesman()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/OrderList");
+        await page.Locator(".m-card:has-text('SO20261105001')").Locator("text=收货人").ClickAsync();
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"整机\s*畅饮（温热款）\s*2060150001\s*已完成\s*数量\s*x 2\s*SN\s*11900000004\s*SN\s*11900000005\s*配件\s*PP棉滤芯"));
+        await page.Locator(".m-card:has-text('授权业务员'):not(:has(.m-card)) button").First.DispatchEventAsync("click");
+        await page.Locator("text=李娜").Last.DispatchEventAsync("click");
+        await page.Locator("button:has-text('保存')").DispatchEventAsync("click");
+        await Expect(page.Locator(".m-snackbar", new() { HasText = "保存成功！" })).ToBeVisibleAsync();
+        Assert.Equal(("A0001-02", "13800000002"), (backend.Store.Data.Agents[0].Orders[2].CustomerEmployeeNo, backend.Store.Data.Agents[0].Orders[2].CustomerEmployeeMobile));
+
+        page = await phone.OpenAsync("/Order/00000006-0000-4000-8000-000000000003");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"订单金额\s*5800[\s\S]*业务员\s*李娜[\s\S]*畅饮（温热款）\s*2台\s*2800\s*PP棉滤芯\s*2个\s*100[\s\S]*PO20261110001-1"));
+    }
+
+    [Fact]
+    public async Task AShippedOrdersShippingInformationLeadsToItsRoute()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        var page = await phone.OpenAsync("/OrderList");
+        await page.Locator(".m-card:has-text('SO20261201001')").Locator("text=收货人").ClickAsync();
+        await page.Locator("button:has-text('装箱单')").DispatchEventAsync("click");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"PO20261208001[\s\S]*SF1000000000001[\s\S]*运输中[\s\S]*快件交给派送员，正在派送途中[\s\S]*SN\s*08800000007\s*SN\s*08800000008"));
+        await page.Locator("text=mdi-chevron-right").First.DispatchEventAsync("click");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"物流\s*包裹\s*PO20261208001[\s\S]*运输中[\s\S]*正在派送途中[\s\S]*上海转运中心[\s\S]*已收取快件"));
+    }
+
+    [Fact]
+    public async Task PackingOrdersAreListedSearchedAndOpenedWithTheirRoute()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
+        // The packing orders open from a lease's devices, to take devices from them.
+        var page = await phone.OpenAsync("/lease/details/00000009-0000-4000-8000-000000000002/1");
+        await page.Locator("text=来自装箱单").First.DispatchEventAsync("click");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"PO20261208001[\s\S]*PO20261110001"));
+        await page.FillAsync("input[placeholder=请输入要查询的内容]", "TC20261110001");
+        await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");
+        await Expect(page.Locator("body")).Not.ToContainTextAsync("PO20261208001");
+
+        page = await phone.OpenAsync("/PackingOrder/PO20261110001/PO20261110001-1");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"装箱单编号\s*PO20261110001[\s\S]*已收货[\s\S]*畅饮（温热款）\s*11900000004"));
+        await page.Locator("button:has-text('TC20261110001')").DispatchEventAsync("click");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"已签收\s*耗时：2天[\s\S]*签收人：王建国"));
+    }
+
+    [Fact]
+    public async Task OrdersAreFilteredAndTheirSalesmanIsOneOfTheAgents()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        var manager = backend.ClientOf(Manager);
+        async Task<List<string>> ListAsync(string query) =>
+            (await manager.GetFromJsonAsync<PagingResult<OrderListResponse>>("/api/v1/Agent/Order/GetList?PageIndex=1&PageSize=10" + query)).Data.Select(o => o.OrderNo).ToList();
+        var today = DateTime.Today;
+        Assert.Equal(["SO20261213001"], await ListAsync($"&StartTime={today:yyyy-MM-dd} 00:00:00&EndTime={today:yyyy-MM-dd} 23:59:59"));
+        Assert.Equal(["SO20261210001"], await ListAsync("&Consignee=吴"));
+        Assert.Equal(["SO20261213001", "SO20261210001"], await ListAsync("&Search=畅饮PRO"));
+        Assert.Equal(["SO20261213001"], await ListAsync("&CustomerEmployeeNo=A0001-02"));
+
+        Task<(HttpStatusCode, string)> AssignAsync(object body) => BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/Order/UpdateOrderByCustomerEmployee", body));
+        var order = backend.Store.Data.Agents[0].Orders[0];
+        Assert.Equal(((HttpStatusCode)299, "业务员不存在"), await AssignAsync(new { Id = order.Id, CustomerEmployeeNo = "B0001-02" }));
+        Assert.Equal(((HttpStatusCode)299, "订单不存在"), await AssignAsync(new { OrderId = backend.Store.Data.Agents[2].Orders[0].Id, CustomerEmployeeNo = "A0001-02" }));
+        Assert.Equal((HttpStatusCode.OK, ""), await AssignAsync(new { OrderId = order.Id, CustomerEmployeeNo = "" }));
+        Assert.Null(order.CustomerEmployeeName);
+    }
+
+    [Fact]
+    public async Task APackingOrdersRouteIsFoundByItsNumbersAndShowsOnlyWhatHappened()
+    {
+        await using var backend = await BackendOnLoopback.StartAsync();
+        var manager = backend.ClientOf(Manager);
+        var packing = backend.Store.Data.Agents[0].PackingOrders[0];
+        packing.Route.Add(new() { time = DateTime.Now.AddDays(1), status = "快件已签收" });
+        async Task<(HttpStatusCode, string)> LogisticAsync(object body) => await BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/PackingOrder/GetLogistic", body));
+
+        Assert.Equal((HttpStatusCode.BadRequest, "没有查到该运单的物流信息"), await LogisticAsync(new { com = "顺丰", num = "SF9999999999999", phone = "" }));
+        var byWaybill = JsonDocument.Parse((await LogisticAsync(new { com = "顺丰", num = "SF1000000000001", phone = "" })).Item2).RootElement.GetProperty("result");
+        var byTrackingCode = JsonDocument.Parse((await LogisticAsync(new { Logo = "", ExpNo = "TC20261208001", Phone = "13800000001" })).Item2).RootElement.GetProperty("result");
+        Assert.Equal(("运输中", 3), (byWaybill.GetProperty("deliverystatusDesc").GetString(), byWaybill.GetProperty("list").GetArrayLength()));
+        Assert.Equal(byWaybill.GetProperty("list").ToString(), byTrackingCode.GetProperty("list").ToString());
+
+        var parts = await manager.GetFromJsonAsync<JsonElement>("/api/v1/Agent/PackingOrder/GetOrderPackingDeivesList?orderNo=SO20261105001");
+        Assert.Equal(("PO20261110001", "13800000001"), (parts.EnumerateArray().Single().GetProperty("PackingOrderNo").GetString(), parts[0].GetProperty("ConsigneePhone").GetString()));
+        // Once every device of a packing order is on a sheet, it is no longer offered.
+        backend.Store.Data.Agents[0].PackingOrders[1].PackingSubOrder.SelectMany(s => s.DeviceInfo).ToList().ForEach(d => d.IsDispatch = true);
+        var notDispatched = await manager.GetFromJsonAsync<JsonElement>("/api/v1/Agent/PackingOrder/GetPackOrderDetailList?IsDispatch=false&PageIndex=1&PageSize=100");
+        Assert.Equal("PO20261208001", notDispatched.GetProperty("Data").EnumerateArray().Single().GetProperty("PackingOrderNo").GetString());
+    }
+}
