@@ -130,6 +130,9 @@ public class AgentData
 
     public List<LeaseDetailsResponse> Leases { get; set; } = [];
 
+    /// <summary>The rents paid for its leases.</summary>
+    public List<PayRecord> PayRecords { get; set; } = [];
+
     public List<InstallSheetPagingResponse> InstallSheets { get; set; } = [];
 
     public List<RepairSheetPagingResponse> RepairSheets { get; set; } = [];
@@ -156,6 +159,14 @@ public class CustomerFiling : TortaBex.Application.Dto.Agants.CustomerFiling.Res
 public class PackingOrder : PackingOrderListResponse
 {
     public List<TortaBex.Application.Dto.AfterSales.Response.Logistics> Route { get; set; } = [];
+}
+
+/// <summary>A payment registered for a rent of a lease.</summary>
+public class PayRecord : PayPlanPayRecordPagingResponse
+{
+    public Guid LeaseId { get; set; }
+
+    public Guid LeasePayPlanId { get; set; }
 }
 
 /// <summary>An alarm that a device reported.</summary>

@@ -73,14 +73,26 @@ namespace Masa.Blazor
         protected override void BuildRenderTree(RenderTreeBuilder b) => Popup(b, ActivatorContent, "m-tooltip", null, ChildContent);
     }
 
-    /// <summary>Hosts the page, and the snackbars and popups of the popup service over it.</summary>
-    public class MApp : MasaComponentBase, IDisposable
+    /// <summary>Hosts the page, and over it the snackbars and popups of the popup service (which render on their own, so the page is not rendered again for them).</summary>
+    public class MApp : MasaComponentBase
     {
         [Parameter] public RenderFragment ChildContent { get; set; }
 
-        [Inject] private IPopupService PopupService { get; set; }
-
         [Inject] private MasaBlazorOptions Options { get; set; }
+
+        protected override void BuildRenderTree(RenderTreeBuilder b) =>
+            Element(b, "div", "m-application", Options.Theme.Themes.Light.Primary == null ? null : "--m-primary:" + Options.Theme.Themes.Light.Primary, c =>
+            {
+                c.AddContent(0, ChildContent);
+                c.OpenComponent<PopupHost>(1);
+                c.CloseComponent();
+            });
+    }
+
+    /// <summary>The snackbars and popups of the popup service.</summary>
+    public class PopupHost : ComponentBase, IDisposable
+    {
+        [Inject] private IPopupService PopupService { get; set; }
 
         private PopupService Service => (PopupService)PopupService;
 
@@ -88,32 +100,30 @@ namespace Masa.Blazor
 
         private void OnChanged() => InvokeAsync(StateHasChanged);
 
-        protected override void BuildRenderTree(RenderTreeBuilder b) =>
-            Element(b, "div", "m-application", Options.Theme.Themes.Light.Primary == null ? null : "--m-primary:" + Options.Theme.Themes.Light.Primary, c =>
+        protected override void BuildRenderTree(RenderTreeBuilder c)
+        {
+            c.OpenComponent<SnackbarList>(1);
+            lock (Service.Snackbars)
             {
-                c.AddContent(0, ChildContent);
-                c.OpenComponent<SnackbarList>(1);
-                lock (Service.Snackbars)
+                c.AddComponentParameter(2, "Items", Service.Snackbars.ToList());
+            }
+            c.AddComponentParameter(3, "OnClose", EventCallback.Factory.Create<SnackbarOptions>(this, Service.Close));
+            c.CloseComponent();
+            foreach (var item in Service.Items.ToList())
+            {
+                c.OpenComponent<CascadingValue<ProviderItem>>(4);
+                c.SetKey(item);
+                c.AddComponentParameter(5, "Value", item);
+                c.AddComponentParameter(6, "ChildContent", (RenderFragment)(d =>
                 {
-                    c.AddComponentParameter(2, "Items", Service.Snackbars.ToList());
-                }
-                c.AddComponentParameter(3, "OnClose", EventCallback.Factory.Create<SnackbarOptions>(this, Service.Close));
+                    d.OpenComponent<DynamicComponent>(7);
+                    d.AddComponentParameter(8, "Type", item.ComponentType);
+                    d.AddComponentParameter(9, "Parameters", item.Parameters);
+                    d.CloseComponent();
+                }));
                 c.CloseComponent();
-                foreach (var item in Service.Items.ToList())
-                {
-                    c.OpenComponent<CascadingValue<ProviderItem>>(4);
-                    c.SetKey(item);
-                    c.AddComponentParameter(5, "Value", item);
-                    c.AddComponentParameter(6, "ChildContent", (RenderFragment)(d =>
-                    {
-                        d.OpenComponent<DynamicComponent>(7);
-                        d.AddComponentParameter(8, "Type", item.ComponentType);
-                        d.AddComponentParameter(9, "Parameters", item.Parameters);
-                        d.CloseComponent();
-                    }));
-                    c.CloseComponent();
-                }
-            });
+            }
+        }
 
         public void Dispose() => Service.Changed -= OnChanged;
     }

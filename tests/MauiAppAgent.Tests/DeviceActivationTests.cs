@@ -123,7 +123,7 @@ public class DeviceActivationTests
         await page.ClickAsync("#native-overlay button:text-is('手动输入')");
         await page.FillAsync(".m-dialog input", "F2026000007");
         await page.ClickAsync(".m-dialog button:has-text('确认')");
-        await Expect(page.Locator(".m-dialog")).ToContainTextAsync("锁机失败", new() { Timeout = 45_000 });
+        await Expect(page.Locator(".m-dialog", new() { HasText = "锁机失败" })).ToBeVisibleAsync(new() { Timeout = 45_000 });
     }
 
     [Fact]
