@@ -68,7 +68,7 @@ public static class LeaseApi
         // Devices of the agent's stock go on the lease's products, as many as each was leased.
         leases.MapPut("/UpdateDevice", (Caller caller, JsonElement body) =>
         {
-            var lease = caller.Agent.Leases.FirstOrDefault(l => l.Id.ToString() == AgentBackend.Member(body, "Id")?.GetString());
+            var lease = LeaseOf(caller, body, "Id");
             var added = AgentBackend.Member(body, "devices")?.EnumerateArray().Select(d => caller.Agent.Devices.FirstOrDefault(x => x.DeviceNo == AgentBackend.Member(d, "DeviceNo")?.GetString())).ToList() ?? [];
             var refusal = lease == null ? "租赁单不存在"
                 : added.Count == 0 || added.Any(d => d == null || !d.IsInventory || caller.Agent.Leases.Any(l => l.DeviceTypes.Any(t => t.DevicesDetails.Any(x => x.DeviceNo == d.DeviceNo)))) ? "只能添加库存中未租出的设备"
@@ -88,7 +88,7 @@ public static class LeaseApi
         // A device waiting for its installation leaves the lease, back to the stock.
         leases.MapDelete("/RemoveDevice", (Caller caller, [FromBody] JsonElement body) =>
         {
-            var lease = caller.Agent.Leases.FirstOrDefault(l => l.Id.ToString() == AgentBackend.Member(body, "Id")?.GetString());
+            var lease = LeaseOf(caller, body, "Id");
             var numbers = AgentBackend.Member(body, "DeviceNos")?.EnumerateArray().Select(e => e.GetString()).ToList() ?? [];
             var details = lease?.DeviceTypes.SelectMany(t => t.DevicesDetails).Where(d => numbers.Contains(d.DeviceNo)).ToList() ?? [];
             if (details.Count == 0 || details.Any(d => d.IsDispatch))
@@ -116,7 +116,7 @@ public static class LeaseApi
         // A lease that runs ends, with the reason; LeaseNo carries the lease's Id.
         leases.MapPut("/UpdateByTerminationContract", (Caller caller, JsonElement body) =>
         {
-            var lease = caller.Agent.Leases.FirstOrDefault(l => l.Id.ToString() == AgentBackend.Member(body, "LeaseNo")?.GetString());
+            var lease = LeaseOf(caller, body, "LeaseNo");
             if (lease == null || lease.Status is not (AgentLeaseStatus.Running or AgentLeaseStatus.NotStarted))
             {
                 return AgentBackend.Refuse(lease == null ? "租赁单不存在" : "只能终止进行中的合同");
@@ -150,6 +150,10 @@ public static class LeaseApi
             return Store.Page(desc ? reminders.OrderByDescending(r => r.PlanPayMonth) : reminders.OrderBy(r => r.PlanPayMonth), pageIndex, pageSize);
         });
     }
+
+    /// <summary>The caller's lease whose Id a JSON body carries under this name.</summary>
+    private static LeaseDetailsResponse LeaseOf(Caller caller, JsonElement body, string name) =>
+        caller.Agent.Leases.FirstOrDefault(l => l.Id.ToString() == AgentBackend.Member(body, name)?.GetString());
 
     /// <summary>What the lease request sets on its products and its plan: the products without devices, the rents unpaid.</summary>
     private static void Terms(LeaseDetailsResponse lease, UpdateLeaseRequest request)
