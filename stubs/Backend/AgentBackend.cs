@@ -69,6 +69,7 @@ public static class AgentBackend
         app.MapConfiguration();
         app.MapHome();
         app.MapCustomers();
+        app.MapEmployees();
         app.MapCustomerFilings();
         app.MapDevices();
         app.MapReadings();
@@ -94,6 +95,13 @@ public static class AgentBackend
     public static System.Text.Json.JsonElement? Member(System.Text.Json.JsonElement body, params string[] names) => body.ValueKind != System.Text.Json.JsonValueKind.Object ? null
         : body.EnumerateObject().Where(p => names.Contains(p.Name, StringComparer.OrdinalIgnoreCase)).Select(p => (System.Text.Json.JsonElement?)p.Value).FirstOrDefault();
 
+    /// <summary>The caller's agent and its secondary agents.</summary>
+    public static IEnumerable<AgentData> Family(Caller caller, Store store) => store.Data.Agents.Where(a => a == caller.Agent || a.Agent.ParentId == caller.Agent.Agent.Id);
+
+    /// <summary>The caller's agent when no number is given, else the one of the number among it and its secondary agents (null for another's).</summary>
+    public static AgentData AgentOf(Caller caller, Store store, string agentNo) =>
+        string.IsNullOrEmpty(agentNo) ? caller.Agent : Family(caller, store).FirstOrDefault(a => a.Agent.AgentNo == agentNo);
+
     /// <summary>
     /// Endpoints for a signed-in caller, each taking the Caller: a valid bearer token whose account
     /// still has a role, else 401.
@@ -106,3 +114,6 @@ public static class AgentBackend
         return group;
     }
 }
+
+/// <summary>What the count endpoints take: the agent, and the employee whose records are counted (none: all of the agent's).</summary>
+public record CountRequest(string AgentNo, Guid? EmployeeId, Guid? BusinessId, string EmployeeNo);

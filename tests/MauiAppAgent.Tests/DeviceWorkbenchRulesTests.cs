@@ -14,7 +14,7 @@ public class DeviceWorkbenchRulesTests
         (await client.GetFromJsonAsync<PagingResult<AgentDevicesPagingResponse>>("/api/v1/Agent/Devices/PagingByAgent?PageIndex=1&PageSize=1000" + query)).Data.Select(d => d.DeviceNo).ToList();
 
     [Fact]
-    public async Task OnlyDevicesInStockGoOnlyToTheAgentsOwnSecondaryAgents()
+    public async Task OnlyDevicesInStockMoveOnlyWithinTheAgentAndItsSecondaryAgents()
     {
         await using var backend = await BackendOnLoopback.StartAsync();
         var manager = backend.ClientOf("13800000001");
@@ -30,7 +30,7 @@ public class DeviceWorkbenchRulesTests
         Assert.DoesNotContain("11900000005", await DevicesAsync(manager));
         Assert.Equal(["15800000009", "11900000005"], await DevicesAsync(manager, "&AgentNo=A0001-S01"));
         Assert.Contains("11900000005", await DevicesAsync(backend.ClientOf("13800000007")));
-        Assert.Equal(((HttpStatusCode)299, "设备不存在"), await TransferAsync("A0001-S01", "11900000005"));
+        Assert.Equal(((HttpStatusCode)299, "设备11900000005已属于浦东二级代理商"), await TransferAsync("A0001-S01", "11900000005"));
     }
 
     [Fact]

@@ -86,7 +86,7 @@ public static class CustomerApi
         customers.MapPost("/UpdateByEmployee", (Caller caller, CustomerEmployee request) =>
         {
             var customer = caller.Agent.Customers.FirstOrDefault(c => c.CustomerId == request.CustomerId);
-            var salesman = caller.Agent.Employees.FirstOrDefault(e => e.Id == request.EmployeeId && e.Role == RoleTypes.Salesman && e.Status);
+            var salesman = caller.Agent.Employees.FirstOrDefault(e => e.Id == request.EmployeeId && EmployeeApi.InRole(e.Role, RoleTypes.Salesman) && e.Status);
             if (customer == null || !request.IsPublic && salesman == null)
             {
                 return AgentBackend.Refuse(customer == null ? "客户不存在" : "业务员不存在");
@@ -94,6 +94,9 @@ public static class CustomerApi
             (customer.EmployeeId, customer.EmployeeNo, customer.EmployeeName, customer.IsPublic) = (salesman?.Id, salesman?.EmployeeNo, salesman?.Name, request.IsPublic);
             return Results.Ok();
         });
+        // The customers of the agent, or of one salesman.
+        customers.MapPost("/GetCount", (Caller caller, Store store, CountRequest request) =>
+            AgentBackend.AgentOf(caller, store, request.AgentNo)?.Customers.Count(c => request.EmployeeId == null || c.EmployeeId == request.EmployeeId) ?? 0);
         // The consignees of the agent's orders who are neither customers yet nor the agent itself.
         customers.MapGet("/GetByNewOrderReceipt", (Caller caller) => caller.Agent.Orders
             .Where(o => o.ConsigneePhone != caller.Agent.Agent.Mobile && caller.Agent.Customers.All(c => c.ContactNumber != o.ConsigneePhone))
@@ -101,9 +104,6 @@ public static class CustomerApi
             .Select(o => new OrderAddressListResponse { CustomerAccount = o.CustomerAccount, Consignee = o.Consignee, ConsigneePhone = o.ConsigneePhone, Province = o.Province, City = o.City, District = o.District, Address = o.ShippingDetailAddress }));
 
         var employees = app.MapSignedIn("/api/v1/Agent/Employee");
-        // The agent's employees in one role.
-        employees.MapGet("/GetList", (Caller caller, RoleTypes? role, int pageIndex = 1, int pageSize = int.MaxValue) =>
-            Store.Page(caller.Agent.Employees.Where(e => role == null || e.Role == role), pageIndex, pageSize));
         employees.MapGet("/PagingByCustomer", (Caller caller, Guid tenantId, int pageIndex = 1, int pageSize = int.MaxValue) =>
             Store.Page(caller.Agent.CustomerStaff.Where(s => s.TenantId == tenantId).Select(s =>
             {

@@ -17,6 +17,8 @@ public static class CustomerFilingApi
                 .Select(Store.Copy<TortaBex.Application.Dto.Agants.CustomerFiling.Responses.CustomerFilingListResponse>),
                 AgentBackend.Member(body, "PageIndex")?.GetInt32() ?? 1, AgentBackend.Member(body, "PageSize")?.GetInt32() ?? int.MaxValue);
         });
+        filings.MapPost("/GetCount", (Caller caller, Store store, CountRequest request) =>
+            AgentBackend.AgentOf(caller, store, request.AgentNo)?.Filings.Count(f => string.IsNullOrEmpty(request.EmployeeNo) || f.EmployeeNo == request.EmployeeNo) ?? 0);
         // A customer is reported once, by any agent: its name or its number already reported is refused.
         filings.MapPost("/Create", (Caller caller, Store store, CreateCustomerFilingRequest request) =>
         {

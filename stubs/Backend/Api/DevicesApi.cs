@@ -1,5 +1,5 @@
 // Stand-in for the main gateway: the devices of the caller's agent, their sites, details, alarms and
-// repairs, their transfer to a secondary agent, and locking them.
+// repairs, their transfer between it and its secondary agents, and locking them.
 using System.Text.Json;
 using TortaBex.Application.Dto.AfterSales.Response;
 using TortaBex.Application.Dto.Devices.Response;
@@ -17,8 +17,7 @@ public static class DevicesApi
         devices.MapGet("/PagingByAgent", (Caller caller, Store store, bool? isInventory, string like, int? status, string mechanicMobile, string agentNo,
             string[] deviceNos, int pageIndex = 1, int pageSize = int.MaxValue) =>
         {
-            var owner = string.IsNullOrEmpty(agentNo) || agentNo == caller.Agent.Agent.AgentNo ? caller.Agent
-                : store.Data.Agents.FirstOrDefault(a => a.Agent.AgentNo == agentNo && a.Agent.ParentId == caller.Agent.Agent.Id);
+            var owner = AgentBackend.AgentOf(caller, store, agentNo);
             var installed = caller.Agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice).Where(d => d.MechanicMobile == mechanicMobile).Select(d => d.DeviceNo).ToList();
             return Store.Page((owner?.Devices ?? [])
                 .Where(d => isInventory == null || d.IsInventory == isInventory)
@@ -55,26 +54,10 @@ public static class DevicesApi
         });
         // Devices in stock go to a secondary agent of the caller's, under three shapes: ToAgentNo, or AgentNo when SuperiorAgentNo is the caller.
         devices.MapPost("/Transfer", (Caller caller, Store store, JsonElement body) =>
-        {
-            var to = Text(body, "ToAgentNo") ?? (Text(body, "SuperiorAgentNo") != null ? Text(body, "AgentNo") : null);
-            var target = store.Data.Agents.FirstOrDefault(a => a.Agent.AgentNo == to && a.Agent.ParentId == caller.Agent.Agent.Id);
-            var numbers = AgentBackend.Member(body, "DeviceNos")?.EnumerateArray().Select(e => e.GetString()).ToList() ?? [];
-            var moved = caller.Agent.Devices.Where(d => numbers.Contains(d.DeviceNo)).ToList();
-            var refusal = target == null ? "只能授权给本代理商的二级代理商"
-                : numbers.Count == 0 || moved.Count < numbers.Count ? "设备不存在"
-                : moved.FirstOrDefault(d => !d.IsInventory) is { } installed ? $"设备{installed.DeviceNo}已安装，不能授权" : null;
-            if (refusal != null)
-            {
-                return AgentBackend.Refuse(refusal);
-            }
-            foreach (var device in moved)
-            {
-                caller.Agent.Devices.Remove(device);
-                (device.AgentNo, device.AgentName, device.AgentMobile) = (target.Agent.AgentNo, target.Agent.AgentName, target.Agent.Mobile);
-                target.Devices.Add(device);
-            }
-            return Results.Ok();
-        });
+            Move(caller, store, Text(body, "ToAgentNo") ?? (Text(body, "SuperiorAgentNo") != null ? Text(body, "AgentNo") : null), AgentBackend.Member(body, "DeviceNos")));
+        // TargetOrgId is the caller's agent when it takes a secondary agent's devices back.
+        devices.MapPost("/RecycleOrTransferBySecondary", (Caller caller, Store store, JsonElement body) =>
+            Text(body, "OperateOrgId") != caller.Agent.Agent.AgentNo ? AgentBackend.Refuse("只能由本代理商操作") : Move(caller, store, Text(body, "TargetOrgId"), AgentBackend.Member(body, "ImeiList")));
         // The alarms of the devices whose number holds the keyword, newest first; the solution's video is served by the object storage.
         devices.MapPost("/GetBusinessAlarmList", (Caller caller, HttpRequest request, JsonElement body) =>
             Store.Page(caller.Agent.Alarms.Where(a => a.DeviceNo.Contains(Text(body, "Keyword") ?? "")).OrderByDescending(a => a.CreationTime).Select(a => new
@@ -143,6 +126,30 @@ public static class DevicesApi
             };
         }
         return details;
+    }
+
+    /// <summary>Moves devices in stock between the caller's agent and its secondary agents, all or none.</summary>
+    private static IResult Move(Caller caller, Store store, string to, JsonElement? deviceNos)
+    {
+        var family = AgentBackend.Family(caller, store).ToList();
+        var target = family.FirstOrDefault(a => a.Agent.AgentNo == to);
+        var numbers = deviceNos?.EnumerateArray().Select(e => e.GetString()).ToList() ?? [];
+        var moved = family.SelectMany(a => a.Devices.Where(d => numbers.Contains(d.DeviceNo)).Select(d => (Owner: a, Device: d))).ToList();
+        var refusal = target == null ? "只能授权给本代理商或其二级代理商"
+            : numbers.Count == 0 || moved.Count < numbers.Count ? "设备不存在"
+            : moved.FirstOrDefault(m => !m.Device.IsInventory) is { Device: not null } installed ? $"设备{installed.Device.DeviceNo}已安装，不能授权"
+            : moved.FirstOrDefault(m => m.Owner == target) is { Device: not null } there ? $"设备{there.Device.DeviceNo}已属于{target.Agent.AgentName}" : null;
+        if (refusal != null)
+        {
+            return AgentBackend.Refuse(refusal);
+        }
+        foreach (var (owner, device) in moved)
+        {
+            owner.Devices.Remove(device);
+            (device.AgentNo, device.AgentName, device.AgentMobile) = (target.Agent.AgentNo, target.Agent.AgentName, target.Agent.Mobile);
+            target.Devices.Add(device);
+        }
+        return Results.Ok();
     }
 
     private static string Text(JsonElement body, string name) => AgentBackend.Member(body, name) is { ValueKind: JsonValueKind.String } text ? text.GetString() : null;

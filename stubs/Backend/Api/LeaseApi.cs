@@ -22,6 +22,9 @@ public static class LeaseApi
                 .Where(l => (startLeaseTime == null || l.LeaseTime >= startLeaseTime) && (endLeaseTime == null || l.LeaseTime <= endLeaseTime))
                 .Where(l => employeeId == null || l.EmployeeId == employeeId)
                 .OrderByDescending(l => l.LeaseTime).Select(Store.Copy<LeasePagingResponse>), pageIndex, pageSize));
+        // BusinessId: a salesman's.
+        leases.MapPost("/GetCount", (Caller caller, Store store, CountRequest request) =>
+            AgentBackend.AgentOf(caller, store, request.AgentNo)?.Leases.Count(l => request.BusinessId == null || l.EmployeeId == request.BusinessId) ?? 0);
         // A new lease is saved, signed today unless its date is given; its number is the agent's only one.
         leases.MapPost("/Create", (Caller caller, UpdateLeaseRequest request) =>
         {

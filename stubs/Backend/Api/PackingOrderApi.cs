@@ -88,6 +88,8 @@ public static class PackingOrderApi
                 .Where(o => string.IsNullOrEmpty(search) || new[] { o.OrderNo, o.Consignee, o.ConsigneePhone, o.CustomerName }.Concat(o.ProductInfo.Select(p => p.ProductName)).Any(text => text?.Contains(search) == true))
                 .Where(o => string.IsNullOrEmpty(customerEmployeeNo) || o.CustomerEmployeeNo == customerEmployeeNo)
                 .OrderByDescending(o => o.CreationTime).Select(Store.Copy<OrderListResponse>), pageIndex, pageSize));
+        orders.MapPost("/GetCount", (Caller caller, Store store, CountRequest request) =>
+            AgentBackend.AgentOf(caller, store, request.AgentNo)?.Orders.Count(o => string.IsNullOrEmpty(request.EmployeeNo) || o.CustomerEmployeeNo == request.EmployeeNo) ?? 0);
         orders.MapGet("/GetDetail", (Caller caller, Guid id) =>
             caller.Agent.Orders.FirstOrDefault(o => o.Id == id) is { } order ? Results.Ok(order) : AgentBackend.Error("订单不存在"));
         // The salesman of the order's customer, one of the agent's, or none (the order as Id or as OrderId).

@@ -41,7 +41,7 @@ namespace Web.Rcl.Pages.Workbench.Organization
         private void TabValueChanged(StringNumber value)
         {
             tabs = value;
-            Navigation?.MauiNavigateTo(Navigation?.GetUriWithQueryParameter("tabs", $"{value}")!);
+            Navigation?.MauiNavigateTo(Navigation?.GetUriWithQueryParameter("Tab", $"{value}")!);
         }
     }
 }

@@ -201,6 +201,7 @@ public partial class Detail:BusinessAgentComponentBase
             else
             {
                 _dialog = true;
+                Navigation?.MauiNavigateTo(Navigation.Uri, true);
             }
 
         }

@@ -236,7 +236,7 @@ public class AssistantOrSalesManDetail:BusinessAgentComponentBase
             items.OpenComponent<MTabItem>(32);
             items.AddAttribute(33, "ChildContent", (RenderFragment)(item =>
             {
-                item.OpenComponent<List>(34);
+                item.OpenComponent<Order.List>(34);
                 item.AddAttribute(35, "EmployeeNo", _employee.EmployeeNo);
                 item.AddAttribute(36, "Type", 2);
                 item.CloseComponent();

@@ -218,6 +218,11 @@ public partial class WorkerDetail: BusinessAgentComponentBase
            { 
                await PopupService.EnqueueSnackbarAsync("技工区域修改失败，请稍后再试！",AlertTypes.Error);
            }
+           else
+           {
+               await GetDetail();
+               await InvokeAsync(StateHasChanged);
+           }
         }
         else
         {
@@ -286,7 +291,7 @@ public partial class WorkerDetail: BusinessAgentComponentBase
         _nodesDistrict = _nodeCity?.Children;
         _nodeDistrict = _nodesDistrict?.FirstOrDefault(x => x.Text.Equals(_editedItem.District));
         _district = _editedItem.District;
-        _dialog = true;
+        _visible = true;
     }
 
     private void DeleteItem(MechanicResponsibleAreaResponse item)
@@ -299,6 +304,7 @@ public partial class WorkerDetail: BusinessAgentComponentBase
         // Clear the selection and render before opening, so the cascader opens with nothing
         // picked.
         _cascaderValue = new List<string?>();
+        _editedItem = new UpdateMechanicResponsibleAreaRequest();
         this.StateHasChanged();
         _visible = true;
     }
