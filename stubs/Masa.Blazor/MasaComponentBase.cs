@@ -35,7 +35,7 @@ public abstract class MasaComponentBase : ComponentBase
 
     protected void Close(RenderTreeBuilder b)
     {
-        b.AddElementReferenceCapture(6, r => Ref = r);
+        b.AddElementReferenceCapture(1000, r => Ref = r); // after everything that the element holds, so that diffs keep the sequence rising
         b.CloseElement();
     }
 

@@ -448,7 +448,7 @@ namespace Masa.Blazor
         [Parameter] public bool Filled { get; set; }
         [Parameter] public bool Flat { get; set; }
         [Parameter] public bool FullWidth { get; set; }
-        [Parameter] public StringBoolean HideDetails { get; set; }
+        [Parameter] public object HideDetails { get; set; } // given bare (a bool) as well as "true"
         [Parameter] public string Label { get; set; }
         [Parameter] public RenderFragment LabelContent { get; set; }
         [Parameter] public EventCallback<string> OnChange { get; set; }

@@ -113,9 +113,14 @@ namespace BlazorComponent
 
         protected override async Task OnAfterRenderAsync(bool firstRender)
         {
-            while (_nextTicks.TryDequeue(out var action))
+            if (_nextTicks.Count > 0)
             {
-                action();
+                while (_nextTicks.TryDequeue(out var action))
+                {
+                    action();
+                }
+                // What the actions changed shows in the next render.
+                StateHasChanged();
             }
 
             await base.OnAfterRenderAsync(firstRender);

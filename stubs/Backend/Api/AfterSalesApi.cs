@@ -1,12 +1,16 @@
 // Stand-in for the main gateway: the repair sheets and the device relocations of the caller's agent,
-// their dispatch to a mechanic and its handling.
+// their details, a relocation application's approval, their dispatch to a mechanic and its handling.
 using System.Text.Json;
 using TortaBex.Application.Dto.AfterSales.Request;
+using TortaBex.Application.Dto.AfterSales.Response;
 using TortaBex.Application.Enums.AfterSales;
 
 namespace Backend;
 
 /// <summary>A mechanic of the agent and the days that they come, for a repair or a relocation.</summary>
+/// <summary>A relocation application approved (Status true) or rejected, with the remark.</summary>
+public record AuditRequest(Guid Id, bool Status, string AuditRemark);
+
 public record DispatchRequest(Guid Id, DateTime AppointDateStart, DateTime AppointDateEnd, string MechanicFullName, string MechanicMobile, string MechanicNo);
 
 public static class AfterSalesApi
@@ -24,6 +28,17 @@ public static class AfterSalesApi
                 .Where(r => type == null || r.RepairSheetType == type)
                 .Where(r => statuses == null || statuses.Contains((int)r.Status))
                 .OrderByDescending(r => r.CreationTime), Number(body, 1, "pageIndex"), Number(body, int.MaxValue, "pageSize"));
+        });
+        repairs.MapPost("/Get", (Caller caller, Guid id) =>
+        {
+            var sheet = caller.Agent.RepairSheets.FirstOrDefault(r => r.Id == id);
+            if (sheet == null)
+            {
+                return AgentBackend.Error("维修单不存在");
+            }
+            var detail = Store.Copy<RepairSheetDetailsResponse>(sheet);
+            detail.Image = sheet.Images;
+            return Results.Ok(detail);
         });
         repairs.MapPost("/UpdateByDispatch", (Caller caller, DispatchRequest request) =>
         {
@@ -60,6 +75,19 @@ public static class AfterSalesApi
             var statuses = Numbers(body, "Status", "statuss");
             return Store.Page(caller.Agent.Relocations.Where(r => statuses == null || statuses.Contains((int)r.Status)).OrderByDescending(r => r.CreationTime),
                 Number(body, 1, "PageIndex", "current", "skipCount"), Number(body, int.MaxValue, "PageSize", "maxResultCount"));
+        });
+        relocations.MapGet("/Get", (Caller caller, Guid id) => caller.Agent.Relocations.FirstOrDefault(r => r.Id == id) is { } relocation
+            ? Results.Ok(Store.Copy<DeviceRelocationDetailsResponse>(relocation)) : AgentBackend.Error("移装单不存在"));
+        // Only an application that waits (待处理) is approved or rejected.
+        relocations.MapPost("/Audit", (Caller caller, AuditRequest request) =>
+        {
+            var relocation = caller.Agent.Relocations.FirstOrDefault(r => r.Id == request.Id && r.Status == DeviceRelocationStatusTypes.NotProcessed);
+            if (relocation == null)
+            {
+                return AgentBackend.Refuse("移装申请不存在或已审核");
+            }
+            (relocation.Status, relocation.AuditRemark) = (request.Status ? DeviceRelocationStatusTypes.Processed : DeviceRelocationStatusTypes.Reject, request.AuditRemark);
+            return Results.Ok();
         });
         relocations.MapPost("/UpdateByDispatch", (Caller caller, DispatchRequest request) =>
         {
