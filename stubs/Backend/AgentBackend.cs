@@ -82,6 +82,7 @@ public static class AgentBackend
         app.MapProducts();
         app.MapOss();
         app.MapIot();
+        app.MapMine();
         return app;
     }
 

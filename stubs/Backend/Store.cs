@@ -48,7 +48,26 @@ public class Seed
 
     /// <summary>What the devices reported, for their run charts and today's figures.</summary>
     public List<DeviceReading> Readings { get; set; } = [];
+
+    /// <summary>The help's questions and answers, by the tag that the app asks for.</summary>
+    public List<Faq> Faqs { get; set; } = [];
+
+    /// <summary>The product centre's categories with their products.</summary>
+    public List<CatalogCategory> Categories { get; set; } = [];
+
+    /// <summary>The update file: the latest version and what it brings.</summary>
+    public AppUpdate AppUpdate { get; set; }
 }
+
+public record Faq(Guid Id, Guid TagId, string Name, string Contact);
+
+public record CatalogCategory(string Text, Guid Value, string PictureUrl, List<CatalogProduct> Products);
+
+public record CatalogProduct(string Id, string SaleName, string ProductNumber, string ProductCoverThumbPictureUrl, ProductPrice ProductPrice);
+
+public record ProductPrice(float RetailPrice);
+
+public record AppUpdate(string TestVersion, string TestApk, string UpdatedContent);
 
 /// <summary>One report of a device: the TDS of the water that comes in and of the pure water (ppm), the water made since the last one (L) and the energy used (kWh).</summary>
 public class DeviceReading
@@ -255,6 +274,9 @@ public class Store
 
     /// <summary>The files uploaded to the object storage, by path.</summary>
     public Dictionary<string, byte[]> Files { get; } = [];
+
+    /// <summary>The tokens that the help's questions take.</summary>
+    public HashSet<string> HelpTokens { get; } = [];
 
     /// <summary>The installation photos of each device, by its number.</summary>
     public Dictionary<string, List<string>> InstallPhotos { get; } = [];

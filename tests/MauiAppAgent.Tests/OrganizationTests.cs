@@ -126,7 +126,7 @@ public class OrganizationTests
         await page.Locator(".m-dialog button:text-is('确定')").ClickAsync();
         await page.ClickAsync("text=闵行二级代理商");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"钱多\s*闵行二级代理商"));
-        Assert.Contains(backend.Store.RolesOf("13800000031"), role => role.AgentNo == "A0001-S02" && role.Role == RoleTypes.Manager);
+        Assert.Contains(backend.Store.RolesOf("13800000031"), role => role.AgentNo == "A0001-S02" && role.Role == RoleTypes.SecondaryAgent);
     }
 
     [Fact]

@@ -30,7 +30,7 @@ public static class SecondaryApi
         // A secondary agent of the caller's; an empty one (Id empty) for another number.
         secondary.MapGet("/Get", (Caller caller, Store store, string agentNo) =>
             store.Data.Agents.FirstOrDefault(a => a.Agent.AgentNo == agentNo && a.Agent.ParentId == caller.Agent.Agent.Id)?.Agent ?? new AgentDetailsResponse());
-        // A new secondary agent of the caller's, with its papers; its contact becomes its manager, who signs in with the mobile.
+        // A new secondary agent of the caller's, with its papers; its contact signs in with the mobile as the secondary agent.
         secondary.MapPost("/CreateSecondary", (Caller caller, Store store, CreateAgentSecondaryRequest request) =>
         {
             var refusal = string.IsNullOrWhiteSpace(request.AgentName) || string.IsNullOrWhiteSpace(request.ContactName) ? "请输入代理商名称和联系人"
@@ -47,7 +47,7 @@ public static class SecondaryApi
                 AgentName = request.AgentName, ContactName = request.ContactName, Mobile = request.Mobile, Type = AgentTypes.Level2, Status = true, CreationTime = DateTime.Now,
             };
             agent.BusinessLicenses = request.AppendixFile.Select(f => new AgentBusinessLicenseResponse { Id = Guid.NewGuid(), AgentId = agent.Id, BusinessLicenseTypes = f.BusinessLicenseTypes, AppendixFileUrl = f.AppendixFileUrl }).ToList();
-            var manager = new EmployeeListResponse { Id = Guid.NewGuid(), EmployeeNo = agent.AgentNo + "-01", Name = agent.ContactName, Mobile = agent.Mobile, Role = RoleTypes.Manager, Status = true, CreationTime = DateTime.Now };
+            var manager = new EmployeeListResponse { Id = Guid.NewGuid(), EmployeeNo = agent.AgentNo + "-01", Name = agent.ContactName, Mobile = agent.Mobile, Role = RoleTypes.SecondaryAgent, Status = true, CreationTime = DateTime.Now };
             store.Data.Agents.Add(new AgentData { Agent = agent, Employees = [manager] });
             return Results.Ok();
         });
@@ -56,6 +56,19 @@ public static class SecondaryApi
             var agents = store.Data.Agents.Where(a => request.Ids.Contains(a.Agent.Id) && a.Agent.ParentId == caller.Agent.Agent.Id).ToList();
             agents.ForEach(a => a.Agent.Status = request.Status);
             return agents.Count == 0 ? AgentBackend.Refuse("代理商不存在") : Results.Ok();
+        });
+        // A new password for the caller's agent: six digits, given with the one that it replaces (888888 before one is set).
+        secondary.MapPost("/SettingDeviceLockPassWord", (Caller caller, UpdateDeviceLockPassWordRequest request) =>
+        {
+            var refusal = request.AgentId != caller.Agent.Agent.Id ? "代理商不存在"
+                : request.OriginalPassWord != (caller.Agent.DeviceLockPassword ?? "888888") ? "当前密码不正确"
+                : request.PassWord?.Length != 6 || !request.PassWord.All(char.IsAsciiDigit) ? "锁机密码为6位数字" : null;
+            if (refusal != null)
+            {
+                return AgentBackend.Refuse(refusal);
+            }
+            caller.Agent.DeviceLockPassword = request.PassWord;
+            return Results.Ok();
         });
         // "0": the agent has not set its password yet; "1": right; "2": wrong. Guid.Empty stands for the caller's agent.
         secondary.MapPost("/VerifyDeviceLockPassWord", (Caller caller, Store store, LockPasswordCheck check) =>

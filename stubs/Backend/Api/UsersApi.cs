@@ -87,6 +87,17 @@ public static class UsersApi
             }
             return Results.Ok();
         });
+        // Deleting the account: it and its roles go, so the number no longer signs in.
+        signedIn.MapPost("/RemoveByDefaultBrareTia", (Caller caller, Store store) =>
+        {
+            store.Accounts.Remove(caller.Account);
+            foreach (var agent in store.Data.Agents)
+            {
+                agent.Employees.RemoveAll(e => e.Mobile == caller.Account.Mobile);
+                agent.Mechanics.RemoveAll(m => m.MechanicMobile == caller.Account.Mobile);
+            }
+            return Results.Ok();
+        });
         signedIn.MapGet("/Get", (Caller caller) => new AgentAccountModel
         {
             Id = caller.Account.Id,
