@@ -30,6 +30,8 @@ namespace Java.Interop
         public JniArgumentValue(double value) => _value = BitConverter.DoubleToInt64Bits(value);
         public JniArgumentValue(JniObjectReference value) => _value = (long)value.Handle;
         public JniArgumentValue(IJavaPeerable value) => _value = (long)((value as IJavaObject)?.Handle ?? IntPtr.Zero);
+
+        internal IntPtr Handle => (IntPtr)_value;
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor, AllowMultiple = false)]
@@ -117,10 +119,11 @@ namespace Java.Interop
 
             private JniObjectReference Object(string id, IJavaPeerable self) => new(JavaVm.Result(Self(self), id, JavaVm.ReturnClass(Split(id).Signature)));
 
-            public void InvokeVirtualVoidMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public void InvokeVirtualVoidMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => PushServices.Call(_members.JniPeerTypeName, id, parameters);
             public void InvokeNonvirtualVoidMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) { }
             public void InvokeAbstractVoidMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) { }
-            public JniObjectReference InvokeVirtualObjectMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => Object(id, self);
+            public JniObjectReference InvokeVirtualObjectMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) =>
+                PushServices.Call(_members.JniPeerTypeName, id, parameters) is { } result ? new(result) : Object(id, self);
             public JniObjectReference InvokeNonvirtualObjectMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => Object(id, self);
             public JniObjectReference InvokeAbstractObjectMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => Object(id, self);
             public bool InvokeVirtualBooleanMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => false;
