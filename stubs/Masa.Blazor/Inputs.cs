@@ -262,7 +262,7 @@ namespace Masa.Blazor
         internal Task SelectAsync(TValue value) => ValueChanged.InvokeAsync(Value = value);
 
         protected override void BuildRenderTree(RenderTreeBuilder b) =>
-            Element(b, "div", Row ? "m-radio-group m-radio-group--row" : "m-radio-group", null, Cascade(ChildContent));
+            Element(b, "div", Row ? "m-radio-group m-radio-group--row" : "m-radio-group", null, Cascade(ChildContent, false));
     }
 
     public partial class MRadio<TValue> : MasaComponentBase

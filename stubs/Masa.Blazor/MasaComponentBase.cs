@@ -71,12 +71,12 @@ public abstract class MasaComponentBase : ComponentBase
     protected static string CssElevation(StringNumber value) =>
         value == null ? null : value.ToString() == "0" ? "box-shadow:none" : "box-shadow:0 1px 4px rgba(0,0,0,.2)";
 
-    /// <summary>Hands this component down to the parts inside it.</summary>
-    protected RenderFragment Cascade(RenderFragment content) => b =>
+    /// <summary>Hands this component down to the parts inside it; unless fixed, they render again each time it does.</summary>
+    protected RenderFragment Cascade(RenderFragment content, bool isFixed = true) => b =>
     {
         b.OpenComponent(0, typeof(CascadingValue<>).MakeGenericType(GetType()));
         b.AddComponentParameter(1, "Value", this);
-        b.AddComponentParameter(2, "IsFixed", true);
+        b.AddComponentParameter(2, "IsFixed", isFixed);
         b.AddComponentParameter(3, "ChildContent", content);
         b.CloseComponent();
     };

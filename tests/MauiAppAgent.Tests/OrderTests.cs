@@ -72,9 +72,10 @@ public class OrderTests
         var page = await phone.OpenAsync("/lease/details/00000009-0000-4000-8000-000000000002/1");
         await page.Locator("text=来自装箱单").First.DispatchEventAsync("click");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"PO20261208001[\s\S]*PO20261110001"));
-        await page.FillAsync("input[placeholder=请输入要查询的内容]", "TC20261110001");
+        await page.FillAsync("input[placeholder=请输入要查询的内容]", "PO20261110001");
         await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");
         await Expect(page.Locator("body")).Not.ToContainTextAsync("PO20261208001");
+        await Expect(page.Locator("body")).ToContainTextAsync("PO20261110001");
 
         page = await phone.OpenAsync("/PackingOrder/PO20261110001/PO20261110001-1");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"装箱单编号\s*PO20261110001[\s\S]*已收货[\s\S]*畅饮（温热款）\s*11900000004"));

@@ -25,7 +25,12 @@ public class SignInTests
         await using var phone = await AppOnPhone.StartAsync(backend: backend.Url);
         var page = await phone.OpenAsync("/");
 
-        await Assertions.Expect(page).ToHaveURLAsync(new Regex("/login$"));
+        // The first launch shows the start page, and then the privacy statement on the login page.
+        await Assertions.Expect(page).ToHaveURLAsync(new Regex("/Boot$"));
+        await page.ClickAsync("button:text-is('开始使用')");
+        await Assertions.Expect(page).ToHaveURLAsync(new Regex("/Login$"));
+        await Assertions.Expect(page.GetByText("登录时我们收集您的手机号码")).ToBeVisibleAsync();
+        await page.ClickAsync("button:text-is('同意')");
         await page.ClickAsync("a:text-is('服务协议')");
         await Assertions.Expect(page.GetByText("欢迎使用本应用")).ToBeVisibleAsync();
         await page.ClickAsync("button:text-is('同意')");
@@ -115,6 +120,13 @@ public class SignInTests
         await Assertions.Expect(page.Locator(".m-card--outlined", new() { HasText = "累计订单" })).ToContainTextAsync("4");
         var token = new System.IdentityModel.Tokens.Jwt.JwtSecurityToken(phone.Preferences["Token"]);
         Assert.True(token.ValidTo > DateTime.UtcNow.AddHours(1));
+
+        // A refresh token that the back-end refuses: its message, and back to sign-in.
+        preferences["RefreshToken"] = "refused";
+        await using var refused = await AppOnPhone.StartAsync(preferences, backend.Url);
+        page = await refused.OpenAsync("/AgentsOne");
+        await Assertions.Expect(page.Locator(".m-snackbar").First).ToContainTextAsync("登录已失效，请重新登录");
+        await Assertions.Expect(page).ToHaveURLAsync(new Regex("/Login$"));
     }
 
     [Fact]

@@ -44,6 +44,9 @@ public class TodoTests
 
         await GoAsync(phone, page, "/ArrivalConfirmRecord");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"共\s*2\s*条[\s\S]*PO20261208001[\s\S]*PO20261110001"));
+        await page.ClickAsync("a:text-is('TC20261110001')");
+        await Expect(page).ToHaveURLAsync(new Regex("/Order/Logistic/TC20261110001/13800000001/PO20261110001$"));
+        await Expect(page.Locator("body")).ToContainTextAsync("快件已签收");
         // Confirmed once: scanning it again only warns.
         await GoAsync(phone, page, "/Todo?tab=0");
         await ScanAsync(page, "TC20261208001");
@@ -157,10 +160,23 @@ public class TodoTests
             await Expect(page.Locator("body")).ToContainTextAsync("已为您自动勾选");
             if (other)
             {
-                await page.ClickAsync("label.m-radio >> nth=1");
+                // A search starts the choice over; the mechanic is checked on the step that shows them, the dates on theirs.
+                await page.FillAsync("input[placeholder=请输入要查询的内容]", "刘");
+                await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");
+                await Expect(page.Locator("body")).Not.ToContainTextAsync("已为您自动勾选");
+                await NextAsync(page);
+                await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请先选择上门移装技工！");
+                await page.ClickAsync("label.m-radio >> nth=0");
             }
             await NextAsync(page);
             await Expect(page.Locator(".m-stepper__step--complete")).ToHaveCountAsync(1);
+            if (other)
+            {
+                await page.FillAsync(".m-date-picker input >> nth=0", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
+                await NextAsync(page);
+                await Expect(page.Locator(".m-snackbar").Last).ToContainTextAsync("开始日期比今天早");
+                await PickDateAsync(page);
+            }
             await NextAsync(page);
             await Expect(page.Locator("body")).ToContainTextAsync("提交成功");
         }

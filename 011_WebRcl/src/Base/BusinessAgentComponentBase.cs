@@ -143,7 +143,7 @@ namespace Web.Rcl.Base
         /// <returns></returns>
         async Task<bool> RefreshToken(string refreshToken)
         {
-            var tokenResult = await (AppSettings.BaseApiUrl + "/api/v1/Agent/Users/RefreshToken?refreshToken=" + refreshToken).PostAsync();
+            var tokenResult = await (AppSettings.BaseApiUrl + "/api/v1/Agent/Users/RefreshToken?refreshToken=" + refreshToken).AllowAnyHttpStatus().PostAsync();
 
             if (tokenResult.StatusCode != (int)System.Net.HttpStatusCode.OK)
             {

@@ -19,12 +19,13 @@ public class Index : ComponentBase
     public ILocalStorgeService LocalStorgeService { get; set; }
     protected override async Task OnInitializedAsync()
     {
-        // The stored token decides where to go: none or empty goes to login, otherwise to the main
-        // screen. The check happens on every visit to the root path.
+        // The stored token decides where to go: none or empty goes to login (or to the first-run
+        // page while no boot flag is stored), otherwise to the main screen. The check happens on
+        // every visit to the root path.
         var token = await LocalStorgeService.GetToken();
         if (string.IsNullOrEmpty(token))
         {
-            NavigationManager.MauiNavigateTo("/login");
+            NavigationManager.MauiNavigateTo(await LocalStorgeService.GetData("Boot") == true.ToString() ? "/login" : "/Boot");
         }
         else
         {

@@ -90,6 +90,9 @@ namespace Web.Rcl.Pages.Home.Todo
             if (result is not null && result.TotalCount != 0 && result.Data != null)
             {
                 _mechanics = result.Data;
+                _radioGroup = -1;
+                _mechanic = new MechanicPagingResponse();
+                isAutoSelected = false;
             }
         }
 
@@ -122,6 +125,16 @@ namespace Web.Rcl.Pages.Home.Todo
 
         async Task StepToTwo()
         {
+            if (_mechanic.Id == Guid.Empty)
+            {
+                await PopupService.EnqueueSnackbarAsync("请先选择上门" + _title + "技工！", AlertTypes.Error);
+                return;
+            }
+            _step = 2;
+        }
+
+        async Task StepToThree()
+        {
             // A range picker with only one date tapped gives Count 1 and is rejected here.
             if (_creationTime is null || _creationTime.Count != 2)
             {
@@ -139,16 +152,6 @@ namespace Web.Rcl.Pages.Home.Todo
             if (_creationTime!.Last().CompareTo(DateOnly.FromDateTime(DateTime.UtcNow.AddHours(TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).Hours))) < 0)
             {
                 await PopupService.EnqueueSnackbarAsync("您选择的上门" + _title + "结束日期比今天早，请重新选择！", AlertTypes.Error);
-                return;
-            }
-            _step = 2;
-        }
-
-        async Task StepToThree()
-        {
-            if (_mechanic.Id == Guid.Empty)
-            {
-                await PopupService.EnqueueSnackbarAsync("请先选择上门" + _title + "技工！", AlertTypes.Error);
                 return;
             }
             string result;
