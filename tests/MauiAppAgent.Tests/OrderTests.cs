@@ -76,6 +76,7 @@ public class OrderTests
         await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");
         await Expect(page.Locator("body")).Not.ToContainTextAsync("PO20261208001");
         await Expect(page.Locator("body")).ToContainTextAsync("PO20261110001");
+        await Expect(page.Locator("input[placeholder=请输入要查询的内容]")).ToHaveValueAsync("PO20261110001");
 
         page = await phone.OpenAsync("/PackingOrder/PO20261110001/PO20261110001-1");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"装箱单编号\s*PO20261110001[\s\S]*已收货[\s\S]*畅饮（温热款）\s*11900000004"));

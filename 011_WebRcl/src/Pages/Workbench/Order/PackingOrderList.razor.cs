@@ -46,6 +46,8 @@ public partial class PackingOrderList : BusinessAgentComponentBase
     /// </summary>
     [Parameter]
     public string Like { get; set; }
+    [Parameter]
+    public EventCallback<string> LikeChanged { get; set; }
     /// <summary>
     /// 过滤后的装箱单
     /// </summary>
@@ -85,6 +87,7 @@ public partial class PackingOrderList : BusinessAgentComponentBase
                 stringNumbers.Clear();
                 // The search text is cleared before loading so reopening lists all orders again.
                 Like = string.Empty;
+                await LikeChanged.InvokeAsync(Like);
                 await GetPackingOrderListAsync();
                 if (StartScan)
                 {
