@@ -32,6 +32,7 @@ namespace Java.Interop
         public JniArgumentValue(IJavaPeerable value) => _value = (long)((value as IJavaObject)?.Handle ?? IntPtr.Zero);
 
         internal IntPtr Handle => (IntPtr)_value;
+        internal bool Boolean => _value != 0;
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor, AllowMultiple = false)]
@@ -119,14 +120,14 @@ namespace Java.Interop
 
             private JniObjectReference Object(string id, IJavaPeerable self) => new(JavaVm.Result(Self(self), id, JavaVm.ReturnClass(Split(id).Signature)));
 
-            public void InvokeVirtualVoidMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => PushServices.Call(_members.JniPeerTypeName, id, parameters);
+            public void InvokeVirtualVoidMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => PushServices.Call(_members.JniPeerTypeName, id, parameters, Self(self));
             public void InvokeNonvirtualVoidMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) { }
             public void InvokeAbstractVoidMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) { }
             public JniObjectReference InvokeVirtualObjectMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) =>
-                PushServices.Call(_members.JniPeerTypeName, id, parameters) is { } result ? new(result) : Object(id, self);
+                PushServices.Call(_members.JniPeerTypeName, id, parameters, Self(self)) is { } result ? new(result) : Object(id, self);
             public JniObjectReference InvokeNonvirtualObjectMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => Object(id, self);
             public JniObjectReference InvokeAbstractObjectMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => Object(id, self);
-            public bool InvokeVirtualBooleanMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => false;
+            public bool InvokeVirtualBooleanMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => PushServices.Flag(_members.JniPeerTypeName, id, Self(self));
             public bool InvokeNonvirtualBooleanMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => false;
             public bool InvokeAbstractBooleanMethod(string id, IJavaPeerable self, JniArgumentValue* parameters) => false;
             public int InvokeVirtualInt32Method(string id, IJavaPeerable self, JniArgumentValue* parameters) => 0;

@@ -109,7 +109,16 @@ public static class BrowserHost
             await sending.ContinueWith(_ => { });
         }
 
-        protected override void SendMessage(string message) => _outgoing.Writer.TryWrite(message);
+        protected override void SendMessage(string message)
+        {
+            // An exception that the app's components throw goes to the web view; the phone's log shows it too.
+            if (message.StartsWith("__bwv:[\"NotifyUnhandledException\""))
+            {
+                var exception = System.Text.Json.JsonSerializer.Deserialize<string[]>(message["__bwv:".Length..]);
+                Console.Error.WriteLine($"Unhandled exception: {exception[1]}\n{exception[2]}");
+            }
+            _outgoing.Writer.TryWrite(message);
+        }
 
         /// <summary>The app asks the web view to load another address: the browser goes there.</summary>
         protected override void NavigateCore(Uri absoluteUri) => NativeOverlay.Navigate(absoluteUri.ToString());

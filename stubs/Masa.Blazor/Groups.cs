@@ -26,6 +26,8 @@ namespace Masa.Blazor
 
         internal void Unregister(object item) => _items.Remove(item);
 
+        protected int ItemCount => _items.Count;
+
         protected abstract IList<StringNumber> Selected { get; }
 
         protected abstract Task SelectAsync(List<StringNumber> selected);
@@ -239,14 +241,38 @@ namespace Masa.Blazor
 
     public partial class MTabs : MItemGroupBase
     {
-        protected override IList<StringNumber> Selected => [Value ?? 0];
+        /// <summary>The chosen tab: the given value when it changes, else the last one tapped.</summary>
+        private StringNumber _value, _given;
+
+        private bool _firstChosen;
+
+        protected override IList<StringNumber> Selected => [_value ?? 0];
 
         protected override bool IsMandatory => true;
 
+        protected override void OnParametersSet()
+        {
+            if (Value != _given)
+            {
+                _given = _value = Value;
+            }
+        }
+
         protected override async Task SelectAsync(List<StringNumber> selected)
         {
-            Value = selected[0];
-            await ValueChanged.InvokeAsync(Value);
+            _value = selected[0];
+            await ValueChanged.InvokeAsync(_value);
+        }
+
+        /// <summary>With no value given, the first tab is chosen once there is one, and the choice raised.</summary>
+        protected override async Task OnAfterRenderAsync(bool firstRender)
+        {
+            if (_value == null && !_firstChosen && ItemCount > 0)
+            {
+                _firstChosen = true;
+                await SelectAsync([0]);
+                StateHasChanged();
+            }
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder b) =>

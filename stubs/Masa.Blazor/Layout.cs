@@ -282,11 +282,14 @@ namespace Masa.Blazor
 
     public partial class MOverlay : MasaComponentBase
     {
+        private string _zIndex;
+
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
+            _zIndex = Value ? _zIndex ?? NextOverlayZIndex() : null;
             if (Value)
             {
-                Element(b, "div", "m-overlay", null, ChildContent);
+                Element(b, "div", "m-overlay", _zIndex, ChildContent);
             }
         }
     }

@@ -47,6 +47,11 @@ public abstract class MasaComponentBase : ComponentBase
         Close(b);
     }
 
+    private static int _overlays;
+
+    /// <summary>The z-index of an overlay that opens now: above those opened before it.</summary>
+    internal static string NextOverlayZIndex() => "z-index:" + (100 + Interlocked.Increment(ref _overlays));
+
     private string Html(string name) => Attributes != null && Attributes.TryGetValue(name, out var value) ? value?.ToString() : null;
 
     protected static string Join(string separator, params string[] parts) =>

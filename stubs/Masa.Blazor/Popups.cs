@@ -17,6 +17,8 @@ namespace Masa.Blazor
 
         protected virtual bool IsPersistent => false;
 
+        private string _zIndex;
+
         protected Task SetOpenAsync(bool open)
         {
             IsOpen = open;
@@ -27,13 +29,15 @@ namespace Masa.Blazor
         protected void Popup(RenderTreeBuilder b, RenderFragment<ActivatorProps> activator, string css, string style, RenderFragment content)
         {
             b.AddContent(0, activator?.Invoke(new ActivatorProps(() => SetOpenAsync(true))));
+            _zIndex = IsOpen ? _zIndex ?? NextOverlayZIndex() : null;
             if (!IsOpen)
             {
                 return;
             }
             b.OpenElement(1, "div");
             b.AddAttribute(2, "class", "m-overlay");
-            b.AddAttribute(3, "onclick", EventCallback.Factory.Create(this, () => IsPersistent ? Task.CompletedTask : SetOpenAsync(false)));
+            b.AddAttribute(3, "style", _zIndex);
+            b.AddAttribute(4, "onclick", EventCallback.Factory.Create(this, () => IsPersistent ? Task.CompletedTask : SetOpenAsync(false)));
             Open(b, "div", css, style);
             b.AddEventStopPropagationAttribute(8, "onclick", true);
             b.AddContent(9, content);
@@ -259,6 +263,8 @@ namespace Masa.Blazor
 
         private bool _busy;
 
+        private readonly string _zIndex = MasaComponentBase.NextOverlayZIndex();
+
         private async Task OkAsync()
         {
             var args = new PopupOkEventArgs();
@@ -278,6 +284,7 @@ namespace Masa.Blazor
         {
             b.OpenElement(0, "div");
             b.AddAttribute(1, "class", "m-overlay");
+            b.AddAttribute(2, "style", _zIndex);
             b.OpenElement(2, "div");
             b.AddAttribute(3, "class", "m-dialog m-confirm m-alert--" + Type.ToString().ToLowerInvariant());
             b.AddAttribute(4, "role", "dialog");

@@ -32,6 +32,10 @@ public class AndroidHostTests
 
         await Assertions.Expect(page.GetByText("获取验证码")).ToBeVisibleAsync();
         Assert.Equal(0, await page.GetByText("秒后重新获取").CountAsync());
+
+        // What a page throws shows in the host's log, as in the phone's.
+        await page.GotoAsync(phone.Url + "LockDeviceListByLease/00000009-0000-4000-8000-000000000001/L0001/abc");
+        await phone.WaitForOutputAsync("Unhandled exception: The input is not a valid Base-64 string");
     }
 
     [Fact]

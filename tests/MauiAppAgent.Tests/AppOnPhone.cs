@@ -84,10 +84,13 @@ public sealed class AppOnPhone : IAsyncDisposable
             ExecutablePath = "/usr/bin/chromium",
             Args = ["--no-sandbox", "--disable-gpu", "--disable-quic", "--no-first-run", "--disable-background-networking", "--disable-component-update", "--disable-sync"],
         });
-        var page = await _browser.NewPageAsync();
+        var page = await _browser.NewPageAsync(new() { ViewportSize = new() { Width = 390, Height = 844 } }); // a phone's screen
         await page.GotoAsync(Url + path.TrimStart('/'));
         return page;
     }
+
+    /// <summary>Taps beside the open bottom sheet, which closes it.</summary>
+    public static Task CloseSheetAsync(IPage page) => page.Locator(".m-overlay:has(.m-bottom-sheet)").ClickAsync(new() { Position = new() { X = 5, Y = 5 } });
 
     /// <summary>The values in the app's preferences now.</summary>
     public Dictionary<string, string> Preferences =>

@@ -75,27 +75,32 @@ public class CustomerTests
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         var page = await phone.OpenAsync($"/CustomerDetail/{School}");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"地址\s*1：\s*上海市\s*上海市\s*浦东新区\s*明德路8号[\s\S]*业务员\s*李娜"));
-        await page.Locator("text=mdi-delete").DispatchEventAsync("click");
+        await page.Locator("text=mdi-delete").ClickAsync();
         await page.ClickAsync(".m-dialog button:text-is('确定')");
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("客户至少保留一个地址");
 
         await page.ClickAsync(".m-tab:has-text('公司信息')");
-        await page.Locator("button:has-text('变更负责人')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('变更负责人')").ClickAsync();
         await page.FillAsync("input[placeholder=请输入姓名]", "王校长");
         await page.FillAsync("input[placeholder=请输入联系电话]", "1390000002");
-        await page.Locator("button:has-text('确认移交')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('确认移交')").ClickAsync();
         await Expect(page.Locator(".m-snackbar", new() { HasText = "手机号码不正确" })).ToBeVisibleAsync();
         await page.FillAsync("input[placeholder=请输入联系电话]", "13900000021");
-        await page.Locator("button:has-text('确认移交')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('确认移交')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"负责人\s*王校长\s*电话\s*13900000021"));
 
         await page.ClickAsync(".m-tab:has-text('信息')");
-        await page.Locator(".m-list-item:has-text('业务员') button").DispatchEventAsync("click");
+        await page.Locator(".m-list-item:has-text('业务员') button").ClickAsync();
+        var salesman = page.Locator("input[type=radio]").Nth(1);
+        await Expect(salesman).ToBeCheckedAsync();
         await page.Locator("label.m-radio").First.ClickAsync();
+        await Expect(salesman).Not.ToBeCheckedAsync();
         await page.ClickAsync("button:has-text('确定')");
         await Expect(page.Locator(".m-dialog")).ToContainTextAsync("是否公开客户");
         await page.ClickAsync(".m-dialog button:text-is('确定')");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"业务员\s*公开"));
+        await page.Locator(".m-list-item:has-text('业务员') button").ClickAsync();
+        await Expect(page.Locator("input[type=radio]").First).ToBeCheckedAsync();
     }
 
     [Fact]
@@ -105,7 +110,7 @@ public class CustomerTests
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         var page = await phone.OpenAsync($"/StaffList/{School}");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"陈老师\s*正常\s*13900000001\s*超级管理员[\s\S]*孙老师"));
-        await page.Locator("text=mdi-arrow-right").First.DispatchEventAsync("click");
+        await page.Locator("text=mdi-arrow-right").First.ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"用户名称\s*陈老师[\s\S]*一楼大厅\s*15800000001[\s\S]*二楼走廊\s*03800000006"));
         await Expect(page.Locator("body")).Not.ToContainTextAsync("02900000003");
     }
@@ -118,7 +123,7 @@ public class CustomerTests
         var page = await phone.OpenAsync("/Business");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"赵先生\s*上海星辰科技有限公司\s*待审核"));
         await page.ClickAsync("button:has-text('创建商机')");
-        await page.Locator("button:has-text('提交')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('提交')").ClickAsync();
         await page.ClickAsync(".m-dialog button:text-is('确定')");
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请输入客户联系人！");
 
@@ -127,11 +132,12 @@ public class CustomerTests
         await fields.Nth(1).FillAsync("郑先生");
         await page.FillAsync("#mobile", "13900000031");
         await page.FillAsync("textarea", "新办公室需要5台");
-        await page.Locator("text=mdi-camera").DispatchEventAsync("click");
+        await page.Locator("text=mdi-camera").ClickAsync();
         await page.ClickAsync("text=拍照");
         await page.SetInputFilesAsync("#native-picker input[type=file]", new FilePayload { Name = "card.png", MimeType = "image/png", Buffer = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC") });
         await Expect(page.Locator("img[src*='/oss/images/agent/Business/']")).ToHaveCountAsync(1);
-        await page.Locator("button:has-text('提交')").DispatchEventAsync("click");
+        await AppOnPhone.CloseSheetAsync(page);
+        await page.Locator("button:has-text('提交')").ClickAsync();
         await page.ClickAsync(".m-dialog button:text-is('确定')");
         await Expect(page.Locator("body")).ToContainTextAsync("返回");
         var filing = backend.Store.Data.Agents[2].Filings.Last();

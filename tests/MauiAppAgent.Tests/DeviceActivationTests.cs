@@ -38,7 +38,7 @@ public class DeviceActivationTests
     }
 
     /// <summary>Taps a filter's tile (the fixed navigation lies over it here, so the tap goes to it directly).</summary>
-    private static Task TapFilterAsync(IPage page, string title) => page.Locator($"button:text-is('{title}')").First.DispatchEventAsync("click");
+    private static Task TapFilterAsync(IPage page, string title) => page.Locator($"button:text-is('{title}')").First.ClickAsync();
 
     [Fact]
     public async Task ANewMachineIsInstalledActivatedOverBluetoothAndPhotographed()
@@ -69,13 +69,13 @@ public class DeviceActivationTests
             await page.ClickAsync(".m-dialog button:has-text('确认')");
             await Expect(page.Locator("body")).ToContainTextAsync(level + "滤芯激活成功");
         }
-        await page.Locator("button:has-text('开始激活')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('开始激活')").ClickAsync();
 
         await Expect(page).ToHaveURLAsync(new Regex($"/InstallationPhoto/11900000004/{SheetOf11900000004}/false$"));
-        await page.Locator("button:has-text('mdi-plus')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('mdi-plus')").ClickAsync();
         await page.SetInputFilesAsync("#native-picker input[type=file]", new FilePayload { Name = "site.png", MimeType = "image/png", Buffer = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC") });
         await Expect(page.Locator("img[src*='/oss/images/agent/Business/']")).ToBeVisibleAsync();
-        await page.Locator("button:has-text('提交')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('提交')").ClickAsync();
         await Expect(page).ToHaveURLAsync(new Regex("/SunCode$"));
         await Expect(page.Locator("img[src^='data:image/jpg;base64,']")).ToHaveCountAsync(1);
 
@@ -96,7 +96,7 @@ public class DeviceActivationTests
         // Only purifiers of the product's Bluetooth prefix are listed.
         await page.ClickAsync(".m-tab:has-text('附近设备')");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"已发现 2 个设备\s*畅饮PRO\s*序列号\s*15800000001\s*畅饮PRO\s*序列号\s*15800000002"));
-        await page.Locator("text=15800000001").First.DispatchEventAsync("click");
+        await page.Locator("text=15800000001").First.ClickAsync();
         await Expect(page).ToHaveURLAsync(new Regex("/FilterActivate/15800000001/00000000-0000-0000-0000-000000000000$"));
 
         // A second-level filter for the first level is refused; the right one, typed by its number, goes in.
@@ -109,7 +109,7 @@ public class DeviceActivationTests
         await page.FillAsync(".m-dialog input", "F2026000004");
         await page.ClickAsync(".m-dialog button:has-text('确认')");
         await Expect(page.Locator("body")).ToContainTextAsync("一级滤芯激活成功");
-        await page.Locator("button:has-text('开始激活')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('开始激活')").ClickAsync();
         await Expect(page).ToHaveURLAsync(new Regex("/AgentsOne$"));
         Assert.Equal((FilterActivationStates.Activated, "15800000001"), backend.Store.Data.Filters.Where(f => f.FilterNo == "F2026000004").Select(f => (f.State, f.DeviceNo)).Single());
 
@@ -117,7 +117,7 @@ public class DeviceActivationTests
         await page.ClickAsync(".d-flex.flex-column:has-text('更换换芯') button");
         await page.Locator("text=畅饮PRO").First.ClickAsync();
         await page.ClickAsync(".m-tab:has-text('附近设备')");
-        await page.Locator("text=15800000002").First.DispatchEventAsync("click");
+        await page.Locator("text=15800000002").First.ClickAsync();
         await Expect(page).ToHaveURLAsync(new Regex("/FilterActivate/15800000002/00000000-0000-0000-0000-000000000000$"));
         await TapFilterAsync(page, "更换");
         await page.ClickAsync("#native-overlay button:text-is('手动输入')");

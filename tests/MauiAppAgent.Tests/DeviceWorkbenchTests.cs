@@ -73,9 +73,9 @@ public class DeviceWorkbenchTests
             chart.GetProperty("xAxis").GetProperty("data").EnumerateArray().Select(e => e.GetString()));
 
         await page.GoBackAsync();
-        await page.Locator("text=mdi-chevron-right").First.DispatchEventAsync("click");
+        await page.Locator("text=mdi-chevron-right").First.ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"设备详情[\s\S]*周先生\s*13900000002\s*序列号\s*15800000002[\s\S]*代理商\s*华东区域代理商"));
-        await page.Locator(".m-list-item:has-text('维修记录') button").DispatchEventAsync("click");
+        await page.Locator(".m-list-item:has-text('维修记录') button").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"技工\s*张强\s*维修单号\s*RS20261210001"));
     }
 
@@ -88,17 +88,20 @@ public class DeviceWorkbenchTests
         await page.ClickAsync(".m-expansion-panel__header:has-text('未安装')");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"11900000004[\s\S]*11900000005[\s\S]*15800000011"));
 
-        await page.Locator("text=mdi-magnify").DispatchEventAsync("click");
+        await page.Locator("text=mdi-magnify").ClickAsync();
         await page.FillAsync("input[type=search]", "1580000000");
-        await page.Locator("text=mdi-magnify").DispatchEventAsync("click");
+        await page.Locator("text=mdi-magnify").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"搜索结果\s*畅饮PRO : 15800000001[\s\S]*畅饮PRO : 15800000002"));
-        await page.Locator("text=mdi-arrow-right").Last.DispatchEventAsync("click");
+        await page.Locator("text=mdi-arrow-right").Last.ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"设备序列号\s*15800000002[\s\S]*客厅[\s\S]*周先生"));
-        await page.Locator(".m-expansion-panel__header:has-text('维修记录')").DispatchEventAsync("click");
+        await page.Locator(".m-expansion-panel__header:has-text('维修记录')").ClickAsync();
         await Expect(page.Locator(".m-expansion-panel__content")).ToContainTextAsync(new Regex(@"技工姓名\s*张强"));
-        await page.Locator("text=mdi-chart-bar").DispatchEventAsync("click");
+        await page.Locator("text=mdi-chart-bar").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"30%30\s*6FPC剩余寿命"));
         await Expect(page.Locator(".m-echarts").First).ToContainTextAsync("TDS曲线图");
+        // The month radios are offered once the statistics go by month.
+        await page.ClickAsync("label.m-radio:has-text('按月')");
+        await Expect(page.GetByRole(AriaRole.Radio, new() { Name = "1月", Exact = true })).ToBeEnabledAsync();
     }
 
     [Fact]
@@ -109,14 +112,14 @@ public class DeviceWorkbenchTests
         // The details open on their devices' tab once they have loaded.
         var page = await phone.OpenAsync("/lease/details/00000009-0000-4000-8000-000000000001/1");
         var device = backend.Store.Data.Agents[0].Devices.Single(d => d.DeviceNo == "15800000002");
-        await page.Locator("button:text-is('解锁')").DispatchEventAsync("click");
+        await page.Locator("button:text-is('解锁')").ClickAsync();
         await Expect(page.Locator(".m-dialog").First).ToContainTextAsync("是否解锁设备 15800000002");
         await page.ClickAsync(".m-dialog button:text-is('确定')");
         await Expect(page.Locator(".m-snackbar")).ToContainTextAsync("解锁指令已下发成功");
         Assert.False(device.LockStatus);
 
         await page.ReloadAsync();
-        await page.Locator("button:text-is('锁机')").DispatchEventAsync("click");
+        await page.Locator("button:text-is('锁机')").ClickAsync();
         await page.FillAsync(".m-dialog input", "111111");
         await page.ClickAsync(".m-dialog button:text-is('确定')");
         await Expect(page.Locator(".m-snackbar")).ToContainTextAsync("密码不正确，请检查！");
@@ -137,7 +140,7 @@ public class DeviceWorkbenchTests
         await page.ClickAsync("text=运行异常");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"进水TDS故障告警\s*未处理\s*等级\s*二级[\s\S]*进水TDS故障告警"));
         await Expect(page.Locator("body")).Not.ToContainTextAsync("显示屏故障告警");
-        await page.Locator("text=mdi-chevron-right").Nth(1).DispatchEventAsync("click");
+        await page.Locator("text=mdi-chevron-right").Nth(1).ClickAsync();
         await Expect(page.Locator(".m-dialog")).ToContainTextAsync("请检查进水水源和TDS探头的接线");
         Assert.Equal(backend.Url + "/oss/alarm/tds.mp4", await page.Locator(".m-dialog video source").GetAttributeAsync("src"));
     }

@@ -127,12 +127,13 @@ public class MineTests
         // The home screen's calls with the token are what give the help its user.
         var page = await phone.OpenAsync("/AgentsOne");
         await Expect(page.Locator("body")).ToContainTextAsync("累计订单");
-        await page.Locator("text=我的").Last.DispatchEventAsync("click");
+        await page.Locator("text=我的").Last.ClickAsync();
         await page.ClickAsync("text=帮助");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex("如何给新装的设备激活？[\\s\\S]*锁机密码忘记了怎么办？"));
         await Expect(page.Locator("body")).Not.ToContainTextAsync("其他应用的问题");
 
         page = await phone.OpenAsync("/Product");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"畅饮PRO\s*编号：2060130001"));
         await page.ClickAsync("text=商用净水");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"趣饮\s*编号：2070200001\s*￥8999"));
         await Expect(page.Locator("body")).Not.ToContainTextAsync("畅饮PRO");

@@ -26,7 +26,7 @@ public class OrderTests
         await Expect(page.Locator(".m-card:has-text('SO2026')")).ToHaveCountAsync(1);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"SO20261105001[\s\S]*已完成"));
 
-        await page.Locator("button:has-text('/')").First.DispatchEventAsync("click");
+        await page.Locator("button:has-text('/')").First.ClickAsync();
         await page.FillAsync(".m-picker input[type=date]", DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"));
         await page.ClickAsync(".m-picker button:text-is('确认')");
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("开始时间不能大于截止时间！");
@@ -40,9 +40,9 @@ public class OrderTests
         var page = await phone.OpenAsync("/OrderList");
         await page.Locator(".m-card:has-text('SO20261105001')").Locator("text=收货人").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"整机\s*畅饮（温热款）\s*2060150001\s*已完成\s*数量\s*x 2\s*SN\s*11900000004\s*SN\s*11900000005\s*配件\s*PP棉滤芯"));
-        await page.Locator(".m-card:has-text('授权业务员'):not(:has(.m-card)) button").First.DispatchEventAsync("click");
-        await page.Locator("text=李娜").Last.DispatchEventAsync("click");
-        await page.Locator("button:has-text('保存')").DispatchEventAsync("click");
+        await page.Locator(".m-card:has-text('授权业务员'):not(:has(.m-card)) button").First.ClickAsync();
+        await page.Locator("text=李娜").Last.ClickAsync();
+        await page.Locator("button:has-text('保存')").ClickAsync();
         await Expect(page.Locator(".m-snackbar", new() { HasText = "保存成功！" })).ToBeVisibleAsync();
         Assert.Equal(("A0001-02", "13800000002"), (backend.Store.Data.Agents[0].Orders[2].CustomerEmployeeNo, backend.Store.Data.Agents[0].Orders[2].CustomerEmployeeMobile));
 
@@ -57,9 +57,9 @@ public class OrderTests
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         var page = await phone.OpenAsync("/OrderList");
         await page.Locator(".m-card:has-text('SO20261201001')").Locator("text=收货人").ClickAsync();
-        await page.Locator("button:has-text('装箱单')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('装箱单')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"PO20261208001[\s\S]*SF1000000000001[\s\S]*运输中[\s\S]*快件交给派送员，正在派送途中[\s\S]*SN\s*08800000007\s*SN\s*08800000008"));
-        await page.Locator("text=mdi-chevron-right").First.DispatchEventAsync("click");
+        await page.Locator("text=mdi-chevron-right").First.ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"物流\s*包裹\s*PO20261208001[\s\S]*运输中[\s\S]*正在派送途中[\s\S]*上海转运中心[\s\S]*已收取快件"));
     }
 
@@ -70,7 +70,7 @@ public class OrderTests
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         // The packing orders open from a lease's devices, to take devices from them.
         var page = await phone.OpenAsync("/lease/details/00000009-0000-4000-8000-000000000002/1");
-        await page.Locator("text=来自装箱单").First.DispatchEventAsync("click");
+        await page.Locator("text=来自装箱单").First.ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"PO20261208001[\s\S]*PO20261110001"));
         await page.FillAsync("input[placeholder=请输入要查询的内容]", "PO20261110001");
         await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");
@@ -80,7 +80,7 @@ public class OrderTests
 
         page = await phone.OpenAsync("/PackingOrder/PO20261110001/PO20261110001-1");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"装箱单编号\s*PO20261110001[\s\S]*已收货[\s\S]*畅饮（温热款）\s*11900000004"));
-        await page.Locator("button:has-text('TC20261110001')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('TC20261110001')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"已签收\s*耗时：2天[\s\S]*签收人：王建国"));
     }
 

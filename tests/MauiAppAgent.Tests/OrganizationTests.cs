@@ -36,14 +36,15 @@ public class OrganizationTests
         await using var backend = await BackendOnLoopback.StartAsync();
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         var page = await phone.OpenAsync("/EmployeeList");
-        await page.Locator("button:has-text('mdi-plus')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('mdi-plus')").ClickAsync();
         await page.FillAsync("input[placeholder=名字]", "郑华");
         await page.FillAsync("input[placeholder=手机号]", "1380000");
         await page.ClickAsync("text=合伙人");
-        await page.Locator("button:has-text('提交')").DispatchEventAsync("click");
+        await page.ClickAsync("label.m-radio:has-text('女')");
+        await page.Locator("button:has-text('提交')").ClickAsync();
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("添加员工:郑华失败，请稍后再试！");
         await page.FillAsync("input[placeholder=手机号]", "13800000021");
-        await page.Locator("button:has-text('提交')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('提交')").ClickAsync();
         await Expect(page.Locator(".m-tab-item")).ToContainTextAsync(new Regex(@"郑华\s*13800000021"));
 
         // The details load after their first render, and the edit form after its own.
@@ -51,8 +52,9 @@ public class OrganizationTests
         await Expect(page.Locator(".m-toolbar")).ToContainTextAsync("郑华");
         await page.ClickAsync("text=/性别：/");
         await Expect(page.Locator("input[placeholder=名字]")).ToHaveValueAsync("郑华");
+        await Expect(page.Locator("label.m-radio:has-text('女') input")).ToBeCheckedAsync();
         await page.FillAsync("input[placeholder=名字]", "郑小华");
-        await page.Locator("button:has-text('提交')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('提交')").ClickAsync();
         await page.ClickAsync("text=郑小华");
         await Expect(page.Locator(".m-toolbar")).ToContainTextAsync("郑小华");
         await page.Locator("text=mdi-minus-circle-outline").ClickAsync();
@@ -100,16 +102,16 @@ public class OrganizationTests
         await using var backend = await BackendOnLoopback.StartAsync();
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         var page = await phone.OpenAsync("/SecondaryAgentList");
-        await page.Locator("button:has-text('mdi-plus')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('mdi-plus')").ClickAsync();
         await page.FillAsync("input[placeholder=代理商公司名称]", "闵行二级代理商");
         await page.FillAsync("input[placeholder=请输入代理商公司名称的联系人]", "钱多");
         await page.FillAsync("input[placeholder=请输入手机号码]", "13800000031");
         var papers = page.Locator("img[src*='/oss/images/agent/Business/']");
         async Task UploadAsync(string activator, int count)
         {
-            await page.Locator($"button:has-text('{activator}')").First.DispatchEventAsync("click");
+            await page.Locator($"button:has-text('{activator}')").First.ClickAsync();
             await Expect(page.Locator("text=相册选择")).ToHaveCountAsync(1);
-            await page.Locator("text=相册选择").DispatchEventAsync("click");
+            await page.Locator("text=相册选择").ClickAsync();
             await Expect(page.Locator("#native-picker")).ToBeVisibleAsync();
             await page.SetInputFilesAsync("#native-picker input[type=file]", Photo);
             await Expect(papers).ToHaveCountAsync(count);
@@ -117,12 +119,13 @@ public class OrganizationTests
         await UploadAsync("营业执照", 1);
         await UploadAsync("身份证正面", 2);
         await UploadAsync("身份证反面", 3);
-        await page.Locator("button:has-text('提交')").DispatchEventAsync("click");
+        await page.Locator("button:has-text('提交')").ClickAsync();
         await page.Locator(".m-dialog button:text-is('确定')").ClickAsync();
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请上传合作协议！");
 
         await UploadAsync("mdi-plus", 4);
-        await page.Locator("button:has-text('提交')").DispatchEventAsync("click");
+        await AppOnPhone.CloseSheetAsync(page);
+        await page.Locator("button:has-text('提交')").ClickAsync();
         await page.Locator(".m-dialog button:text-is('确定')").ClickAsync();
         await page.ClickAsync("text=闵行二级代理商");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"钱多\s*闵行二级代理商"));

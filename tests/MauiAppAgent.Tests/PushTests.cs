@@ -39,6 +39,9 @@ public class PushTests
         var page = await phone.OpenAsync("/Login");
         await page.FillAsync("input[placeholder=输入手机号]", Manager);
         await page.ClickAsync("text=获取验证码");
+        // The privacy statement that the terms open shows over them, and closes.
+        await page.ClickAsync(".m-dialog a:has-text('隐私申明')");
+        await page.Locator(".m-dialog:has-text('登录时我们收集您的手机号码') button:text-is('拒绝')").ClickAsync();
         await page.Locator(".m-dialog button:text-is('同意')").ClickAsync();
         await page.ClickAsync("text=获取验证码");
 
@@ -62,7 +65,7 @@ public class PushTests
         Assert.Equal(0, examples.ExitCode);
         Assert.Matches("Honor push token: [0-9a-f]{32}\n", output);
         Assert.Contains("Selvabex push turned on, state 0\n", output);
-        Assert.Contains("Xiaomi push configuration: PushConfiguration,", output);
+        Assert.Contains("Xiaomi push configuration: PushConfiguration, HMS True, FCM False\n", output);
         Assert.Contains("HMS profile: HmsProfile, supported False\n", output);
     }
 }
