@@ -38,7 +38,7 @@ public class AfterSalesTests
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         var page = await phone.OpenAsync("/AfterSales");
         await page.Locator(".m-card:not(:has(.m-card))", new() { HasText = "RS20261210001" }).Locator("button:has-text('详情')").ClickAsync();
-        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"畅饮PRO\s*客厅\s*周先生[\s\S]*故障描述\s*出水流量变小[\s\S]*技工\s*张强"));
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"畅饮PRO\s*客厅\s*周先生[\s\S]*报修类型\s*维修\s*故障描述\s*出水流量变小[\s\S]*技工\s*张强"));
 
         await page.GoBackAsync();
         await page.ClickAsync("text=移装");
