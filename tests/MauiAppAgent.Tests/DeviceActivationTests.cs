@@ -84,6 +84,11 @@ public class DeviceActivationTests
         var sheet = agent.InstallSheets.Single(s => s.InstallSheetNo == "IS20261211001");
         Assert.Equal((false, 1.0, "上海明德小学", InstallSheetStatusTypes.Installed, InstallSheetStatusTypes.Activated),
             (device.IsInventory, device.CTO, device.TenantName, sheet.Status, sheet.InstallSheetDetailsDevice.Single().Status));
+        // It stands at its customer's site, online and normal.
+        page = await phone.OpenAsync("/DeviceLists");
+        await page.ClickAsync(".m-tab:has-text('正常')");
+        await page.Locator(".m-card:not(:has(.m-card))", new() { HasText = "11900000004" }).Locator("text=畅饮（温热款）").ClickAsync();
+        await Expect(page.Locator(".m-toolbar")).ToContainTextAsync("设备运行状态");
     }
 
     [Fact]

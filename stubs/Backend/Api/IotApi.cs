@@ -28,6 +28,7 @@ public static class IotApi
     {
         var device = app.MapGroup("/api/device");
         device.MapGet("/GetRegionTree", (Store store) => new { Success = true, Error = (string)null, Result = store.Data.Regions });
+        // The device goes to the customer of its newest installation sheet, at its agent's site of the address.
         device.MapPost("/SaveInstallationAsync", (Store store, SaveInstallation input) =>
         {
             var found = store.Device(input.ProductSN);
@@ -35,7 +36,10 @@ public static class IotApi
             {
                 return Results.Ok(new { Success = false, Error = new { Code = 404, Message = found == null ? $"未找到该序列号{input.ProductSN}" : "安装地区不在区域列表中" } });
             }
-            (found.TenantName, found.Address) = (input.CustomerName, input.LeadAddress);
+            var agent = store.Data.Agents.First(a => a.Devices.Contains(found));
+            var sheet = agent.InstallSheets.LastOrDefault(s => s.InstallSheetDetailsDevice.Any(d => d.DeviceNo == found.DeviceNo));
+            (found.TenantName, found.Address, found.TenantId) = (input.CustomerName, input.LeadAddress, sheet?.CustomerId);
+            found.AreaId = agent.Areas.FirstOrDefault(a => a.Address == input.LeadAddress)?.AreasId;
             return Results.Ok(new { Success = true });
         });
         device.MapGet("/GenerateEncryptCmdFor4GDeviceAsync", (Store store, string deviceSerialNo, string cmd, string cmdType, string cmdData) =>
@@ -77,7 +81,7 @@ public static class IotApi
             typeof(DRADELORAttribute).GetProperty($"max_life{filter.Level}").SetValue(content, filter.MaxLife);
             return new CommonResult<DRADELORAttribute> { Result = true, Content = content };
         });
-        // The device, with the filters bound to it, is activated: it leaves the stock and its installation sheet.
+        // The device, with the filters bound to it, is activated: it leaves the stock (online, running normally) and its installation sheet.
         devices.MapPost("/BindBluetoothDevice", (Caller caller, Store store, BindFilterBlueToothDeviceModel model) =>
         {
             var found = caller.Agent.Devices.FirstOrDefault(d => d.DeviceNo == model.DeviceSerialNo);
@@ -91,7 +95,10 @@ public static class IotApi
                 filter.State = FilterActivationStates.Activated;
                 typeof(DevicesResponseBase).GetProperty(Levels[filter.Level - 1]).SetValue(found, 1.0);
             }
-            found.IsInventory = false;
+            if (found.IsInventory)
+            {
+                (found.IsInventory, found.OnLineState, found.Status) = (false, 1, DevicesStatusType.Normal);
+            }
             (found.ActivationDate, found.BindDate) = (found.ActivationDate == default ? DateTime.Now : found.ActivationDate, DateTime.Now);
             foreach (var detail in caller.Agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice).Where(d => d.DeviceNo == found.DeviceNo && d.Status == InstallSheetStatusTypes.NotInstalled))
             {
