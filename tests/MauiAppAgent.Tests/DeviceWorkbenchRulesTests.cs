@@ -97,7 +97,7 @@ public class DeviceWorkbenchRulesTests
         var atCustomer = await manager.GetFromJsonAsync<PagingResult<AgentDevicesPagingResponse>>("/api/v1/Agent/Devices/PagingByEstateCompany?TenantId=00000004-0000-4000-8000-000000000002&PageIndex=1&PageSize=10");
         Assert.Equal("15800000002", atCustomer.Data.Single().DeviceNo);
         var sites = await manager.GetFromJsonAsync<List<AreasListByDeviceResponse>>("/api/v1/Agent/Areas/GetListByDevice");
-        Assert.Equal(["明德路8号", "漕溪路66弄3号"], sites.Select(s => s.Address));
+        Assert.Equal(["明德路8号", "漕溪路66弄3号", "张江路200号"], sites.Select(s => s.Address));
 
         var repairs = await manager.GetFromJsonAsync<JsonElement>("/api/v1/Agent/RepairSheets/ByDeviceNo?deviceNo=02900000003");
         Assert.Equal("RS20261120001", repairs.GetProperty("Data").EnumerateArray().Single().GetProperty("RepairSheetNo").GetString());

@@ -151,6 +151,8 @@ public class OrganizationTests
         await Expect(page.Locator(".m-data-table")).ToContainTextAsync("15800000009");
         await Expect(page.Locator(".m-data-table")).Not.ToContainTextAsync("11900000005");
         Assert.Contains(backend.Store.Data.Agents[0].Devices, d => d.DeviceNo == "11900000005");
+        await page.ClickAsync(".m-tab:has-text('设备')");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"一号楼\s*畅饮PRO\s*大厅"));
 
         await page.Locator("text=mdi-minus-circle-outline").ClickAsync();
         await page.Locator(".m-dialog button:text-is('确定')").ClickAsync();

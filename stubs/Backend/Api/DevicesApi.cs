@@ -72,8 +72,9 @@ public static class DevicesApi
                 MovieUrl = string.IsNullOrEmpty(a.MovieUrl) ? a.MovieUrl : $"{request.Scheme}://{request.Host}/oss/{a.MovieUrl}",
             }), AgentBackend.Member(body, "Page")?.GetInt32() ?? 1, AgentBackend.Member(body, "Rows")?.GetInt32() ?? int.MaxValue));
 
-        app.MapSignedIn("/api/v1/Agent/Areas").MapGet("/GetListByDevice", (Caller caller) =>
-            caller.Agent.Areas.Where(a => caller.Agent.Devices.Any(d => d.AreaId == a.AreasId)));
+        // The sites where devices of the caller's agent or of its secondary agents stand.
+        app.MapSignedIn("/api/v1/Agent/Areas").MapGet("/GetListByDevice", (Caller caller, Store store) =>
+            AgentBackend.Family(caller, store).SelectMany(agent => agent.Areas.Where(a => agent.Devices.Any(d => d.AreaId == a.AreasId))));
         app.MapSignedIn("/api/v1/Agent/RepairSheets").MapGet("/ByDeviceNo", (Caller caller, string deviceNo) =>
             Store.Page(Repairs(caller, deviceNo), 1, int.MaxValue));
     }
