@@ -87,7 +87,7 @@ public class TodoTests
     }
 
     [Fact]
-    public async Task ANewDispatchFromStockRefusesADeviceThatWaitsOnASheetAndTakesAnother()
+    public async Task ANewDispatchRefusesADeviceThatWaitsOnASheetAndTakesOthersFromStockAndAPackingOrder()
     {
         await using var backend = await BackendOnLoopback.StartAsync();
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
@@ -112,10 +112,16 @@ public class TodoTests
         await Stock("11900000004").ClickAsync();
         await Stock("15800000011").ClickAsync();
         await page.ClickAsync("button:has-text('确定')");
+        await page.ClickAsync("button:has-text('来自装箱单')");
+        await page.ClickAsync(".m-list-item:has-text('11900000005')");
+        await page.ClickAsync("button:visible:has-text('确定')");
         await NextAsync(page);
         await Expect(page.Locator("body")).ToContainTextAsync("提交成功");
         var sheet = backend.Store.Data.Agents[0].InstallSheets.Last();
-        Assert.Equal(("15800000011", "张强", InstallSheetSourceTypes.Artificial), (sheet.InstallSheetDetailsDevice.Single().DeviceNo, sheet.MechanicName, sheet.SourceType));
+        Assert.Equal(("11900000005,15800000011", "张强", InstallSheetSourceTypes.Artificial), (string.Join(",", sheet.InstallSheetDetailsDevice.Select(d => d.DeviceNo)), sheet.MechanicName, sheet.SourceType));
+        // Its packing order no longer waits for a sheet.
+        await GoAsync(phone, page, "/ArrivalConfirmRecord");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"共\s*0\s*条"));
     }
 
     [Fact]

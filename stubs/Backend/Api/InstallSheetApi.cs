@@ -62,11 +62,11 @@ public static class InstallSheetApi
             }
             return Results.Ok();
         });
-        // Devices of a packing order, or from stock.
+        // Devices of the packing orders (by their numbers), or from stock.
         sheets.MapPost("/Create", (Caller caller, CreateInstallSheetRequest request) =>
         {
-            var packed = caller.Agent.PackingOrders.Where(p => p.PackingOrderNo == request.PackingOrderNo).SelectMany(PackingOrderApi.Devices).ToList();
-            return Create(caller, request, () => packed.Where(d => request.DeviceDetails.Any(x => x.DeviceNo == d.DeviceNo)).ToList().ForEach(d => d.IsDispatch = true));
+            var packed = caller.Agent.PackingOrders.SelectMany(PackingOrderApi.Devices).Where(d => request.DeviceDetails.Any(x => x.DeviceNo == d.DeviceNo)).ToList();
+            return Create(caller, request, () => packed.ForEach(d => d.IsDispatch = true));
         });
         // Devices of a lease.
         sheets.MapPost("/CreateByLease", (Caller caller, CreateInstallSheetRequest request) =>
