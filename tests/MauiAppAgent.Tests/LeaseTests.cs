@@ -37,6 +37,9 @@ public class LeaseTests
         await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");
         await Expect(page.Locator("body")).Not.ToContainTextAsync("L0002");
         await Expect(page.Locator("body")).ToContainTextAsync("L0001");
+        // The end date takes the leases signed up to that day, not one signed the day after.
+        await PickAsync(page, DateTime.Now.ToString("yyyy/MM/dd"), backend.Store.Data.Agents[0].Leases.Single(l => l.LeaseNo == "L0001").LeaseTime.AddDays(-1));
+        await Expect(page.Locator("body")).Not.ToContainTextAsync("L0001");
     }
 
     [Fact]

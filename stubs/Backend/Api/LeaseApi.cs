@@ -15,11 +15,11 @@ public static class LeaseApi
         var leases = app.MapSignedIn("/api/v1/Agent/Lease");
         leases.MapGet("/GetDetails", (Caller caller, Guid leaseId) =>
             caller.Agent.Leases.FirstOrDefault(l => l.Id == leaseId) is { } lease ? Results.Ok(lease) : AgentBackend.Error("租赁单不存在"));
-        // Like matches the number and the customer; the lease time falls between StartLeaseTime and EndLeaseTime; employeeId gives a salesman's.
+        // Like matches the number and the customer; the lease time falls from StartLeaseTime to before EndLeaseTime; employeeId gives a salesman's.
         leases.MapGet("/Paging", (Caller caller, string like, DateTime? startLeaseTime, DateTime? endLeaseTime, Guid? employeeId, int pageIndex = 1, int pageSize = int.MaxValue) =>
             Store.Page(caller.Agent.Leases
                 .Where(l => string.IsNullOrEmpty(like) || new[] { l.LeaseNo, l.CustomerName, l.CustomerContactName, l.CustomerMobile }.Any(text => text?.Contains(like) == true))
-                .Where(l => (startLeaseTime == null || l.LeaseTime >= startLeaseTime) && (endLeaseTime == null || l.LeaseTime <= endLeaseTime))
+                .Where(l => (startLeaseTime == null || l.LeaseTime >= startLeaseTime) && (endLeaseTime == null || l.LeaseTime < endLeaseTime))
                 .Where(l => employeeId == null || l.EmployeeId == employeeId)
                 .OrderByDescending(l => l.LeaseTime).Select(Store.Copy<LeasePagingResponse>), pageIndex, pageSize));
         // BusinessId: a salesman's.
