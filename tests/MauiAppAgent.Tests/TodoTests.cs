@@ -59,7 +59,7 @@ public class TodoTests
         await using var backend = await BackendOnLoopback.StartAsync();
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         var page = await phone.OpenAsync("/InstallationDispatch");
-        await Expect(page.Locator(".m-list-item", new() { HasText = "上海明德小学" })).ToBeVisibleAsync();
+        await Expect(page.Locator(".m-list-item", new() { HasText = "上海明德小学" })).ToContainTextAsync("已安装：3 台");
         await NextAsync(page);
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择用户！");
 
@@ -69,6 +69,7 @@ public class TodoTests
         await NextAsync(page);
         await PickDateAsync(page);
         await NextAsync(page);
+        await Expect(page.Locator(".m-list-item", new() { HasText = "张强" })).ToContainTextAsync("已安装：2 台");
         await page.ClickAsync(".m-list-item:has-text('张强')");
         await NextAsync(page);
         await page.ClickAsync(".m-list-item:has-text('PO20261110001')");

@@ -170,10 +170,12 @@ public static class CustomerApi
             Address = a.Address,
         }).ToList();
 
+    /// <summary>A customer as the list shows it: with the number of its devices.</summary>
     private static CustomerListResponse ListItem(AgentData agent, CustomerDetailResponse customer)
     {
         var item = Store.Copy<CustomerListResponse>(customer);
         item.Id = customer.CustomerId;
+        item.DeviceNum = agent.Devices.Count(d => d.TenantId == customer.CustomerId);
         item.AgentId = agent.Agent.Id;
         item.AgentNo = agent.Agent.AgentNo;
         return item;

@@ -17,19 +17,19 @@ public static class MechanicApi
     {
         var mechanics = app.MapSignedIn("/api/v1/Agent/Mechanic");
         // Like matches the name, the number or the mobile.
-        // AgentNo gives a secondary agent's.
-        mechanics.MapGet("/Paging", (Caller caller, Store store, string like, string agentNo, int pageIndex = 1, int pageSize = int.MaxValue) => Store.Page((AgentBackend.AgentOf(caller, store, agentNo)?.Mechanics ?? [])
-            .Where(m => string.IsNullOrEmpty(like) || m.MechanicName.Contains(like) || m.MechanicNo.Contains(like) || m.MechanicMobile.Contains(like))
-            .Select(Store.Copy<MechanicPagingResponse>), pageIndex, pageSize));
+        // AgentNo gives a secondary agent's. Each with the devices that they have installed.
+        mechanics.MapGet("/Paging", (Caller caller, Store store, string like, string agentNo, int pageIndex = 1, int pageSize = int.MaxValue) =>
+        {
+            var agent = AgentBackend.AgentOf(caller, store, agentNo);
+            return Store.Page((agent?.Mechanics ?? [])
+                .Where(m => string.IsNullOrEmpty(like) || m.MechanicName.Contains(like) || m.MechanicNo.Contains(like) || m.MechanicMobile.Contains(like))
+                .Select(m => Store.Copy<MechanicPagingResponse>(Installed(agent, m))), pageIndex, pageSize);
+        });
         // The mechanic with the areas that they answer for, and the devices that they have installed.
         mechanics.MapGet("/Get", (Caller caller, Store store, Guid id) =>
         {
             var (agent, mechanic) = AgentBackend.Family(caller, store).SelectMany(a => a.Mechanics.Select(m => (a, m))).FirstOrDefault(x => x.m.Id == id);
-            if (mechanic != null)
-            {
-                mechanic.InstallDeviceNum = agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice).Count(d => d.MechanicMobile == mechanic.MechanicMobile);
-            }
-            return mechanic != null ? Results.Ok(mechanic) : AgentBackend.Error("技工不存在");
+            return mechanic != null ? Results.Ok(Installed(agent, mechanic)) : AgentBackend.Error("技工不存在");
         });
         mechanics.MapPost("/CreateResponsibleArea", (Caller caller, UpdateMechanicResponsibleAreaRequest request) => SaveArea(caller, request));
         mechanics.MapPut("/UpdateResponsibleArea", (Caller caller, UpdateMechanicResponsibleAreaRequest request) => SaveArea(caller, request));
@@ -66,6 +66,13 @@ public static class MechanicApi
             mechanic.ResponsibleAreas.Add(area);
         }
         return Results.Ok();
+    }
+
+    /// <summary>The mechanic with the number of the devices on the agent's installation sheets that they install.</summary>
+    private static MechanicDetailsResponse Installed(AgentData agent, MechanicDetailsResponse mechanic)
+    {
+        mechanic.InstallDeviceNum = agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice).Count(d => d.MechanicMobile == mechanic.MechanicMobile);
+        return mechanic;
     }
 
     /// <summary>The sheets that wait for installation: a mechanic's own; for the agent's other roles, all of them.</summary>
