@@ -19,7 +19,11 @@ public class CustomerTests
     {
         await using var backend = await BackendOnLoopback.StartAsync();
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/Customer");
+        // The secondary agent's customers (it has none), not the agent's.
+        var page = await phone.OpenAsync("/Customer/00000001-0000-4000-8000-000000000002");
+        await Expect(page.Locator(".m-bottom-sheet")).ToContainTextAsync("吴先生");
+        await Expect(page.Locator("body")).Not.ToContainTextAsync("上海明德小学");
+        page = await phone.OpenAsync("/Customer");
         await Expect(page.Locator(".m-bottom-sheet")).ToContainTextAsync(new Regex(@"以下是您的客户吗？\s*吴先生\s*13900000003"));
         await page.Locator(".m-bottom-sheet button:text-is('确定')").ClickAsync();
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择您需要添加的客户！");

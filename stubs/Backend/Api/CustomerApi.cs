@@ -21,11 +21,15 @@ public static class CustomerApi
     public static void MapCustomers(this WebApplication app)
     {
         var customers = app.MapSignedIn("/api/v1/Agent/Customer");
-        // Like matches the name, the contact or the contact's number; EmployeeId gives a salesman's customers.
-        customers.MapGet("/GetList", (Caller caller, string like, Guid? employeeId, int pageIndex = 1, int pageSize = int.MaxValue) => Store.Page(caller.Agent.Customers
-            .Where(c => string.IsNullOrEmpty(like) || c.Name.Contains(like) || c.Contact.Contains(like) || c.ContactNumber.Contains(like))
-            .Where(c => employeeId == null || c.EmployeeId == employeeId)
-            .Select(c => ListItem(caller.Agent, c)), pageIndex, pageSize));
+        // Like matches the name, the contact or the contact's number; AgentId gives a secondary agent's customers, EmployeeId a salesman's.
+        customers.MapGet("/GetList", (Caller caller, Store store, string like, Guid? agentId, Guid? employeeId, int pageIndex = 1, int pageSize = int.MaxValue) =>
+        {
+            var agent = agentId == null ? caller.Agent : AgentBackend.Family(caller, store).FirstOrDefault(a => a.Agent.Id == agentId);
+            return Store.Page((agent?.Customers ?? [])
+                .Where(c => string.IsNullOrEmpty(like) || c.Name.Contains(like) || c.Contact.Contains(like) || c.ContactNumber.Contains(like))
+                .Where(c => employeeId == null || c.EmployeeId == employeeId)
+                .Select(c => ListItem(agent, c)), pageIndex, pageSize);
+        });
         customers.MapGet("/Get", (Caller caller, Guid id) =>
             caller.Agent.Customers.FirstOrDefault(c => c.CustomerId == id) is { } customer ? Results.Ok(customer) : AgentBackend.Error("客户不存在"));
         // The customer as a tenant: its company and the agent that it belongs to.
