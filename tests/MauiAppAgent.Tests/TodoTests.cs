@@ -59,7 +59,7 @@ public class TodoTests
         await using var backend = await BackendOnLoopback.StartAsync();
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
         var page = await phone.OpenAsync("/InstallationDispatch");
-        await Expect(page.Locator(".m-list-item", new() { HasText = "上海明德小学" })).ToBeVisibleAsync();
+        await Expect(page.Locator(".m-list-item", new() { HasText = "上海明德小学" })).ToContainTextAsync("已安装：3 台");
         await NextAsync(page);
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择用户！");
 
@@ -69,6 +69,7 @@ public class TodoTests
         await NextAsync(page);
         await PickDateAsync(page);
         await NextAsync(page);
+        await Expect(page.Locator(".m-list-item", new() { HasText = "张强" })).ToContainTextAsync("已安装：2 台");
         await page.ClickAsync(".m-list-item:has-text('张强')");
         await NextAsync(page);
         await page.ClickAsync(".m-list-item:has-text('PO20261110001')");
@@ -87,7 +88,7 @@ public class TodoTests
     }
 
     [Fact]
-    public async Task ANewDispatchFromStockRefusesADeviceThatWaitsOnASheetAndTakesAnother()
+    public async Task ANewDispatchRefusesADeviceThatWaitsOnASheetAndTakesOthersFromStockAndAPackingOrder()
     {
         await using var backend = await BackendOnLoopback.StartAsync();
         await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
@@ -112,10 +113,16 @@ public class TodoTests
         await Stock("11900000004").ClickAsync();
         await Stock("15800000011").ClickAsync();
         await page.ClickAsync("button:has-text('确定')");
+        await page.ClickAsync("button:has-text('来自装箱单')");
+        await page.ClickAsync(".m-list-item:has-text('11900000005')");
+        await page.ClickAsync("button:visible:has-text('确定')");
         await NextAsync(page);
         await Expect(page.Locator("body")).ToContainTextAsync("提交成功");
         var sheet = backend.Store.Data.Agents[0].InstallSheets.Last();
-        Assert.Equal(("15800000011", "张强", InstallSheetSourceTypes.Artificial), (sheet.InstallSheetDetailsDevice.Single().DeviceNo, sheet.MechanicName, sheet.SourceType));
+        Assert.Equal(("11900000005,15800000011", "张强", InstallSheetSourceTypes.Artificial), (string.Join(",", sheet.InstallSheetDetailsDevice.Select(d => d.DeviceNo)), sheet.MechanicName, sheet.SourceType));
+        // Its packing order no longer waits for a sheet.
+        await GoAsync(phone, page, "/ArrivalConfirmRecord");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"共\s*0\s*条"));
     }
 
     [Fact]
