@@ -42,7 +42,7 @@ public class PushTests
         // The privacy statement that the terms open shows over them, and closes.
         await page.ClickAsync(".m-dialog a:has-text('隐私申明')");
         await page.Locator(".m-dialog:has-text('登录时我们收集您的手机号码') button:text-is('拒绝')").ClickAsync();
-        await page.Locator(".m-dialog button:text-is('同意')").ClickAsync();
+        await page.Locator(".m-dialog:has-text('请阅读并同意以下条款') button:text-is('同意')").ClickAsync();
         await page.ClickAsync("text=获取验证码");
 
         await phone.WaitForOutputAsync("Getui: push started");
