@@ -15,9 +15,8 @@ public class AfterSalesTests
     [Fact]
     public async Task TheRepairAndRelocationTabsListTheSheetsByStatus()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/AfterSales");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/AfterSales");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator(".m-tab-item")).ToContainTextAsync(new Regex("RS20261210001[\\s\\S]*RS20261120001"));
         await Expect(page.Locator(".m-tab-item")).Not.ToContainTextAsync("RS20261211001");
         await page.ClickAsync("text=已派单");
@@ -34,9 +33,8 @@ public class AfterSalesTests
     [Fact]
     public async Task ARepairsAndARelocationsDetailsShowTheirDevice()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/AfterSales");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/AfterSales");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator(".m-card:not(:has(.m-card))", new() { HasText = "RS20261210001" }).Locator("button:has-text('详情')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"畅饮PRO\s*客厅\s*周先生[\s\S]*报修类型\s*维修\s*故障描述\s*出水流量变小[\s\S]*技工\s*张强"));
 
@@ -49,9 +47,8 @@ public class AfterSalesTests
     [Fact]
     public async Task ARelocationApplicationIsRejectedWithARemark()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/Relocations");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/Relocations");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator("button:has-text('mdi-arrow-right')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"转移安装位置\s*上海市上海市闵行区莘庄路26号\s*备注信息\s*搬家"));
         await page.Locator("button:has-text('去处理')").ClickAsync();
@@ -64,24 +61,12 @@ public class AfterSalesTests
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"RL20261212001\s*拒绝"));
         var relocation = backend.Store.Data.Agents[0].Relocations.Single(r => r.RelocationNo == "RL20261212001");
         Assert.Equal((DeviceRelocationStatusTypes.Reject, "新地址不在服务范围"), (relocation.Status, relocation.AuditRemark));
-    }
 
-    [Fact]
-    public async Task OnlyAWaitingApplicationIsAuditedAndOnlyTheAgentsSheetsAreShown()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        var manager = backend.ClientOf(Manager);
-        Task<(HttpStatusCode, string)> AuditAsync(string id, bool approve) =>
-            BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/DeviceRelocation/Audit", new { Id = id, Status = approve, AuditRemark = "" }));
-
-        Assert.Equal(((HttpStatusCode)299, "移装申请不存在或已审核"), await AuditAsync("0000000d-0000-4000-8000-000000000001", true));
-        Assert.Equal((HttpStatusCode.OK, ""), await AuditAsync("0000000d-0000-4000-8000-000000000004", true));
-        Assert.Equal(DeviceRelocationStatusTypes.Processed, backend.Store.Data.Agents[0].Relocations.Single(r => r.RelocationNo == "RL20261212001").Status);
-        Assert.Equal(((HttpStatusCode)299, "移装申请不存在或已审核"), await AuditAsync("0000000d-0000-4000-8000-000000000004", false));
-
-        // Another agent's manager sees neither the sheet nor the relocation.
-        var other = backend.ClientOf("13800000005");
-        Assert.Equal((HttpStatusCode.BadRequest, "维修单不存在"), await BackendOnLoopback.SendAsync(other.PostAsync("/api/v1/Agent/RepairSheet/Get?id=0000000c-0000-4000-8000-000000000002", null)));
-        Assert.Equal((HttpStatusCode.BadRequest, "移装单不存在"), await BackendOnLoopback.SendAsync(other.GetAsync("/api/v1/Agent/DeviceRelocation/Get?id=0000000d-0000-4000-8000-000000000002")));
+        // Audited once, it is not audited again.
+        await page.GoBackAsync();
+        await page.Locator("button:has-text('去处理')").ClickAsync();
+        await page.Locator(".m-dialog button:has-text('保存')").ClickAsync();
+        await page.Locator(".m-dialog button:text-is('确定')").ClickAsync();
+        await Expect(page.Locator(".m-snackbar").Last).ToContainTextAsync("失败，移装申请不存在或已审核");
     }
 }

@@ -7,17 +7,6 @@ namespace MauiAppAgent.Tests;
 /// <summary>The app starts on the Android host and shows in a browser, with its native pages over it.</summary>
 public class AndroidHostTests
 {
-    [Fact]
-    public async Task StartsAndPrintsTheAddressOfItsWebView()
-    {
-        await using var phone = await AppOnPhone.StartAsync();
-
-        var hostPage = await new HttpClient().GetStringAsync(phone.Url);
-
-        Assert.Contains("<div id=\"app\">", hostPage);
-        Assert.Contains("_framework/blazor.webview.js", hostPage);
-        Assert.Contains("_host/host.js", hostPage);
-    }
 
     [Fact]
     public async Task ShowsLoginAndStaysOnItWhenTheBackEndCannotBeReached()

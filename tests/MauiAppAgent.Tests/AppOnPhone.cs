@@ -20,6 +20,11 @@ public sealed class AppOnPhone : IAsyncDisposable
 
     public string Url { get; private set; }
 
+    /// <summary>The back-end that SignedInAsync started for the app, and the page that it opened.</summary>
+    public BackendOnLoopback Backend { get; private set; }
+
+    public IPage Page { get; private set; }
+
     private AppOnPhone(Dictionary<string, string> preferences, string backend, string[] options)
     {
         if (preferences != null)
@@ -54,6 +59,23 @@ public sealed class AppOnPhone : IAsyncDisposable
         var line = await phone.WaitForOutputAsync("Open http");
         phone.Url = line.Split("Open ")[1].Split(' ')[0];
         return phone;
+    }
+
+    /// <summary>A back-end from its seed, and the app signed in to it as this number (with the host's other options), open at this route.</summary>
+    public static async Task<AppOnPhone> SignedInAsync(string mobile, string path, params string[] options)
+    {
+        var backend = await BackendOnLoopback.StartAsync();
+        var phone = await StartAsync(await backend.SignedInAsync(mobile), backend.Url, options);
+        phone.Backend = backend;
+        phone.Page = await phone.OpenAsync(path);
+        return phone;
+    }
+
+    /// <summary>Scans this code with the camera of the scanner that the app opened.</summary>
+    public static async Task ScanAsync(IPage page, string code)
+    {
+        await page.FillAsync("#native-overlay input[placeholder=相机看到的码]", code);
+        await page.ClickAsync("#native-overlay button:text-is('扫码')");
     }
 
     public string Output
@@ -106,5 +128,9 @@ public sealed class AppOnPhone : IAsyncDisposable
         _process.Kill(true);
         await _process.WaitForExitAsync();
         Directory.Delete(DataFolder, true);
+        if (Backend != null)
+        {
+            await Backend.DisposeAsync();
+        }
     }
 }

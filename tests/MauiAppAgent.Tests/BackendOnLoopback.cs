@@ -43,12 +43,5 @@ public sealed class BackendOnLoopback : IAsyncDisposable
         return client;
     }
 
-    /// <summary>A call's status and body.</summary>
-    public static async Task<(System.Net.HttpStatusCode, string)> SendAsync(Task<HttpResponseMessage> call)
-    {
-        var response = await call;
-        return (response.StatusCode, await response.Content.ReadAsStringAsync());
-    }
-
     public ValueTask DisposeAsync() => _app.DisposeAsync();
 }

@@ -40,9 +40,8 @@ public class CustomerTests
     [Fact]
     public async Task ACustomerIsCreatedWithItsRegionAndAnotherEdited()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/CustomerEdit");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/CustomerEdit");
+        var (backend, page) = (phone.Backend, phone.Page);
         var fields = page.Locator("input[placeholder=请输入内容]");
         await fields.Nth(0).FillAsync("钱经理");
         await fields.Nth(1).FillAsync("1390000000");
@@ -75,9 +74,8 @@ public class CustomerTests
     [Fact]
     public async Task ACustomersDetailsKeepAnAddressAndChangeItsPersonInChargeAndSalesman()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync($"/CustomerDetail/{School}");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, $"/CustomerDetail/{School}");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"地址\s*1：\s*上海市\s*上海市\s*浦东新区\s*明德路8号[\s\S]*业务员\s*李娜"));
         await page.Locator("text=mdi-delete").ClickAsync();
         await page.ClickAsync(".m-dialog button:text-is('确定')");
@@ -110,9 +108,8 @@ public class CustomerTests
     [Fact]
     public async Task ACustomersPeopleShowTheDevicesThatEachMayUse()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync($"/StaffList/{School}");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, $"/StaffList/{School}");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"陈老师\s*正常\s*13900000001\s*超级管理员[\s\S]*孙老师"));
         await page.Locator("text=mdi-arrow-right").First.ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"用户名称\s*陈老师[\s\S]*一楼大厅\s*15800000001[\s\S]*二楼走廊\s*03800000006"));
@@ -122,9 +119,8 @@ public class CustomerTests
     [Fact]
     public async Task ABusinessOpportunityIsReportedWithAPhotoAndOnlyOnce()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync("13800000006"), backend.Url);
-        var page = await phone.OpenAsync("/Business");
+        await using var phone = await AppOnPhone.SignedInAsync("13800000006", "/Business");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"赵先生\s*上海星辰科技有限公司\s*待审核"));
         await page.ClickAsync("button:has-text('创建商机')");
         await page.Locator("button:has-text('提交')").ClickAsync();

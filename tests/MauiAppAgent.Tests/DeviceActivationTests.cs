@@ -24,12 +24,6 @@ public class DeviceActivationTests
         return "http://qr.example/filter?uuid=" + Convert.ToHexString(aes.EncryptEcb(Encoding.UTF8.GetBytes(uuid), PaddingMode.None)).ToLowerInvariant();
     }
 
-    private static async Task ScanAsync(IPage page, string code)
-    {
-        await page.FillAsync("#native-overlay input[placeholder=相机看到的码]", code);
-        await page.ClickAsync("#native-overlay button:text-is('扫码')");
-    }
-
     private static async Task TypeSerialAsync(IPage page, string deviceNo)
     {
         await page.ClickAsync("text=输入序列号");
@@ -43,12 +37,11 @@ public class DeviceActivationTests
     [Fact]
     public async Task ANewMachineIsInstalledActivatedOverBluetoothAndPhotographed()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Mechanic), backend.Url, "--purifiers", "11900000004");
-        var page = await phone.OpenAsync("/ProductSelect/false");
+        await using var phone = await AppOnPhone.SignedInAsync(Mechanic, "/ProductSelect/false", "--purifiers", "11900000004");
+        var (backend, page) = (phone.Backend, phone.Page);
         // A device's QR code tells its product.
         await page.ClickAsync("text=扫一扫");
-        await ScanAsync(page, "http://qr.example/device?DeviceSerialNo=11900000004");
+        await AppOnPhone.ScanAsync(page, "http://qr.example/device?DeviceSerialNo=11900000004");
         await Expect(page.Locator(".m-dialog")).ToContainTextAsync("畅饮（温热款）");
         await page.ClickAsync(".m-dialog button:has-text('确定')");
 
@@ -65,7 +58,7 @@ public class DeviceActivationTests
         foreach (var (filter, level) in new[] { ("3ecd75e176ff489348dd203a410a295a", "一级"), ("b818e909680fef9c0f9faaae4138067e", "二级"), ("134046992a5b41b567206a65bbd8377c", "三级") })
         {
             await TapFilterAsync(page, "点击扫码");
-            await ScanAsync(page, FilterQrCode(filter));
+            await AppOnPhone.ScanAsync(page, FilterQrCode(filter));
             await page.ClickAsync(".m-dialog button:has-text('确认')");
             await Expect(page.Locator("body")).ToContainTextAsync(level + "滤芯激活成功");
         }
@@ -94,9 +87,8 @@ public class DeviceActivationTests
     [Fact]
     public async Task AFilterIsReplacedOverBluetoothWhileAWrongFilterAndASilentPurifierTakeTheErrorPaths()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Mechanic), backend.Url, "--purifiers", "15800000001,11900000004,15800000002:silent");
-        var page = await phone.OpenAsync("/ProductSelect/true");
+        await using var phone = await AppOnPhone.SignedInAsync(Mechanic, "/ProductSelect/true", "--purifiers", "15800000001,11900000004,15800000002:silent");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator("text=畅饮PRO").First.ClickAsync();
         // Only purifiers of the product's Bluetooth prefix are listed.
         await page.ClickAsync(".m-tab:has-text('附近设备')");
@@ -106,7 +98,7 @@ public class DeviceActivationTests
 
         // A second-level filter for the first level is refused; the right one, typed by its number, goes in.
         await TapFilterAsync(page, "更换");
-        await ScanAsync(page, FilterQrCode("d18c0cd58884b6248396d853906159fb"));
+        await AppOnPhone.ScanAsync(page, FilterQrCode("d18c0cd58884b6248396d853906159fb"));
         await Expect(page.Locator(".m-dialog")).ToContainTextAsync("该滤芯不是1级滤芯");
         await page.ClickAsync(".m-dialog button:has-text('确认')");
         await TapFilterAsync(page, "更换");
@@ -134,9 +126,8 @@ public class DeviceActivationTests
     [Fact]
     public async Task ANonIotProductSkipsActivationBluetoothOffAsksToTurnItOnAndLinkDeviceMovesOnToPhotos()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Mechanic), backend.Url, "--bluetooth", "off");
-        var page = await phone.OpenAsync("/ProductSelect/false");
+        await using var phone = await AppOnPhone.SignedInAsync(Mechanic, "/ProductSelect/false", "--bluetooth", "off");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator("text=净饮壶").First.ClickAsync();
         await Expect(page).ToHaveURLAsync(new Regex("/FindDevice/False/2090010001/True$"));
         await TypeSerialAsync(page, "11900000004");

@@ -16,9 +16,8 @@ public class DeviceWorkbenchTests
     [Fact]
     public async Task TheListFiltersByStateAndSiteAndADeviceInStockIsTransferredToTheSecondaryAgent()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/DeviceLists");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/DeviceLists");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"教学楼[\s\S]*15800000001[\s\S]*03800000006[\s\S]*行政楼[\s\S]*02900000003"));
         await page.ClickAsync(".m-tab:has-text('告警')");
         await Expect(page.Locator("body")).Not.ToContainTextAsync("15800000001");
@@ -51,9 +50,8 @@ public class DeviceWorkbenchTests
     [Fact]
     public async Task ARunningDeviceShowsTodaysFiguresItsChartsAndItsDetails()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/DeviceLists");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/DeviceLists");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync("15800000001");
         await page.SelectOptionAsync("select", new SelectOptionValue { Label = LeaseSite });
         await page.ClickAsync("text=客厅");
@@ -82,9 +80,8 @@ public class DeviceWorkbenchTests
     [Fact]
     public async Task TheOlderScreensListSearchAndShowADeviceWithItsCharts()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/DeviceList");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/DeviceList");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.ClickAsync(".m-expansion-panel__header:has-text('未安装')");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"11900000004[\s\S]*11900000005[\s\S]*15800000011"));
 
@@ -133,9 +130,8 @@ public class DeviceWorkbenchTests
     [Fact]
     public async Task ADevicesAlarmsOpenTheirSolutionAndItsVideo()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/DeviceLists");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/DeviceLists");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.ClickAsync("text=二楼走廊");
         await page.ClickAsync("text=运行异常");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"进水TDS故障告警\s*未处理\s*等级\s*二级[\s\S]*进水TDS故障告警"));

@@ -10,9 +10,8 @@ public class HomeTests
     [Fact]
     public async Task HomeShowsTheFiguresOfTheManagersAgentAndItsNavigationLeadsToTheWorkbench()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync("13800000001"), backend.Url);
-        var page = await phone.OpenAsync("/AgentsOne");
+        await using var phone = await AppOnPhone.SignedInAsync("13800000001", "/AgentsOne");
+        var (backend, page) = (phone.Backend, phone.Page);
 
         foreach (var (badge, count) in new[] { ("收货", "1"), ("维修", "1"), ("租赁", "1") })
         {
@@ -37,9 +36,8 @@ public class HomeTests
     [Fact]
     public async Task AMechanicWhoseCertificateExpiredGetsThePopup()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync("13800000004"), backend.Url);
-        var page = await phone.OpenAsync("/AgentsOne");
+        await using var phone = await AppOnPhone.SignedInAsync("13800000004", "/AgentsOne");
+        var (backend, page) = (phone.Backend, phone.Page);
 
         await Assertions.Expect(page.Locator("#native-overlay")).ToContainTextAsync("技工证书已过期");
     }
@@ -50,9 +48,8 @@ public class HomeTests
     [InlineData("13800000003", "待办事项 设备管理 新机安装 更换滤芯", false)]
     public async Task TheWorkbenchOffersTheGridOfTheSignedInRole(string mobile, string items, bool organisation)
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(mobile), backend.Url);
-        var page = await phone.OpenAsync("/Workbench");
+        await using var phone = await AppOnPhone.SignedInAsync(mobile, "/Workbench");
+        var (backend, page) = (phone.Backend, phone.Page);
 
         var common = page.Locator(".m-card", new() { HasText = "常用功能" });
         await Assertions.Expect(common).ToBeVisibleAsync();

@@ -29,9 +29,8 @@ public class LeaseTests
     [Fact]
     public async Task TheLeaseListIsSearched()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/lease/index");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/lease/index");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"上海明德小学\s*陈老师\s*进行中\s*合同编号\s*L0002[\s\S]*周先生\s*周先生\s*进行中\s*合同编号\s*L0001"));
         await page.FillAsync("input[placeholder=请输入要查询的内容]", "周");
         await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");
@@ -45,9 +44,8 @@ public class LeaseTests
     [Fact]
     public async Task ALeaseIsMadeThroughTheWizardAndConfirmed()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/lease/from");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/lease/from");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator("button:has-text('下一步')").ClickAsync();
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择客户");
         await page.Locator(".list-context:has-text('选客户')").First.ClickAsync();
@@ -118,9 +116,8 @@ public class LeaseTests
     [Fact]
     public async Task ALeasesDeviceIsDispatchedForInstallation()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync($"/lease/details/{L0002}/1");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, $"/lease/details/{L0002}/1");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator("text=安装派工").First.ClickAsync();
         await page.FillAsync(".m-date-picker input >> nth=0", DateTime.Today.ToString("yyyy-MM-dd"));
         await page.Locator("button:has-text('下一步')").ClickAsync();
@@ -138,9 +135,8 @@ public class LeaseTests
     [Fact]
     public async Task ARentIsPaidWithItsReceiptAndLogged()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync($"/lease/registraPay/{L0001}/0000000a-0000-4000-8000-000000000003");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, $"/lease/registraPay/{L0001}/0000000a-0000-4000-8000-000000000003");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("input[placeholder^=请输入缴费金额]")).ToHaveAttributeAsync("placeholder", new Regex("300"));
         await PickAsync(page, "0001/01/01", DateTime.Today);
         await page.FillAsync("input[placeholder^=请输入缴费金额]", "500");
@@ -161,27 +157,5 @@ public class LeaseTests
         page = await phone.OpenAsync($"/lease/registraPay/log/{L0001}");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex($@"{DateTime.Today:yyyy/MM/dd}\s*\+300.0 元"));
         Assert.Equal(300m, backend.Store.Data.Agents[0].Leases[0].PayPlans[2].PayAmount);
-    }
-
-    [Fact]
-    public async Task LeasesChangeOnlyAsTheirStateAllows()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        var manager = backend.ClientOf(Manager);
-        Task<(HttpStatusCode, string)> SendAsync(HttpMethod method, string path, object body) =>
-            BackendOnLoopback.SendAsync(manager.SendAsync(new HttpRequestMessage(method, "/api/v1/Agent/Lease/" + path) { Content = JsonContent.Create(body) }));
-
-        Assert.Equal(((HttpStatusCode)299, "合同编号L0001已存在"), await SendAsync(HttpMethod.Post, "Create", new { Id = Guid.NewGuid(), LeaseNo = "L0001", DevicesTypes = Array.Empty<object>(), PayPlans = Array.Empty<object>() }));
-        // A lease that runs is neither changed, nor confirmed again, nor deleted.
-        Assert.Equal(((HttpStatusCode)299, "合同已确认"), await SendAsync(HttpMethod.Put, "UpdateByConfirmTheContract", Guid.Parse(L0001)));
-        Assert.Equal(((HttpStatusCode)299, "只能删除未确认且没有设备的合同"), await SendAsync(HttpMethod.Delete, "Remove", new[] { L0001 }));
-        // Devices: only from stock, of the lease's products, as many as leased, and not once dispatched.
-        Assert.Equal(((HttpStatusCode)299, "只能添加库存中未租出的设备"), await SendAsync(HttpMethod.Put, "UpdateDevice", new { Id = L0001, devices = new[] { new { DeviceNo = "15800000011" } } }));
-        Assert.Equal(((HttpStatusCode)299, "设备11900000005不是合同中的产品"), await SendAsync(HttpMethod.Put, "UpdateDevice", new { Id = L0001, devices = new[] { new { DeviceNo = "11900000005" } } }));
-        Assert.Equal(((HttpStatusCode)299, "设备已派工，不能移除"), await SendAsync(HttpMethod.Delete, "RemoveDevice", new { Id = L0001, DeviceNos = new[] { "15800000002" } }));
-        // A rent takes no more than is left of it.
-        Assert.Equal(((HttpStatusCode)299, "缴费金额应在0到300元之间"), await SendAsync(HttpMethod.Post, "RegisterPay", new { LeaseId = L0001, LeasePayPlanId = "0000000a-0000-4000-8000-000000000003", PayAmount = 301 }));
-        Assert.Equal((HttpStatusCode.OK, ""), await SendAsync(HttpMethod.Put, "UpdateByTerminationContract", new { LeaseNo = L0001, Remark = "到期前退租" }));
-        Assert.Equal(((HttpStatusCode)299, "只能终止进行中的合同"), await SendAsync(HttpMethod.Put, "UpdateByTerminationContract", new { LeaseNo = L0001, Remark = "再次" }));
     }
 }

@@ -20,9 +20,8 @@ public class MechanicTodoTests
     [Fact]
     public async Task TheThreeTabsListTheSheetsDispatchedToTheMechanicAndOpenAnInstallationsDevices()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Mechanic), backend.Url);
-        var page = await phone.OpenAsync("/mechanic/todo/index/0");
+        await using var phone = await AppOnPhone.SignedInAsync(Mechanic, "/mechanic/todo/index/0");
+        var (backend, page) = (phone.Backend, phone.Page);
         foreach (var (tab, count) in new[] { ("安装", "1"), ("维修", "1"), ("移装", "1") })
         {
             await Expect(page.Locator(".m-tab", new() { HasText = tab }).Locator(".m-badge__badge")).ToHaveTextAsync(count);
@@ -40,9 +39,8 @@ public class MechanicTodoTests
     [Fact]
     public async Task AMechanicHandlesTheRepairOfATypedDeviceAndTheAgentSeesItProcessed()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Mechanic), backend.Url);
-        var page = await phone.OpenAsync("/mechanicTodo/RepairSheetFrom");
+        await using var phone = await AppOnPhone.SignedInAsync(Mechanic, "/mechanicTodo/RepairSheetFrom");
+        var (backend, page) = (phone.Backend, phone.Page);
         const string deviceField = "input[placeholder=请手动输入SN或者扫描二维码识别]";
         // A device without a repair for him.
         await page.FillAsync(deviceField, "15800000001");
@@ -67,12 +65,10 @@ public class MechanicTodoTests
     [Fact]
     public async Task AMechanicRelocatesAScannedDeviceAndTheAgentSeesItComplete()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Mechanic), backend.Url);
-        var page = await phone.OpenAsync("/mechanicTodo/RelocationFrom");
+        await using var phone = await AppOnPhone.SignedInAsync(Mechanic, "/mechanicTodo/RelocationFrom");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.ClickAsync("text=mdi-crop-free");
-        await page.FillAsync("#native-overlay input[placeholder=相机看到的码]", "02900000003");
-        await page.ClickAsync("#native-overlay button:text-is('扫码')");
+        await AppOnPhone.ScanAsync(page, "02900000003");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"申请人\s*陈老师[\s\S]*新地址\s*上海市上海市闵行区七莘路1号"));
         await page.FillAsync("input[placeholder=请输入内容]", "80");
         await page.ClickAsync("button:has-text('提交')");
@@ -85,9 +81,8 @@ public class MechanicTodoTests
     [Fact]
     public async Task TechnicianDefaultOffersTheServiceContact()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Mechanic), backend.Url);
-        var page = await phone.OpenAsync("/TechnicianDefault");
+        await using var phone = await AppOnPhone.SignedInAsync(Mechanic, "/TechnicianDefault");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync("还没有技工呢~");
         await page.ClickAsync("button:has-text('联系客服')");
         await Expect(page.Locator(".m-dialog")).ToContainTextAsync(new Regex(@"小张\s*13900000000\s*取消\s*拨打"));

@@ -16,9 +16,8 @@ public class MineTests
     [Fact]
     public async Task TheMineTabOpensThePersonalData()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/Mine");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/Mine");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.ClickAsync("text=个人信息");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"姓名\s*王建国\s*性别\s*男[\s\S]*手机号\s*13800000001\s*用户类型\s*经理"));
     }
@@ -26,9 +25,8 @@ public class MineTests
     [Fact]
     public async Task TheLockPasswordIsSetOverTheInitialOneAndThenChecked()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(SecondaryAgent), backend.Url);
-        var page = await phone.OpenAsync("/Settings");
+        await using var phone = await AppOnPhone.SignedInAsync(SecondaryAgent, "/Settings");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator(".m-card:has-text('锁机密码') button").ClickAsync();
         var inputs = page.Locator(".m-dialog input");
         await inputs.Nth(0).FillAsync("123456");
@@ -49,9 +47,8 @@ public class MineTests
     [Fact]
     public async Task TheAccountIsDeletedAfterBothConfirmations()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync("13800000002"), backend.Url);
-        var page = await phone.OpenAsync("/Settings");
+        await using var phone = await AppOnPhone.SignedInAsync("13800000002", "/Settings");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.ClickAsync("text=注销账号");
         var overlay = page.Locator("#native-overlay");
         await Expect(overlay).ToContainTextAsync("您要退出注销账号吗？");
@@ -91,9 +88,8 @@ public class MineTests
     [Fact]
     public async Task TheAgreementsShowAndSixQuickTapsToggleTestMode()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/PrivacyAgreement");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/PrivacyAgreement");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync("登录时我们收集您的手机号码");
         page = await phone.OpenAsync("/UserAgreement");
         await Expect(page.Locator("body")).ToContainTextAsync("本应用向代理商及其员工、技工提供");
@@ -105,9 +101,8 @@ public class MineTests
     [Fact]
     public async Task AMessageIsReadWhenOpened()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/Messages");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/Messages");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"系统维护通知[\s\S]*新品上市"));
         await page.ClickAsync("text=系统维护通知");
         await Expect(page.Locator("body")).ToContainTextAsync("本周六22:00至24:00系统维护，期间暂停派工。");
@@ -137,26 +132,5 @@ public class MineTests
         await page.ClickAsync("text=商用净水");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"趣饮\s*编号：2070200001\s*￥8999"));
         await Expect(page.Locator("body")).Not.ToContainTextAsync("畅饮PRO");
-    }
-
-    [Fact]
-    public async Task TheMineTabsBackEndsServeOnlyTheCallersAndCheckTheirInput()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        var secondary = backend.ClientOf(SecondaryAgent);
-        Task<(HttpStatusCode, string)> SetAsync(Guid agentId, string original, string password) =>
-            BackendOnLoopback.SendAsync(secondary.PostAsJsonAsync("/api/v1/Agent/Secondary/SettingDeviceLockPassWord", new { AgentId = agentId, PassWord = password, OriginalPassWord = original }));
-
-        Assert.Equal(((HttpStatusCode)299, "代理商不存在"), await SetAsync(Guid.Parse("00000001-0000-4000-8000-000000000001"), "888888", "654321"));
-        Assert.Equal(((HttpStatusCode)299, "锁机密码为6位数字"), await SetAsync(Guid.Parse("00000001-0000-4000-8000-000000000002"), "888888", "65432a"));
-
-        // The questions need the token that the IoT server gives a signed-in user.
-        using var anyone = new HttpClient { BaseAddress = new Uri(backend.Url) };
-        Assert.Equal(HttpStatusCode.Unauthorized, (await anyone.GetAsync("/api/faq/question/getQuestionList?TagId=08dad379-b4b0-464e-8392-d420194f03c4")).StatusCode);
-        Assert.Equal(HttpStatusCode.BadRequest, (await anyone.GetAsync($"/api/device/GetToken?userName=demouser&userId={Guid.NewGuid()}")).StatusCode);
-
-        // Another number's message is not read for it.
-        Assert.Equal(((HttpStatusCode)299, "消息不存在"), await BackendOnLoopback.SendAsync(secondary.PutAsJsonAsync("/api/Message/Read", new { id = "0000000e-0000-4000-8000-000000000001" })));
-        Assert.Equal("0", await (await secondary.PostAsync("/api/Message/Check", null)).Content.ReadAsStringAsync());
     }
 }

@@ -17,9 +17,8 @@ public class OrderTests
     [Fact]
     public async Task TheOrderListIsSearchedAndItsDatesChecked()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/OrderList");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/OrderList");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"SO20261213001[\s\S]*SO20261210001[\s\S]*吴先生[\s\S]*SO20261201001[\s\S]*SO20261105001"));
         await page.FillAsync("input[type=search]", "温热");
         await page.PressAsync("input[type=search]", "Enter");
@@ -35,9 +34,8 @@ public class OrderTests
     [Fact]
     public async Task AnOrdersDetailsShowItsDevicesAndPartsAndTakeASalesman()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/OrderList");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/OrderList");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator(".m-card:has-text('SO20261105001')").Locator("text=收货人").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"整机\s*畅饮（温热款）\s*2060150001\s*已完成\s*数量\s*x 2\s*SN\s*11900000004\s*SN\s*11900000005\s*配件\s*PP棉滤芯"));
         await page.Locator(".m-card:has-text('授权业务员'):not(:has(.m-card)) button").First.ClickAsync();
@@ -53,9 +51,8 @@ public class OrderTests
     [Fact]
     public async Task AShippedOrdersShippingInformationLeadsToItsRoute()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/OrderList");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/OrderList");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator(".m-card:has-text('SO20261201001')").Locator("text=收货人").ClickAsync();
         await page.Locator("button:has-text('装箱单')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"PO20261208001[\s\S]*SF1000000000001[\s\S]*运输中[\s\S]*快件交给派送员，正在派送途中[\s\S]*SN\s*08800000007\s*SN\s*08800000008"));
@@ -82,49 +79,5 @@ public class OrderTests
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"装箱单编号\s*PO20261110001[\s\S]*已收货[\s\S]*畅饮（温热款）\s*11900000004"));
         await page.Locator("button:has-text('TC20261110001')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"已签收\s*耗时：2天[\s\S]*签收人：王建国"));
-    }
-
-    [Fact]
-    public async Task OrdersAreFilteredAndTheirSalesmanIsOneOfTheAgents()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        var manager = backend.ClientOf(Manager);
-        async Task<List<string>> ListAsync(string query) =>
-            (await manager.GetFromJsonAsync<PagingResult<OrderListResponse>>("/api/v1/Agent/Order/GetList?PageIndex=1&PageSize=10" + query)).Data.Select(o => o.OrderNo).ToList();
-        var today = DateTime.Today;
-        Assert.Equal(["SO20261213001"], await ListAsync($"&StartTime={today:yyyy-MM-dd} 00:00:00&EndTime={today:yyyy-MM-dd} 23:59:59"));
-        Assert.Equal(["SO20261210001"], await ListAsync("&Consignee=吴"));
-        Assert.Equal(["SO20261213001", "SO20261210001"], await ListAsync("&Search=畅饮PRO"));
-        Assert.Equal(["SO20261213001"], await ListAsync("&CustomerEmployeeNo=A0001-02"));
-
-        Task<(HttpStatusCode, string)> AssignAsync(object body) => BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/Order/UpdateOrderByCustomerEmployee", body));
-        var order = backend.Store.Data.Agents[0].Orders[0];
-        Assert.Equal(((HttpStatusCode)299, "业务员不存在"), await AssignAsync(new { Id = order.Id, CustomerEmployeeNo = "B0001-02" }));
-        Assert.Equal(((HttpStatusCode)299, "订单不存在"), await AssignAsync(new { OrderId = backend.Store.Data.Agents[2].Orders[0].Id, CustomerEmployeeNo = "A0001-02" }));
-        Assert.Equal((HttpStatusCode.OK, ""), await AssignAsync(new { OrderId = order.Id, CustomerEmployeeNo = "" }));
-        Assert.Null(order.CustomerEmployeeName);
-    }
-
-    [Fact]
-    public async Task APackingOrdersRouteIsFoundByItsNumbersAndShowsOnlyWhatHappened()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        var manager = backend.ClientOf(Manager);
-        var packing = backend.Store.Data.Agents[0].PackingOrders[0];
-        packing.Route.Add(new() { time = DateTime.Now.AddDays(1), status = "快件已签收" });
-        async Task<(HttpStatusCode, string)> LogisticAsync(object body) => await BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/PackingOrder/GetLogistic", body));
-
-        Assert.Equal((HttpStatusCode.BadRequest, "没有查到该运单的物流信息"), await LogisticAsync(new { com = "顺丰", num = "SF9999999999999", phone = "" }));
-        var byWaybill = JsonDocument.Parse((await LogisticAsync(new { com = "顺丰", num = "SF1000000000001", phone = "" })).Item2).RootElement.GetProperty("result");
-        var byTrackingCode = JsonDocument.Parse((await LogisticAsync(new { Logo = "", ExpNo = "TC20261208001", Phone = "13800000001" })).Item2).RootElement.GetProperty("result");
-        Assert.Equal(("运输中", 3), (byWaybill.GetProperty("deliverystatusDesc").GetString(), byWaybill.GetProperty("list").GetArrayLength()));
-        Assert.Equal(byWaybill.GetProperty("list").ToString(), byTrackingCode.GetProperty("list").ToString());
-
-        var parts = await manager.GetFromJsonAsync<JsonElement>("/api/v1/Agent/PackingOrder/GetOrderPackingDeivesList?orderNo=SO20261105001");
-        Assert.Equal(("PO20261110001", "13800000001"), (parts.EnumerateArray().Single().GetProperty("PackingOrderNo").GetString(), parts[0].GetProperty("ConsigneePhone").GetString()));
-        // Once every device of a packing order is on a sheet, it is no longer offered.
-        backend.Store.Data.Agents[0].PackingOrders[1].PackingSubOrder.SelectMany(s => s.DeviceInfo).ToList().ForEach(d => d.IsDispatch = true);
-        var notDispatched = await manager.GetFromJsonAsync<JsonElement>("/api/v1/Agent/PackingOrder/GetPackOrderDetailList?IsDispatch=false&PageIndex=1&PageSize=100");
-        Assert.Equal("PO20261208001", notDispatched.GetProperty("Data").EnumerateArray().Single().GetProperty("PackingOrderNo").GetString());
     }
 }

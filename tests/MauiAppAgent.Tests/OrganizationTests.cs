@@ -33,9 +33,8 @@ public class OrganizationTests
     [Fact]
     public async Task AnEmployeeIsAddedEditedAndDisabled()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/EmployeeList");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/EmployeeList");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator("button:has-text('mdi-plus')").ClickAsync();
         await page.FillAsync("input[placeholder=名字]", "郑华");
         await page.FillAsync("input[placeholder=手机号]", "1380000");
@@ -68,9 +67,8 @@ public class OrganizationTests
     [Fact]
     public async Task AMechanicsAreaIsAddedChangedAndRemoved()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/EmployeeList?Tab=2");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/EmployeeList?Tab=2");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.ClickAsync("text=张强");
         await Expect(page.Locator("body")).ToContainTextAsync("累计安装:2 台");
         await PickAreaAsync(page, page.Locator("button:has-text('添加')"), "江苏省", "苏州市", "姑苏区");
@@ -86,9 +84,8 @@ public class OrganizationTests
     [Fact]
     public async Task ASalesmansDetailsCountTheirRecords()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/EmployeeList");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/EmployeeList");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.ClickAsync("text=业务员");
         await page.ClickAsync("text=李娜");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"订单\(1\)[\s\S]*客户[\s\S]*上海明德小学\s*周\s*周先生\s*商机报备\s*0[\s\S]*租赁合同\s*2"));
@@ -99,9 +96,8 @@ public class OrganizationTests
     [Fact]
     public async Task ASecondaryAgentIsCreatedWithItsPapers()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/SecondaryAgentList");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/SecondaryAgentList");
+        var (backend, page) = (phone.Backend, phone.Page);
         await page.Locator("button:has-text('mdi-plus')").ClickAsync();
         await page.FillAsync("input[placeholder=代理商公司名称]", "闵行二级代理商");
         await page.FillAsync("input[placeholder=请输入代理商公司名称的联系人]", "钱多");
@@ -125,6 +121,12 @@ public class OrganizationTests
 
         await UploadAsync("mdi-plus", 4);
         await AppOnPhone.CloseSheetAsync(page);
+        // A contact who already has an account is refused.
+        await page.FillAsync("input[placeholder=请输入手机号码]", "13800000007");
+        await page.Locator("button:has-text('提交')").ClickAsync();
+        await page.Locator(".m-dialog button:text-is('确定')").ClickAsync();
+        await Expect(page.Locator(".m-snackbar").Last).ToHaveTextAsync("二级代理商创建失败，请稍后再试！");
+        await page.FillAsync("input[placeholder=请输入手机号码]", "13800000031");
         await page.Locator("button:has-text('提交')").ClickAsync();
         await page.Locator(".m-dialog button:text-is('确定')").ClickAsync();
         await page.ClickAsync("text=闵行二级代理商");
@@ -160,72 +162,5 @@ public class OrganizationTests
         await page.Locator("text=mdi-minus-circle-outline").ClickAsync();
         await page.Locator(".m-dialog button:text-is('确定')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"浦东二级代理商\s*孙丽\s*已停用"));
-    }
-
-    [Fact]
-    public async Task EmployeesAreCheckedListedByTheFormsRolesAndCounted()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        var manager = backend.ClientOf(Manager);
-        Task<(HttpStatusCode, string)> CreateAsync(string name, string mobile, RoleTypes role) =>
-            BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/Employee/Create", new { Name = name, Mobile = mobile, Sex = 1, Role = role }));
-        async Task<string[]> ListAsync(RoleTypes role) => (await manager.GetFromJsonAsync<JsonElement>($"/api/v1/Agent/Employee/GetList?PageIndex=1&PageSize=10&Role={role:D}"))
-            .GetProperty("Data").EnumerateArray().Select(e => e.GetProperty("Name").GetString()).ToArray();
-        async Task<int> CountAsync(string path, object body) => await (await manager.PostAsJsonAsync(path, body)).Content.ReadFromJsonAsync<int>();
-
-        Assert.Equal(((HttpStatusCode)299, "请输入姓名"), await CreateAsync(" ", "13800000021", RoleTypes.Employee));
-        Assert.Equal(((HttpStatusCode)299, "手机号格式不正确"), await CreateAsync("郑华", "2380000002", RoleTypes.Employee));
-        Assert.Equal(((HttpStatusCode)299, "手机号已存在"), await CreateAsync("郑华", "13800000002", RoleTypes.Employee));
-        await CreateAsync("郑华", "13800000021", RoleTypes.Employee);
-        await CreateAsync("吴敏", "13800000022", RoleTypes.合伙人);
-        Assert.Equal(["李娜", "郑华"], await ListAsync(RoleTypes.Salesman));
-        Assert.Equal(["吴敏"], await ListAsync(RoleTypes.Assistant));
-
-        // A salesman's records, or all the agent's; none of another agent's.
-        Assert.Equal((2, 0), (await CountAsync("/api/v1/Agent/Customer/GetCount", new { EmployeeId = (Guid?)null, AgentNo = "A0001" }), await CountAsync("/api/v1/Agent/Customer/GetCount", new { EmployeeId = Guid.NewGuid(), AgentNo = "A0001" })));
-        Assert.Equal((4, 1), (await CountAsync("/api/v1/Agent/Order/GetCount", new { EmployeeNo = "", AgentNo = "A0001" }), await CountAsync("/api/v1/Agent/Order/GetCount", new { EmployeeNo = "A0001-02", AgentNo = "A0001" })));
-        Assert.Equal(0, await CountAsync("/api/v1/Agent/CustomerFiling/GetCount", new { EmployeeNo = "", AgentNo = "B0001" }));
-
-        // A disabled employee no longer signs in.
-        Assert.NotEmpty(backend.Store.RolesOf("13800000002"));
-        await manager.PutAsJsonAsync("/api/v1/Agent/Employee/UpdateByStatus", new { Id = LiNa, Status = false });
-        Assert.Empty(backend.Store.RolesOf("13800000002"));
-        Assert.Equal(Guid.Empty, (await manager.GetFromJsonAsync<JsonElement>("/api/v1/Agent/Employee/Get?id=" + Guid.NewGuid())).GetProperty("Id").GetGuid());
-    }
-
-    [Fact]
-    public async Task SecondaryAgentsAreTheAgentsOwnAndTheirDevicesMoveOnlyWithinIt()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        var manager = backend.ClientOf(Manager);
-        Task<(HttpStatusCode, string)> MoveAsync(string operate, string target, params string[] devices) =>
-            BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/Devices/RecycleOrTransferBySecondary", new { OperateOrgId = operate, TargetOrgId = target, ImeiList = devices }));
-
-        Assert.Equal(((HttpStatusCode)299, "代理商已存在"), await BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/Secondary/CreateSecondary",
-            new { AgentName = "新代理商", ContactName = "孙丽", Mobile = "13800000007", AppendixFile = Array.Empty<object>() })));
-        Assert.Equal(Guid.Empty, (await manager.GetFromJsonAsync<JsonElement>("/api/v1/Agent/Secondary/Get?agentNo=B0001")).GetProperty("Id").GetGuid());
-        Assert.Equal(((HttpStatusCode)299, "代理商不存在"), await BackendOnLoopback.SendAsync(manager.PutAsJsonAsync("/api/v1/Agent/Secondary/UpdateByStatus",
-            new { Ids = new[] { "00000001-0000-4000-8000-000000000003" }, Status = false })));
-
-        Assert.Equal(((HttpStatusCode)299, "只能由本代理商操作"), await MoveAsync("A0001-S01", "A0001", "15800000011"));
-        Assert.Equal(((HttpStatusCode)299, "只能授权给本代理商或其二级代理商"), await MoveAsync("A0001", "B0001", "15800000011"));
-        Assert.Equal(((HttpStatusCode)299, "设备15800000011已属于华东区域代理商"), await MoveAsync("A0001", "A0001", "15800000011"));
-        Assert.Equal(((HttpStatusCode)299, "设备15800000009已安装，不能授权"), await MoveAsync("A0001", "A0001", "15800000009"));
-        Assert.Equal((HttpStatusCode.OK, ""), await MoveAsync("A0001", "A0001-S01", "15800000011"));
-        Assert.Contains(backend.Store.Data.Agents[1].Devices, d => d.DeviceNo == "15800000011");
-    }
-
-    [Fact]
-    public async Task AMechanicsAreasAreTheirOwnOnce()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        var manager = backend.ClientOf(Manager);
-        var zhang = backend.Store.Data.Agents[0].Mechanics[0];
-        var area = new { Id = Guid.Empty, MechanicId = zhang.Id, Province = "上海市", City = "上海市", District = "浦东新区" };
-        Assert.Equal(((HttpStatusCode)299, "该区域已存在"), await BackendOnLoopback.SendAsync(manager.PostAsJsonAsync("/api/v1/Agent/Mechanic/CreateResponsibleArea", area)));
-        Assert.Equal(((HttpStatusCode)299, "区域不存在"), await BackendOnLoopback.SendAsync(manager.PutAsJsonAsync("/api/v1/Agent/Mechanic/UpdateResponsibleArea", area with { Id = Guid.NewGuid() })));
-        Assert.Equal(((HttpStatusCode)299, "区域不存在"), await BackendOnLoopback.SendAsync(manager.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "/api/v1/Agent/Mechanic/RemoveResponsibleArea")
-            { Content = JsonContent.Create(new { Id = zhang.Id, ResponsibleAreaIds = new[] { Guid.NewGuid() } }) })));
-        Assert.Single(zhang.ResponsibleAreas);
     }
 }

@@ -13,25 +13,6 @@ public class PushTests
     private static string ClientId(AppOnPhone phone) => Regex.Match(phone.Output, "Getui: push started, client id ([0-9a-f]{32})").Groups[1].Value;
 
     [Fact]
-    public async Task SigningInStartsPushAndTheBackEndKeepsItsClientId()
-    {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(backend: backend.Url);
-        var page = await phone.OpenAsync("/Login");
-        await page.FillAsync("input[placeholder=输入手机号]", Manager);
-        await page.CheckAsync("input[type=checkbox]");
-        await page.ClickAsync("text=获取验证码");
-        await Expect(page.GetByText("秒后重新获取")).ToBeVisibleAsync();
-        await page.FillAsync("input[type=password]", backend.Store.Codes[Manager].Code);
-        await page.PressAsync("input[type=password]", "End");
-        await page.ClickAsync("button:text-is('登录')");
-        await Expect(page).ToHaveURLAsync(new Regex("/AgentsOne$"));
-
-        Assert.Matches("^[0-9a-f]{32}$", ClientId(phone));
-        Assert.Equal(ClientId(phone), backend.Store.AccountOf(Manager).ClientId);
-    }
-
-    [Fact]
     public async Task AgreeingToTheTermsStartsPushWhoseDeviceTokenReachesTheAppsIntentService()
     {
         await using var backend = await BackendOnLoopback.StartAsync();
@@ -52,7 +33,11 @@ public class PushTests
         await page.PressAsync("input[type=password]", "End");
         await page.ClickAsync("button:text-is('登录')");
         await phone.WaitForOutputAsync("deviceToken:");
-        Assert.Contains(Regex.Matches(phone.Output, "[0-9a-f]{32}"), token => token.Value != ClientId(phone));
+        // The intent service's device token ends where the sign-in's log line (deviceToken: the client id) begins.
+        var logged = Regex.Match(phone.Output, @"([0-9a-f]{32})\[AliLog\] [^\n]*deviceToken:([0-9a-f]{32})");
+        Assert.True(logged.Success, phone.Output);
+        Assert.Equal(ClientId(phone), logged.Groups[2].Value);
+        Assert.NotEqual(ClientId(phone), logged.Groups[1].Value);
     }
 
     [Fact]

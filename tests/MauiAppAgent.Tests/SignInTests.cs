@@ -56,7 +56,7 @@ public class SignInTests
         var preferences = phone.Preferences;
         Assert.Contains("\"AgentNo\":\"A0001\"", preferences["Account"]);
         Assert.Equal(backend.Store.RefreshTokens.Single().Key, preferences["RefreshToken"]);
-        Assert.NotNull(backend.Store.AccountOf(Manager).ClientId);
+        Assert.Equal(Regex.Match(phone.Output, "Getui: push started, client id ([0-9a-f]{32})").Groups[1].Value, backend.Store.AccountOf(Manager).ClientId);
     }
 
     [Fact]

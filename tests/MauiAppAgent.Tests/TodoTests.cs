@@ -22,8 +22,7 @@ public class TodoTests
     private static async Task ScanAsync(IPage page, string code)
     {
         await page.ClickAsync("button:has-text('扫码确认')");
-        await page.FillAsync("#native-overlay input[placeholder=相机看到的码]", code);
-        await page.ClickAsync("#native-overlay button:text-is('扫码')");
+        await AppOnPhone.ScanAsync(page, code);
     }
 
     private static Task PickDateAsync(IPage page) => page.FillAsync(".m-date-picker input >> nth=0", DateTime.Today.ToString("yyyy-MM-dd"));
@@ -31,9 +30,8 @@ public class TodoTests
     [Fact]
     public async Task APackingOrderFoundByItsScannedTrackingCodeIsConfirmedAndThenShowsInTheRecord()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/Todo?tab=0");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/Todo?tab=0");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"PO20261208001[\s\S]*TC20261208001[\s\S]*到货确认"));
 
         await ScanAsync(page, "http://qr.example/index.html#/QRcode/TC20261208001");
@@ -56,9 +54,8 @@ public class TodoTests
     [Fact]
     public async Task TheInstallationWizardGivesAReceivedPackingOrdersDeviceToTheMechanic()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/InstallationDispatch");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/InstallationDispatch");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator(".m-list-item", new() { HasText = "上海明德小学" })).ToContainTextAsync("已安装：3 台");
         await NextAsync(page);
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择用户！");
@@ -90,9 +87,8 @@ public class TodoTests
     [Fact]
     public async Task ANewDispatchRefusesADeviceThatWaitsOnASheetAndTakesOthersFromStockAndAPackingOrder()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/NewInstallationDispatch");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/NewInstallationDispatch");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator(".m-list-item", new() { HasText = "上海明德小学" })).ToBeVisibleAsync();
         // The first customer, address and mechanic and the days from today come chosen.
         for (var step = 1; step <= 4; step++)
@@ -128,9 +124,8 @@ public class TodoTests
     [Fact]
     public async Task ALeasesDeviceIsGivenToTheMechanicFromTheLeaseWizard()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/InstallationDispatchLease/00000009-0000-4000-8000-000000000002");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/InstallationDispatchLease/00000009-0000-4000-8000-000000000002");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator(".m-date-picker")).ToBeVisibleAsync();
         await NextAsync(page);
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择日期！");
@@ -152,9 +147,8 @@ public class TodoTests
     [Fact]
     public async Task RepairAndRelocationAreDispatchedToAMechanicWhoThenHasThem()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/MaintenanceDetails");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/MaintenanceDetails");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"您有\s*1\s*条维修待办[\s\S]*RS20261211001"));
         await GoAsync(phone, page, "/RelocationDetails");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"您有\s*1\s*条移装待办[\s\S]*RL20261211001"));
@@ -177,6 +171,15 @@ public class TodoTests
             }
             await NextAsync(page);
             await Expect(page.Locator(".m-stepper__step--complete")).ToHaveCountAsync(1);
+            if (!other)
+            {
+                // An end before the start is refused; back at the dates, it is put right.
+                await page.FillAsync(".m-date-picker input >> nth=1", DateTime.Today.ToString("yyyy-MM-dd"));
+                await NextAsync(page);
+                await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"提交失败\s*上门结束日期不能早于开始日期"));
+                await page.ClickAsync("text=mdi-chevron-left");
+                await page.FillAsync(".m-date-picker input >> nth=1", DateTime.Today.AddDays(3).ToString("yyyy-MM-dd"));
+            }
             if (other)
             {
                 await page.FillAsync(".m-date-picker input >> nth=0", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
@@ -197,9 +200,8 @@ public class TodoTests
     [Fact]
     public async Task TheRenewalTabShowsTheOverdueRentAndTheInstallationTodoTheWaitingSheet()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/Todo?tab=2");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/Todo?tab=2");
+        var (backend, page) = (phone.Backend, phone.Page);
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"周先生\s*超期12天[\s\S]*L0001[\s\S]*剩余租金\s*300元\s*期数\s*第3期"));
 
         await GoAsync(phone, page, "/InstallationDetails");
@@ -209,9 +211,8 @@ public class TodoTests
     [Fact]
     public async Task AllWorkOrdersListsTheInstallationRepairAndRelocationSheets()
     {
-        await using var backend = await BackendOnLoopback.StartAsync();
-        await using var phone = await AppOnPhone.StartAsync(await backend.SignedInAsync(Manager), backend.Url);
-        var page = await phone.OpenAsync("/AllWorkOrdersTabs");
+        await using var phone = await AppOnPhone.SignedInAsync(Manager, "/AllWorkOrdersTabs");
+        var (backend, page) = (phone.Backend, phone.Page);
         var body = page.Locator("body");
         await Expect(body).ToContainTextAsync(new Regex(@"未安装\s*技工\s*张强[\s\S]*已安装"));
         await page.ClickAsync("button.m-tab:has-text('维修派工')");
