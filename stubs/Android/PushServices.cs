@@ -2,8 +2,8 @@
 // the few SDK calls that reach one get an answer here. Getui gives the app a client id once it is
 // started and delivers a device token to the app's intent service; Honor gives a push token to the
 // callback; Selvabex reports to the listener that push is on; Xiaomi's configuration builder keeps the
-// channels that it is told to open, and the configuration that it builds reads them back. Android calls the app back through the
-// binding's connectors (JavaCallbacks), on another thread, as it would.
+// channels that it is told to open, and the configuration that it builds reads them back. Android calls
+// the app back through the binding's connectors (JavaCallbacks), on another thread, as it would.
 using System.Reflection;
 using System.Security.Cryptography;
 using Android.Runtime;

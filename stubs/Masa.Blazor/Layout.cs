@@ -282,14 +282,12 @@ namespace Masa.Blazor
 
     public partial class MOverlay : MasaComponentBase
     {
-        private string _zIndex;
-
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
-            _zIndex = Value ? _zIndex ?? NextOverlayZIndex() : null;
+            var zIndex = OverlayZIndex(Value);
             if (Value)
             {
-                Element(b, "div", "m-overlay", _zIndex, ChildContent);
+                Element(b, "div", "m-overlay", zIndex, ChildContent);
             }
         }
     }

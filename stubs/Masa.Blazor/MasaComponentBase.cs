@@ -52,6 +52,11 @@ public abstract class MasaComponentBase : ComponentBase
     /// <summary>The z-index of an overlay that opens now: above those opened before it.</summary>
     internal static string NextOverlayZIndex() => "z-index:" + (100 + Interlocked.Increment(ref _overlays));
 
+    private string _zIndex;
+
+    /// <summary>The z-index of this component's overlay: taken when it opens, kept while it stays open.</summary>
+    protected string OverlayZIndex(bool open) => _zIndex = open ? _zIndex ?? NextOverlayZIndex() : null;
+
     private string Html(string name) => Attributes != null && Attributes.TryGetValue(name, out var value) ? value?.ToString() : null;
 
     protected static string Join(string separator, params string[] parts) =>

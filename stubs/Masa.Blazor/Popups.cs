@@ -17,8 +17,6 @@ namespace Masa.Blazor
 
         protected virtual bool IsPersistent => false;
 
-        private string _zIndex;
-
         protected Task SetOpenAsync(bool open)
         {
             IsOpen = open;
@@ -29,14 +27,14 @@ namespace Masa.Blazor
         protected void Popup(RenderTreeBuilder b, RenderFragment<ActivatorProps> activator, string css, string style, RenderFragment content)
         {
             b.AddContent(0, activator?.Invoke(new ActivatorProps(() => SetOpenAsync(true))));
-            _zIndex = IsOpen ? _zIndex ?? NextOverlayZIndex() : null;
+            var zIndex = OverlayZIndex(IsOpen);
             if (!IsOpen)
             {
                 return;
             }
             b.OpenElement(1, "div");
             b.AddAttribute(2, "class", "m-overlay");
-            b.AddAttribute(3, "style", _zIndex);
+            b.AddAttribute(3, "style", zIndex);
             b.AddAttribute(4, "onclick", EventCallback.Factory.Create(this, () => IsPersistent ? Task.CompletedTask : SetOpenAsync(false)));
             Open(b, "div", css, style);
             b.AddEventStopPropagationAttribute(8, "onclick", true);
