@@ -8,7 +8,7 @@ using static Microsoft.Playwright.Assertions;
 
 namespace MauiAppAgent.Tests;
 
-/// <summary>The manager 王建国's leases: the list, the wizard, a lease's devices and end, its installation, its rents; then the back-end's rules under them.</summary>
+/// <summary>The manager 王建国's leases: the list searched, a lease made through the wizard and confirmed, a saved lease's stock devices and a running one's end, a lease's device dispatched for installation, and a rent paid and logged.</summary>
 public class LeaseTests
 {
     private const string Manager = "13800000001";
@@ -74,6 +74,8 @@ public class LeaseTests
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"300 元\s*约定缴费"));
         await page.Locator("button:has-text('合同确认')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"周先生\s*周先生\s*进行中\s*合同编号\s*L0003"));
+        await page.ClickAsync("text=L0003");
+        await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"创建人\s*王建国"));
         var lease = backend.Store.Data.Agents[0].Leases.Single(l => l.LeaseNo == "L0003");
         Assert.Equal((AgentLeaseStatus.Running, 12, 3600m, "2060130001"), (lease.Status, lease.PayPlans.Count, lease.PayPlans.Sum(p => p.Amount), lease.DeviceTypes.Single().MaterialNo));
     }
@@ -94,6 +96,8 @@ public class LeaseTests
         var page = await phone.OpenAsync($"/lease/details/{id}/1");
         await page.Locator("text=来自库存").First.ClickAsync();
         await page.Locator(".m-dialog .m-card:not(:has(.m-card)):has-text('11900000005') input[type=checkbox]").CheckAsync();
+        // Only the stock of the lease's product is offered.
+        await Expect(page.Locator(".m-dialog:has-text('11900000005')")).Not.ToContainTextAsync("15800000011");
         await page.Locator(".m-dialog button:has-text('确定')").Last.ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"SN\s*11900000005\s*未派工"));
         await page.Locator(".m-icon:text('mdi-delete')").Last.ClickAsync();

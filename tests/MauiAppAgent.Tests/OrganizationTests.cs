@@ -9,7 +9,7 @@ using static Microsoft.Playwright.Assertions;
 
 namespace MauiAppAgent.Tests;
 
-/// <summary>The manager 王建国's organization: employees, a mechanic's areas, a salesman's records, secondary agents; then the back-end's rules under them.</summary>
+/// <summary>The manager 王建国's organization: employees added, edited and disabled, a mechanic's installed count and areas, a salesman's records, and a secondary agent created, its device taken back and the agent disabled.</summary>
 public class OrganizationTests
 {
     private const string Manager = "13800000001";
@@ -70,7 +70,7 @@ public class OrganizationTests
         await using var phone = await AppOnPhone.SignedInAsync(Manager, "/EmployeeList?Tab=2");
         var (backend, page) = (phone.Backend, phone.Page);
         await page.ClickAsync("text=张强");
-        await Expect(page.Locator("body")).ToContainTextAsync("累计安装:2 台");
+        await Expect(page.Locator("body")).ToContainTextAsync("累计安装:1 台");
         await PickAreaAsync(page, page.Locator("button:has-text('添加')"), "江苏省", "苏州市", "姑苏区");
         await PickAreaAsync(page, page.Locator("text=苏州市姑苏区"), "上海市", "上海市", "浦东新区");
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("技工区域修改失败，请稍后再试！");

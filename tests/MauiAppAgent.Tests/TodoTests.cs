@@ -66,7 +66,7 @@ public class TodoTests
         await NextAsync(page);
         await PickDateAsync(page);
         await NextAsync(page);
-        await Expect(page.Locator(".m-list-item", new() { HasText = "张强" })).ToContainTextAsync("已安装：2 台");
+        await Expect(page.Locator(".m-list-item", new() { HasText = "张强" })).ToContainTextAsync("已安装：1 台");
         await page.ClickAsync(".m-list-item:has-text('张强')");
         await NextAsync(page);
         await page.ClickAsync(".m-list-item:has-text('PO20261110001')");

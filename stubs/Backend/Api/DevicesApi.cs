@@ -14,15 +14,18 @@ public static class DevicesApi
         var devices = app.MapSignedIn("/api/v1/Agent/Devices");
         // IsInventory=true gives the devices in stock, not yet installed; like matches the number or the names; Status the device's state;
         // MechanicMobile those that the mechanic installed; AgentNo those of a secondary agent; deviceNos (repeated) these devices.
-        devices.MapGet("/PagingByAgent", (Caller caller, Store store, bool? isInventory, string like, int? status, string mechanicMobile, string agentNo,
+        devices.MapGet("/PagingByAgent", (Caller caller, Store store, HttpRequest request, bool? isInventory, string like, int? status, string mechanicMobile, string agentNo,
             string[] deviceNos, int pageIndex = 1, int pageSize = int.MaxValue) =>
         {
             var owner = AgentBackend.AgentOf(caller, store, agentNo);
             var installed = caller.Agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice).Where(d => d.MechanicMobile == mechanicMobile).Select(d => d.DeviceNo).ToList();
+            // The stock list asks for the products by their material numbers, sent as bare keys (…&like=&2060150001).
+            var materials = request.Query.Where(q => q.Value == "" && q.Key != "like").Select(q => q.Key).ToList();
             return Store.Page((owner?.Devices ?? [])
                 .Where(d => isInventory == null || d.IsInventory == isInventory)
                 .Where(d => status == null || (int)d.Status == status)
                 .Where(d => deviceNos.Length == 0 || deviceNos.Contains(d.DeviceNo))
+                .Where(d => materials.Count == 0 || materials.Contains(d.ProductSN))
                 .Where(d => string.IsNullOrEmpty(mechanicMobile) || installed.Contains(d.DeviceNo))
                 .Where(d => string.IsNullOrEmpty(like) || new[] { d.DeviceNo, d.DeviceName, d.ProductName }.Any(text => text?.Contains(like) == true))
                 .Select(d => Listed(caller, d)), pageIndex, pageSize);

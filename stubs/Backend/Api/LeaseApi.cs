@@ -34,7 +34,7 @@ public static class LeaseApi
             }
             var lease = Store.Copy<LeaseDetailsResponse>(request);
             lease.Status = AgentLeaseStatus.Preservation;
-            (lease.LeaseTime, lease.CreationTime) = (lease.LeaseTime == default ? DateTime.Today : lease.LeaseTime, DateTime.Now);
+            (lease.LeaseTime, lease.CreationTime, lease.CreationName) = (lease.LeaseTime == default ? DateTime.Today : lease.LeaseTime, DateTime.Now, caller.Role.EmployeeName);
             (lease.AgentType, lease.AgentNo, lease.AgentName, lease.AgentContactName, lease.AgentMobile) = (caller.Agent.Agent.Type, caller.Agent.Agent.AgentNo, caller.Agent.Agent.AgentName, caller.Agent.Agent.ContactName, caller.Agent.Agent.Mobile);
             Terms(lease, request);
             caller.Agent.Leases.Add(lease);

@@ -68,10 +68,10 @@ public static class MechanicApi
         return Results.Ok();
     }
 
-    /// <summary>The mechanic with the number of the devices on the agent's installation sheets that they install.</summary>
+    /// <summary>The mechanic with the number of the devices on the agent's installation sheets that they have installed.</summary>
     private static MechanicDetailsResponse Installed(AgentData agent, MechanicDetailsResponse mechanic)
     {
-        mechanic.InstallDeviceNum = agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice).Count(d => d.MechanicMobile == mechanic.MechanicMobile);
+        mechanic.InstallDeviceNum = agent.InstallSheets.SelectMany(s => s.InstallSheetDetailsDevice).Count(d => d.MechanicMobile == mechanic.MechanicMobile && d.Status != InstallSheetStatusTypes.NotInstalled);
         return mechanic;
     }
 
