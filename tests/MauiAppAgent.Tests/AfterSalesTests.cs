@@ -7,7 +7,7 @@ using static Microsoft.Playwright.Assertions;
 
 namespace MauiAppAgent.Tests;
 
-/// <summary>The manager 王建国's after-sales: the repairs and relocations by status, their details, the relocation applications; then the back-end's rules under them.</summary>
+/// <summary>The manager 王建国's after-sales: the repair and relocation tabs by status, the device in a repair's and a relocation's details, and a relocation application rejected with a remark.</summary>
 public class AfterSalesTests
 {
     private const string Manager = "13800000001";

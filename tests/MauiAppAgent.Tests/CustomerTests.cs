@@ -117,7 +117,7 @@ public class CustomerTests
     }
 
     [Fact]
-    public async Task ABusinessOpportunityIsReportedWithAPhotoAndOnlyOnce()
+    public async Task ABusinessOpportunityIsRefusedWithoutAContactThenReportedWithAPhoto()
     {
         await using var phone = await AppOnPhone.SignedInAsync("13800000006", "/Business");
         var (backend, page) = (phone.Backend, phone.Page);

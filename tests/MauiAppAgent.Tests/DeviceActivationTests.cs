@@ -31,7 +31,7 @@ public class DeviceActivationTests
         await page.ClickAsync(".m-dialog button:has-text('确认')");
     }
 
-    /// <summary>Taps a filter's tile (the fixed navigation lies over it here, so the tap goes to it directly).</summary>
+    /// <summary>Taps the first filter's button with this title.</summary>
     private static Task TapFilterAsync(IPage page, string title) => page.Locator($"button:text-is('{title}')").First.ClickAsync();
 
     [Fact]

@@ -26,7 +26,6 @@ public class MechanicTodoTests
         {
             await Expect(page.Locator(".m-tab", new() { HasText = tab }).Locator(".m-badge__badge")).ToHaveTextAsync(count);
         }
-        // The header sits under the fixed navigation here, so the click goes to it directly.
         await page.Locator(".m-expansion-panel__header").ClickAsync();
         await Expect(page.Locator(".m-expansion-panel__content")).ToContainTextAsync(new Regex(@"畅饮（温热款）\s*x 1\s*11900000004\s*未激活"));
 

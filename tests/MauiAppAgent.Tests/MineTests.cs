@@ -6,7 +6,7 @@ using static Microsoft.Playwright.Assertions;
 
 namespace MauiAppAgent.Tests;
 
-/// <summary>The Mine tab: personal data, settings, about and update, agreements, messages, help, the product centre; then the back-end's rules under them.</summary>
+/// <summary>The Mine tab: personal data, the lock password, deleting the account, about and the update, the agreements and test mode, messages, help and the product centre.</summary>
 public class MineTests
 {
     private const string Manager = "13800000001";

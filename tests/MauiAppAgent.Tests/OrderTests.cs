@@ -9,7 +9,7 @@ using static Microsoft.Playwright.Assertions;
 
 namespace MauiAppAgent.Tests;
 
-/// <summary>The manager 王建国's orders, their salesman, shipping and logistics, and the packing orders; then the back-end's rules under them.</summary>
+/// <summary>The manager 王建国's orders: the list and its dates, an order's devices, parts and salesman, shipping and logistics, and the packing orders with their routes.</summary>
 public class OrderTests
 {
     private const string Manager = "13800000001";
