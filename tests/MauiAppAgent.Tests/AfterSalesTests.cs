@@ -39,7 +39,11 @@ public class AfterSalesTests
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"畅饮PRO\s*客厅\s*周先生[\s\S]*报修类型\s*维修\s*故障描述\s*出水流量变小[\s\S]*技工\s*张强"));
 
         await page.GoBackAsync();
+        // 移装 loads its list twice at once, so the test taps only once 已派单's list has replaced both.
         await page.ClickAsync("text=移装");
+        await Expect(page.Locator(".m-tab-item")).ToContainTextAsync("RL20261212001");
+        await page.ClickAsync("text=已派单");
+        await Expect(page.Locator(".m-tab-item")).Not.ToContainTextAsync("RL20261212001");
         await page.Locator(".m-card:not(:has(.m-card))", new() { HasText = "RL20261209001" }).Locator("button:has-text('详情')").ClickAsync();
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"上海明德小学[\s\S]*地址\s*上海市上海市浦东新区明德路8号\s*新地址\s*上海市上海市闵行区七莘路1号"));
     }
