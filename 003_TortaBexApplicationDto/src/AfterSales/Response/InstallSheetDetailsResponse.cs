@@ -6,9 +6,8 @@ namespace TortaBex.Application.Dto.AfterSales.Response
     /// <summary>
     /// Detail of an install sheet. NotInstalledDeviceNum is always computed as DeviceNum minus
     /// InstalledDeviceNum, for example 5 minus 3 gives 2. It turns negative if more devices are
-    /// recorded as installed than ordered. SourceType is typed InstallSheetTypes here, but
-    /// InstallSheetPagingResponse types it InstallSheetSourceTypes, so the numeric codes go through
-    /// a different enum in each view.
+    /// recorded as installed than ordered. SourceType is typed InstallSheetSourceTypes, as in
+    /// InstallSheetPagingResponse, so the numeric codes go through the same enum in each view.
     /// </summary>
     public class InstallSheetDetailsResponse
     {
@@ -31,7 +30,7 @@ namespace TortaBex.Application.Dto.AfterSales.Response
         /// 2-维修派工
         /// 3-网页端自提
         /// </summary>
-        public InstallSheetTypes SourceType { get; set; }
+        public InstallSheetSourceTypes SourceType { get; set; }
 
         /// <summary>
         /// 来源订单编号。
