@@ -78,12 +78,12 @@ namespace TortaBex.Application.Dto.SalesOrders.PackingOrder.Request
         /// 收货人
         /// </summary>
         [Required]
-        public string Consignee { get; set; } = "张三";
+        public string Consignee { get; set; } = string.Empty;
         /// <summary>
         /// 收货人电话
         /// </summary>
         [Required]
-        public string ConsigneePhone { get; set; } = "21654321321";
+        public string ConsigneePhone { get; set; } = string.Empty;
         /// <summary>
         /// 紧急联系电话
         /// </summary>
