@@ -26,5 +26,5 @@ public class CreatePayMerchantRequest
     /// <summary>
     /// 状态
     /// </summary>
-    public StatusTypes Status { get; private set; }
+    public StatusTypes Status { get; set; }
 }
