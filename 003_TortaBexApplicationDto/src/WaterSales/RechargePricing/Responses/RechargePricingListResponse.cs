@@ -8,6 +8,7 @@ namespace TortaBex.Application.Dto.WaterSales.RechargePricing.Responses;
 /// </summary>
 public class RechargePricingListResponse
 {
+    public Guid Id { get; set; }
     public Guid TenantId { get; set; }
     public decimal RechargeAmount { get; set; }
     public decimal GiftAmount { get; set; }
