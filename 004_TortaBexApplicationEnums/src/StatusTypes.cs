@@ -8,11 +8,11 @@ namespace TortaBex.Application.Enums
     public enum StatusTypes
     {
         /// <summary>
-        /// These labels read as volume units rather than effective and deactivated.
+        /// These labels read as effective and deactivated.
         /// </summary>
-        [Description("L")]
+        [Description("有效")]
         Effective = 1,
-        [Description("ML")]
+        [Description("停用")]
         Deactivate = 2,
     }
 }
