@@ -144,7 +144,7 @@ public class AndroidUpgradeService : IUpgradeService
             while ((length = await stream.ReadAsync(buffer, 0, buffer.Length)) != 0)
             {
                 readLength += length;
-                action.Invoke(readLength, allLength!.Value);
+                action.Invoke(readLength, allLength ?? readLength);
                 fileStream.Write(buffer, 0, length);
             }
         }
