@@ -72,7 +72,15 @@ namespace MauiAppAgent.Pages.Device
         {
             if (!string.IsNullOrEmpty(DeviceNo))
             {
-                var flag = await GetDeviceNoExistsAsync();
+                bool flag;
+                try
+                {
+                    flag = await GetDeviceNoExistsAsync();
+                }
+                catch (FlurlHttpException)
+                {
+                    flag = false;
+                }
                 if (flag)
                 {
                     if (NonIot)
@@ -91,7 +99,7 @@ namespace MauiAppAgent.Pages.Device
                 else
                 {
                     // Reached when the lookup does not return 200, including any non-200 server
-                    // error.
+                    // error, or when the request itself fails or times out.
                     await PopupService.EnqueueSnackbarAsync("未找到此设备的派工单，请联系代理商或示例品牌售后", AlertTypes.Error, false, 5000);
                 }
             }
