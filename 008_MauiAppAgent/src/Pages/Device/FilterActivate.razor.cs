@@ -1203,7 +1203,14 @@ public class FilterActivate : BusinessAgentComponentBase
 
             _activationProcessImg = GetActivationProcessImg();
 
-            if ((await _activationProcessImg.AllowAnyHttpStatus().WithTimeout(2).GetAsync()).StatusCode != 200)
+            try
+            {
+                if ((await _activationProcessImg.AllowAnyHttpStatus().WithTimeout(2).GetAsync()).StatusCode != 200)
+                {
+                    _activationProcessImg = string.Empty;
+                }
+            }
+            catch (FlurlHttpTimeoutException)
             {
                 _activationProcessImg = string.Empty;
             }
