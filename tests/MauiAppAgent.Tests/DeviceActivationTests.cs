@@ -47,6 +47,8 @@ public class DeviceActivationTests
 
         await page.Locator("text=畅饮（温热款）").First.ClickAsync();
         await Expect(page).ToHaveURLAsync(new Regex("/FindDevice/False/2060150001/False$"));
+        await Expect(page.Locator(".m-tab", new() { HasText = "扫码添加" })).ToBeVisibleAsync();
+        await Expect(page.Locator(".m-toolbar")).ToContainTextAsync("添加设备");
         await TypeSerialAsync(page, "15800000001");
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("序列号与机型不对应，请确认输入的序列号和选择的机型！");
         await TypeSerialAsync(page, "11900000004");

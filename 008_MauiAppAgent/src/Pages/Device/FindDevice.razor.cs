@@ -23,7 +23,6 @@ public partial class FindDevice : BusinessAgentComponentBase
     protected override Task OnInitializedAsync()
     {
         _title = IsReplace ? "更换滤芯" : "添加设备";
-        _title = NonIot ? "添加设备" : "更换滤芯";
         return base.OnInitializedAsync();
     }
 
