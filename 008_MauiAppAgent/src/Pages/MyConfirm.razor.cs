@@ -81,9 +81,14 @@ public partial class MyConfirm
         {
             _okLoading = true;
 
-            await OnOk(args);
-
-            _okLoading = false;
+            try
+            {
+                await OnOk(args);
+            }
+            finally
+            {
+                _okLoading = false;
+            }
         }
 
         if (!args.IsCanceled)
