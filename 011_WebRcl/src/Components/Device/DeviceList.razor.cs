@@ -83,7 +83,7 @@ namespace Web.Rcl.Components.Device
                         AgentName = Account.ThisLoginRole.AgentName,
                         ToAgentType = _agent.Type,
                         ToAgentNo = _agent.AgentNo,
-                        ToAgentName = _agent.AgentNo,
+                        ToAgentName = _agent.AgentName,
                         ToContactName = _agent.ContactName,
                         ToMobile = _agent.Mobile,
                         DeviceNos = new string[] { _deviceNo }
