@@ -48,7 +48,7 @@ namespace Web.Rcl.Dto.Apple
         /// </summary>
         public string version { get; set; }
         public string wrapperType { get; set; }
-        public int averageUserRatingForCurrentVersion { get; set; }
+        public float averageUserRatingForCurrentVersion { get; set; }
         public string trackCensoredName { get; set; }
         public object[] languageCodesISO2A { get; set; }
         /// <summary>
@@ -57,7 +57,7 @@ namespace Web.Rcl.Dto.Apple
         public string fileSizeBytes { get; set; }
         public string formattedPrice { get; set; }
         public int userRatingCountForCurrentVersion { get; set; }
-        public int averageUserRating { get; set; }
+        public float averageUserRating { get; set; }
         public string trackViewUrl { get; set; }
         public string trackContentRating { get; set; }
         public string minimumOsVersion { get; set; }
