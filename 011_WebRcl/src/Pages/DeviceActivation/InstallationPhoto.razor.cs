@@ -67,8 +67,9 @@ namespace Web.Rcl.Pages.DeviceActivation
             {
                 var photo = photes.First();
                 var url = await UploadImageAsync(photo.Value, photo.Key);
-                // Keys are photo names. Dictionary.Add throws if that name is already present.
-                _PhoneDictionary.Add(photo.Key, url);
+                // Keys are photo names; a photo of a name already present replaces it.
+                if (!string.IsNullOrEmpty(url))
+                    _PhoneDictionary[photo.Key] = url;
             }
         }
 
@@ -81,7 +82,7 @@ namespace Web.Rcl.Pages.DeviceActivation
 
             var token = await GetTokenAsync();
 
-            var res = await url.WithOAuthBearerToken(token).PostJsonAsync(request);
+            var res = await url.WithOAuthBearerToken(token).AllowAnyHttpStatus().PostJsonAsync(request);
 
             return res.StatusCode == 200;
         }
@@ -93,7 +94,7 @@ namespace Web.Rcl.Pages.DeviceActivation
             {
                 // Picked photos are stored as base64 data URIs, not uploaded links. These values
                 // are also what gets submitted.
-                _PhoneDictionary.Add(photo.Key, "data:image/jpg;base64," + photo.Value);
+                _PhoneDictionary[photo.Key] = "data:image/jpg;base64," + photo.Value;
             }
         }
 
