@@ -147,9 +147,9 @@ namespace Web.Rcl.Pages.DeviceActivation
                                 .PostJsonAsync(new
                                 {
                                     Id = _installSheet.Id,
-                                    MechanicNo = string.Empty,
-                                    MechanicName = string.Empty,
-                                    MechanicMobile = string.Empty
+                                    MechanicNo = Account?.ThisLoginRole?.EmployeeNo ?? string.Empty,
+                                    MechanicName = Account?.ThisLoginRole?.EmployeeName ?? string.Empty,
+                                    MechanicMobile = Account?.ThisLoginRole?.EmployeeMobile ?? string.Empty
                                 });
 
                             if (res.StatusCode == 200)
@@ -240,6 +240,8 @@ namespace Web.Rcl.Pages.DeviceActivation
 
                 // AllowAnyHttpStatus keeps non-200 replies from throwing, so their body can be
                 // shown as the error message.
+                try
+                {
                 var res = await url.AllowAnyHttpStatus().PostJsonAsync(param);
 
                 if(res.StatusCode == 200)
@@ -280,6 +282,13 @@ namespace Web.Rcl.Pages.DeviceActivation
                     var msg = await res.GetStringAsync();
 
                     await PopupService.EnqueueSnackbarAsync(msg, AlertTypes.Error);
+                }
+                }
+                catch (Exception ex)
+                {
+                    _submitLoading = false;
+
+                    await PopupService.EnqueueSnackbarAsync(ex.Message, AlertTypes.Error);
                 }
             }
         }
