@@ -60,6 +60,11 @@ public class TodoTests
         await NextAsync(page);
         await Expect(page.Locator(".m-snackbar")).ToHaveTextAsync("请选择用户！");
 
+        // A customer picked and then changed for another brings the other's addresses.
+        await page.ClickAsync(".m-list-item:has-text('周先生')");
+        await NextAsync(page);
+        await Expect(page.Locator(".m-list-item", new() { HasText = "漕溪路66弄3号" })).ToBeVisibleAsync();
+        await NextAsync(page, "上一步");
         await page.ClickAsync(".m-list-item:has-text('上海明德小学')");
         await NextAsync(page);
         await page.ClickAsync(".m-list-item:has-text('明德路8号')");

@@ -27,6 +27,7 @@ namespace Web.Rcl.Pages.Home
 
         private string _like = null;
         private StringNumber _selectedCustomerIndex = null;
+        private Guid? _loadedCustomerId = null;
         private StringNumber _selectedCustomerAddressIndex = null;
         private StringNumber _selectedPackingOrderIndex = null;
         private string _selectedPackingOrderNo = null;
@@ -86,14 +87,18 @@ namespace Web.Rcl.Pages.Home
             {
                 //选客户
                 case 1:
-                    // Customer detail is fetched only while none is loaded. The index comes from
+                    // Customer detail is fetched while none is loaded or a different customer is
+                    // picked. The index comes from
                     // the list group, which is bound to the filtered list, so it must be resolved
                     // against CustomerListFilted and not CustomerList.
-                    if (SelectedCustomer == null && _selectedCustomerIndex != null)
+                    if (_selectedCustomerIndex != null)
                     {
-                        if (SelectedCustomer == null)
+                        var customerId = CustomerListFilted[_selectedCustomerIndex.ToInt32()].Id;
+                        if (SelectedCustomer == null || _loadedCustomerId != customerId)
                         {
-                            await GetCustomerDetailAsync(CustomerListFilted[_selectedCustomerIndex.ToInt32()].Id);
+                            await GetCustomerDetailAsync(customerId);
+                            _loadedCustomerId = customerId;
+                            _selectedCustomerAddressIndex = null;
                         }
                     }
                     else if (_selectedCustomerIndex == null)
@@ -122,6 +127,12 @@ namespace Web.Rcl.Pages.Home
 
                     // The range must not start before today. Both sides are compared as DateOnly,
                     // so a range starting today passes whatever the time of day.
+                    if (_dates.Count == 0)
+                    {
+                        await PopupService.EnqueueSnackbarAsync("请选择日期！", AlertTypes.Error);
+                        return;
+                    }
+
                     if (_dates.First() < DateOnly.FromDateTime(DateTime.Now.Date))
                     {
                         await PopupService.EnqueueSnackbarAsync("开始日期不能早于当前日期", AlertTypes.Error);
@@ -437,9 +448,14 @@ namespace Web.Rcl.Pages.Home
                 });
             }
 
-            // Yields null on a non-200 status or an order type with no mapping. Then .Value below
-            // throws InvalidOperationException and no install sheet is posted.
+            // Yields null on a non-200 status or an order type with no mapping. Then an error
+            // text is returned and no install sheet is posted.
             var installSheetSourceTypes = await GetInstallSheetSourceTypesAsync(_packingSubOrderNoSelect!.OrderNo);
+
+            if (installSheetSourceTypes == null)
+            {
+                return "无法确定安装单来源类型";
+            }
 
             CreateInstallSheetRequest createInstallSheetRequest = new CreateInstallSheetRequest()
             {
@@ -474,7 +490,7 @@ namespace Web.Rcl.Pages.Home
             var createInstallSheetUrl = AppSettings.BaseApiUrl + $"/api/v1/Agent/InstallSheet/Create";
 
             var response = await createInstallSheetUrl.WithOAuthBearerToken(await GetTokenAsync())
-                .PostJsonAsync(createInstallSheetRequest);
+                .AllowAnyHttpStatus().PostJsonAsync(createInstallSheetRequest);
 
             // Only status 200 counts as success. Any other response is reported through its body
             // text.
@@ -533,8 +549,13 @@ namespace Web.Rcl.Pages.Home
                     }
                 }
 
+                var deviceRow = packingSubOrderList.FirstOrDefault(o =>
+                    o.OrderNo == packingSubOrderNo && o.ProductType == ProductTypes.Product);
+
                 result.Add(new PackingSubOrderListResponse()
                 {
+                    MaterialNo = deviceRow?.MaterialNo,
+                    ProductName = deviceRow?.ProductName,
                     DeviceInfo = deviceInfo,
                     Accessories = accessories,
                     PackingSubOrderNo = packingSubOrderList.Where(o => o.OrderNo == packingSubOrderNo)
