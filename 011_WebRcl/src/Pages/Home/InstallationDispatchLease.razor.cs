@@ -176,7 +176,7 @@ public partial class InstallationDispatchLease : BusinessAgentComponentBase
 
             // Responses containing ERR_DIRECT_INVOKE are not shown; any other error body is shown
             // as it is.
-            if (!result.Contains("ERR_DIRECT_INVOKE")) await PopupService.EnqueueSnackbarAsync(result, AlertTypes.Error);
+            if (result != null && !result.Contains("ERR_DIRECT_INVOKE")) await PopupService.EnqueueSnackbarAsync(result, AlertTypes.Error);
         }
     }
     
@@ -248,7 +248,7 @@ public partial class InstallationDispatchLease : BusinessAgentComponentBase
         var param = JsonConvert.SerializeObject(createInstallSheetRequest);
         
         var requestUrl = AppSettings.BaseApiUrl + "/api/v1/Agent/InstallSheet/CreateByLease";
-        var response = await requestUrl.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(createInstallSheetRequest);
+        var response = await requestUrl.WithOAuthBearerToken(await GetTokenAsync()).AllowAnyHttpStatus().PostJsonAsync(createInstallSheetRequest);
 
         // The literal "success" is what NextStepAsync checks for; any other returned text is shown
         // to the user as the error.
