@@ -323,7 +323,7 @@ public class RepairSheetTab : BusinessAgentComponentBase
 
         builder.OpenComponent<MListItemAction>(2);
         builder.AddAttribute(3, "ChildContent", (RenderFragment)(action =>
-            RenderSpan(action, "title-time", item.AlarmCreationTime.ToString("yyyy/MM/dd HH:mm"))));
+            RenderSpan(action, "title-time", ToLocal(item.AlarmCreationTime).ToString("yyyy/MM/dd HH:mm"))));
         builder.CloseComponent();
     };
 
