@@ -52,8 +52,12 @@ public class MechanicTodoTests
         await page.ClickAsync("button:has-text('提交')");
         await Expect(page.Locator(".m-snackbar", new() { HasText = "请选择类型" })).ToBeVisibleAsync();
         await page.CheckAsync("label.m-checkbox:has-text('维修') input");
-        await page.FillAsync("input[placeholder=请输入内容] >> nth=0", "120");
         await page.FillAsync("input[placeholder=请输入内容] >> nth=2", "更换进水阀");
+        // A fee of three decimals is refused and not sent.
+        await page.FillAsync("input[placeholder=请输入内容] >> nth=0", "120.125");
+        await page.ClickAsync("button:has-text('提交')");
+        await Expect(page.Locator(".m-snackbar", new() { HasText = "请输入正确的费用金额" })).ToBeVisibleAsync();
+        await page.FillAsync("input[placeholder=请输入内容] >> nth=0", "120");
         await page.ClickAsync("button:has-text('提交')");
         await Expect(page.Locator("body")).ToContainTextAsync("维修单已提交成功");
 
@@ -69,6 +73,9 @@ public class MechanicTodoTests
         await page.ClickAsync("text=mdi-crop-free");
         await AppOnPhone.ScanAsync(page, "02900000003");
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"申请人\s*陈老师[\s\S]*新地址\s*上海市上海市闵行区七莘路1号"));
+        await page.FillAsync("input[placeholder=请输入内容]", "80.125");
+        await page.ClickAsync("button:has-text('提交')");
+        await Expect(page.Locator(".m-snackbar", new() { HasText = "请输入正确的费用金额" })).ToBeVisibleAsync();
         await page.FillAsync("input[placeholder=请输入内容]", "80");
         await page.ClickAsync("button:has-text('提交')");
         await Expect(page.Locator("body")).ToContainTextAsync("移装单已提交成功");

@@ -23,6 +23,7 @@ namespace Web.Rcl.Pages.Home.MechanicTodo
         private UpdateRelocationByMechanicHandlingRequest _fromModel = new();
         private string _repairFees;
         private bool _success;
+        private bool _feesInvalid;
         private PEnqueuedSnackbars _enqueuedSnackbars;
 
 
@@ -56,6 +57,7 @@ namespace Web.Rcl.Pages.Home.MechanicTodo
             try
             {
                 await FeesChanged(_repairFees);
+                if (_feesInvalid) return;
 
                 // Blank input becomes a fee of 0, and a trailing dot is dropped first, so "12." is
                 // sent as 12. Text decimal.Parse rejects throws and is shown by the catch below.
@@ -118,6 +120,7 @@ namespace Web.Rcl.Pages.Home.MechanicTodo
         private async Task FeesChanged(string value)
         {
             // 使用正则表达式校验数字和小数点的个数  。当输入为空，或输入末尾为小数点 或匹配通过时，直接 return，
+            _feesInvalid = false;
             if (string.IsNullOrWhiteSpace(value) || value.EndsWith(".")) return;
 
             // The integer part is 0 or 1 to 10 digits with no leading zero, with at most two
@@ -126,6 +129,7 @@ namespace Web.Rcl.Pages.Home.MechanicTodo
             var regex = new Regex(pattern);
             if (!regex.IsMatch(value))
             {
+                _feesInvalid = true;
                 Enqueue("请输入正确的费用金额", AlertTypes.Error);
             }
         }
