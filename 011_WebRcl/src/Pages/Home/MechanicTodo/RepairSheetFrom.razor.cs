@@ -48,6 +48,8 @@ public partial class RepairSheetFrom : BusinessAgentComponentBase
     /// </summary>
     private string _repairFees;
 
+    private bool _feesInvalid;
+
     /// <summary>
     /// 设备SN编号
     /// </summary>
@@ -87,8 +89,9 @@ public partial class RepairSheetFrom : BusinessAgentComponentBase
     {
         try
         {
-            // This only shows a warning for a malformed fee. It never stops the submit.
+            // A malformed fee is shown as an error and stops the submit.
             await FeesChanged(_repairFees);
+            if (_feesInvalid) return;
             // An empty fee sends 0 and a trailing dot is dropped, so "12." is sent as 12. Text
             // that decimal.Parse rejects throws into the catch below, and its message is shown.
             _fromModel.RepairFees = string.IsNullOrWhiteSpace(_repairFees) ? 0.00m :
@@ -147,7 +150,12 @@ public partial class RepairSheetFrom : BusinessAgentComponentBase
     {
         // The scanned text must be an absolute URI; the serial comes from its DeviceSerialNo query
         // parameter.
-        var codeUrl = new Uri(await BarcodeScannerService!.TackQrCode<string>(string.Empty));
+        var scanned = await BarcodeScannerService!.TackQrCode<string>(string.Empty);
+        if (!Uri.TryCreate(scanned, UriKind.Absolute, out var codeUrl))
+        {
+            await PopupService.EnqueueSnackbarAsync("无效的二维码", BlazorComponent.AlertTypes.Error);
+            return;
+        }
         var queryString = System.Web.HttpUtility.ParseQueryString(codeUrl.Query);
         DeviceNo = queryString["DeviceSerialNo"];
         if (!string.IsNullOrWhiteSpace(DeviceNo))
@@ -183,6 +191,7 @@ public partial class RepairSheetFrom : BusinessAgentComponentBase
 
     private async Task FeesChanged(string value)
     {
+        _feesInvalid = false;
         if (string.IsNullOrWhiteSpace(value) || value.EndsWith("."))
         {
             return;
@@ -192,6 +201,7 @@ public partial class RepairSheetFrom : BusinessAgentComponentBase
         Regex regex = new Regex(@"^([1-9]\d{0,9}|0)(\.\d{1,2})?$");
         if (!regex.IsMatch(value))
         {
+            _feesInvalid = true;
             Enqueue("请输入正确的费用金额", BlazorComponent.AlertTypes.Error);
         }
     }
