@@ -225,23 +225,23 @@ public partial class NewInstallationDispatch : BusinessAgentComponentBase
                     break;
                 case 5:
                     // Rebuilt on each attempt so removals from the three source lists take effect.
-                    // The order is packing list, stock, then scans, and Contains skips entries
-                    // equal to one already added.
+                    // The order is packing list, stock, then scans, and entries whose DeviceNo
+                    // matches one already added are skipped.
                     _devices.Clear();
                     foreach (AgentDevicesPagingResponse item in _packOrderDevices)
                     {
-                        if (!_devices.Contains(item))
+                        if (!_devices.Any(x => x.DeviceNo == item.DeviceNo))
                             _devices.Add(item);
                     }
                     foreach (AgentDevicesPagingResponse item in _deviceList)
                     {
-                        if (!_devices.Contains(item))
+                        if (!_devices.Any(x => x.DeviceNo == item.DeviceNo))
 
                             _devices.Add(item);
                     }
                     foreach (AgentDevicesPagingResponse item in _scanDevices)
                     {
-                        if (!_devices.Contains(item))
+                        if (!_devices.Any(x => x.DeviceNo == item.DeviceNo))
                             _devices.Add(item);
 
                     }
@@ -276,7 +276,7 @@ public partial class NewInstallationDispatch : BusinessAgentComponentBase
     }
     private async Task GetListAsync()
     {
-        string url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Devices/PagingByAgent?PageIndex=1&PageSize=1000&IsInventory=true&like={_like}&DeviceNos={DeviceNos}";
+        string url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Devices/PagingByAgent?PageIndex=1&PageSize=1000&IsInventory=true&like={_like}&DeviceNos={Uri.EscapeDataString(DeviceNos.LastOrDefault() ?? string.Empty)}";
         var PagingResult = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<AgentDevicesPagingResponse>>();
         if (!(PagingResult == null || PagingResult.TotalCount == 0 || PagingResult?.Data == null))
         {
@@ -304,7 +304,7 @@ public partial class NewInstallationDispatch : BusinessAgentComponentBase
         }
         // DeviceNos records every scanned value, so scanning the same code again sends no second
         // request.
-        if (!DeviceNos.Contains(value))
+        if (!string.IsNullOrEmpty(value) && !DeviceNos.Contains(value))
         {
             DeviceNos.Add(value);
             await GetListAsync();
