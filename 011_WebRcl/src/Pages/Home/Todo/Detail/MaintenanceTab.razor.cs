@@ -53,7 +53,14 @@ public class MaintenanceTab : BusinessAgentComponentBase
     {
        // The list is loaded once. Nothing here reloads it after a dispatch or on revisit of an
        // already created component.
-       await GetList();
+       try
+       {
+           await GetList();
+       }
+       catch (FlurlHttpException)
+       {
+           // The list keeps its previous contents, which on first load is empty.
+       }
     }
 
     private List<RepairSheetPagingResponse> _repairs = new List<RepairSheetPagingResponse>();
@@ -68,8 +75,7 @@ public class MaintenanceTab : BusinessAgentComponentBase
     private async Task GetList()
     {
         // The filter is fixed to agent repair sheets in Completed status with handleState set.
-        // Flurl throws on a non-success status, and that exception leaves OnInitializedAsync
-        // unhandled.
+        // Flurl throws on a non-success status, and OnInitializedAsync catches that exception.
         var apiUrl = AppSettings.BaseApiUrl + "/api/v1/Agent/RepairSheet/Paging";
         var response = await apiUrl.WithOAuthBearerToken(await GetTokenAsync()).
             PostJsonAsync(new
@@ -297,7 +303,7 @@ public class MaintenanceTab : BusinessAgentComponentBase
             row.OpenComponent<MSpacer>(7);
             row.CloseComponent();
 
-            AddLabel(row, 8, ValueStyle, item.AlarmCreationTime.ToString("yyyy/MM/dd HH:mm"));
+            AddLabel(row, 8, ValueStyle, item.AlarmCreationTime.AddHours(TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).Hours).ToString("yyyy/MM/dd HH:mm"));
         }));
         builder.CloseComponent();
         builder.CloseRegion();
