@@ -35,8 +35,15 @@ namespace Web.Rcl.Pages.Home.Todo
         protected override async Task OnInitializedAsync()
         {
             MainLayout.UpdateOverlay(true);
-            var initialize = await GetPackingDetail();
-            MainLayout.UpdateOverlay(false);
+            bool initialize;
+            try
+            {
+                initialize = await GetPackingDetail();
+            }
+            finally
+            {
+                MainLayout.UpdateOverlay(false);
+            }
             // Any status other than 200 counts as a missing packing order: show the snackbar, go
             // back, and skip base initialization.
             if (!initialize)
