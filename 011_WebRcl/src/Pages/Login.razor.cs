@@ -409,7 +409,7 @@ namespace Web.Rcl.Pages
             int deviceTypeValue = (int)_phoneService.GetDevicePlatform();
             // A platform value of 2 is sent as 0; all other values pass through unchanged.
             deviceTypeValue = deviceTypeValue == 2 ? 0 : deviceTypeValue;
-            var res = await $"{AppSettings.BaseApiUrl}/api/v1/Agent/Users/ActivationAccessToken?clientId={deviceToken}&clientType={deviceTypeValue}".WithOAuthBearerToken(tokenRespons.Token).PostAsync();
+            var res = await $"{AppSettings.BaseApiUrl}/api/v1/Agent/Users/ActivationAccessToken?clientId={deviceToken}&clientType={deviceTypeValue}".WithOAuthBearerToken(tokenRespons.Token).AllowAnyHttpStatus().PostAsync();
             if (res.StatusCode != 200)
             {
                 string message = await res.ResponseMessage.Content.ReadAsStringAsync() ?? "登录失败！";
