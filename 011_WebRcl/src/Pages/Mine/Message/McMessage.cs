@@ -31,10 +31,15 @@ namespace Web.Rcl.Pages.Mine.Message
         {
             MainLayout.UpdateOverlay(true);
 
-            await CheckAsync();
-            await GetListAsync();
-
-            MainLayout.UpdateOverlay(false);
+            try
+            {
+                await CheckAsync();
+                await GetListAsync();
+            }
+            finally
+            {
+                MainLayout.UpdateOverlay(false);
+            }
         }
         private bool _isShow = true; //是否显示红点【每打开一次【我的消息】页面，刷新一次状态】
 
