@@ -36,7 +36,9 @@ public class MessageInfo : BusinessAgentComponentBase
     private async Task GetAsync()
     {
         var itemJson = await LocalStorgeService.GetData($"MessageInfo_{Id}");
-        _message = JsonConvert.DeserializeObject<WebsiteMessageResponse>(itemJson);
+        _message = string.IsNullOrEmpty(itemJson)
+            ? new WebsiteMessageResponse()
+            : JsonConvert.DeserializeObject<WebsiteMessageResponse>(itemJson) ?? new WebsiteMessageResponse();
         _linkUrl = _message?.LinkUrl ?? string.Empty;
     }
 
