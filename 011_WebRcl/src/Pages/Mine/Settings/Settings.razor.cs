@@ -118,6 +118,8 @@ namespace Web.Rcl.Pages.Mine.Settings
         {
             if (confirmResult)
             {
+                try
+                {
                 var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Users/RemoveByDefaultBrareTia";
                 // AllowAnyHttpStatus stops Flurl from throwing on error statuses. Only 200 counts
                 // as success. Every other status shows the response body as the error text.
@@ -131,6 +133,11 @@ namespace Web.Rcl.Pages.Mine.Settings
                 {
                     // The body text is shown as-is in the error snackbar.
                     await PopupService.EnqueueSnackbarAsync(await rsp.GetStringAsync(), AlertTypes.Error);
+                }
+                }
+                catch (Exception ex)
+                {
+                    await PopupService.EnqueueSnackbarAsync(ex.Message, AlertTypes.Error);
                 }
                 
             }
