@@ -52,8 +52,8 @@ public partial class Create : BusinessAgentComponentBase
         foreach (var photo in result)
         {
             var url = await UploadImageAsync(photo.Value, photo.Key);
-            // Dictionary.Add throws if a file name is already a key.
-            _phoneDictionary.Add(photo.Key, url);
+            // A photo whose file name is already a key replaces the earlier entry.
+            _phoneDictionary[photo.Key] = url;
         }
     }
 
@@ -73,7 +73,7 @@ public partial class Create : BusinessAgentComponentBase
         {
             var photo = result.First();
             var url = await UploadImageAsync(photo.Value, photo.Key);
-            _phoneDictionary.Add(photo.Key, url);
+            _phoneDictionary[photo.Key] = url;
 
             StateHasChanged();
         }
