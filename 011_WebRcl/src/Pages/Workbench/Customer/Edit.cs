@@ -171,9 +171,14 @@ public partial class Edit : BusinessAgentComponentBase
             StateHasChanged();
             try
             {
-                // Rows with no region selected are removed from _desserts itself before any check,
-                // so they disappear from the form even if the save then fails or is cancelled by a
-                // later check.
+                if (_desserts.All(x => x.Value.Count == 0))
+                {
+                    await PopupService.EnqueueSnackbarAsync($"{FormTitle}失败，请输入正确的地址信息！", AlertTypes.Error);
+                    return;
+                }
+                // Rows with no region selected are removed from _desserts itself before the checks
+                // below, so they disappear from the form even if the save then fails or is cancelled
+                // by a later check.
                 _desserts.RemoveAll(x=>x.Value.Count==0);
                
                 string result = string.Empty;
