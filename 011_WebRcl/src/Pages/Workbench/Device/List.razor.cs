@@ -206,7 +206,7 @@ namespace Web.Rcl.Pages.Workbench.Device
 
                         _agent.Type,
                         _agent.AgentNo,
-                        AgentName = _agent.AgentNo,
+                        AgentName = _agent.AgentName,
                         _agent.ContactName,
                         _agent.Mobile,
 
