@@ -85,7 +85,15 @@ namespace Web.Rcl.Pages.Workbench.Device
                 {
                     // The error body may be missing or in another shape, so the message falls back
                     // to the exception's own text.
-                    var result = await ex.GetResponseJsonAsync<BraretiaUrlErrResultViewModel>();
+                    BraretiaUrlErrResultViewModel result = null;
+                    try
+                    {
+                        result = await ex.GetResponseJsonAsync<BraretiaUrlErrResultViewModel>();
+                    }
+                    catch (Exception)
+                    {
+                        // Unreadable error body; the exception's own text is used below.
+                    }
 
                     await PopupService.EnqueueSnackbarAsync($"设备{title}失败，{result?.Error?.Message ?? ex.Message}。请稍后再试！", AlertTypes.Error);
                     return;
