@@ -137,10 +137,19 @@ public partial class RunEChart: BusinessAgentComponentBase
             {
                 // The four requests run one after another and each can throw. Filter life does not
                 // depend on the period, but it is fetched again on every period change.
-                await SetEchartsViewModel();
-                await SetDeviceTotalWater();
-                await SetDevicePower();
-                await SetFilterLife();
+                try
+                {
+                    await SetEchartsViewModel();
+                    await SetDeviceTotalWater();
+                    await SetDevicePower();
+                    await SetFilterLife();
+                }
+                catch (FlurlHttpException)
+                {
+                    // Clearing the snapshot lets the next render load this selection again.
+                    _prevIsMonth = null;
+                    return;
+                }
             }
 
             // Fields set after render do not show until something asks for a new render. This call
@@ -158,8 +167,8 @@ public partial class RunEChart: BusinessAgentComponentBase
         string url = AppSettings.BaseApiUrl + "/api/v1/Agent/Devices/GetBusinessDeviceTdsAndRateOfDesalination";
         // In year mode this sends month=0. The bool is written as True or False.
         url += $"?year={Year}&month={Month}&deviceNo={DeviceNo}&isCurrentWeek={IsCurrentWeek}";
-        // Flurl's GetJsonAsync throws on a non-success status by default. Nothing here catches it,
-        // so the exception leaves OnAfterRenderAsync.
+        // Flurl's GetJsonAsync throws on a non-success status by default. OnAfterRenderAsync
+        // catches it and leaves this selection to be loaded again.
         var response = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<ApiResponse<DeviceEChartsResponse>>();
 
         if (response.Success && response.Result is not null)
@@ -197,7 +206,7 @@ public partial class RunEChart: BusinessAgentComponentBase
                         color= "lightblue",
                         showSymbol= true,
                         emphasis = new { focus = "series" },
-                        data = response.Result.TDSListPureWater.Select(x => x.Value).ToArray()
+                        data = response.Result.TDSListPureWater?.Select(x => x.Value).ToArray() ?? []
                     }
                 }
                 };
@@ -312,7 +321,7 @@ public partial class RunEChart: BusinessAgentComponentBase
                     {
                         type = "category",
                         boundaryGap = false,
-                        data = response.Result.HotPowerList.Select(x => x.Date).ToArray(),
+                        data = response.Result.HotPowerList?.Select(x => x.Date).ToArray() ?? [],
                     },
                     yAxis = new { type = "value" },
                     series = new[] {
@@ -323,7 +332,7 @@ public partial class RunEChart: BusinessAgentComponentBase
                         color= "rgb(135, 0, 157)",
                         showSymbol= true,
                         emphasis = new { focus = "series" },
-                        data = response.Result.FastHotPowerList.Select(x => x.Value).ToArray()
+                        data = response.Result.FastHotPowerList?.Select(x => x.Value).ToArray() ?? []
                     },
                     new {
                         name ="预热管能耗",
@@ -332,7 +341,7 @@ public partial class RunEChart: BusinessAgentComponentBase
                         color= "rgb(224, 62, 76)",
                         showSymbol= true,
                         emphasis = new { focus = "series" },
-                        data = response.Result.HotPowerList.Select(x => x.Value).ToArray()
+                        data = response.Result.HotPowerList?.Select(x => x.Value).ToArray() ?? []
 
                     },
                     new {
@@ -342,7 +351,7 @@ public partial class RunEChart: BusinessAgentComponentBase
                         color= "rgb(255, 191, 0)",
                         showSymbol= true,
                         emphasis = new { focus = "series" },
-                        data = response.Result.ColdPowerList.Select(x => x.Value).ToArray()
+                        data = response.Result.ColdPowerList?.Select(x => x.Value).ToArray() ?? []
                     }
                 }
                 };
