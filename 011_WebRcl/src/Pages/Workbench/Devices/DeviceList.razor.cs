@@ -292,7 +292,7 @@ public partial class DeviceList : BusinessAgentComponentBase
         {
             var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Secondary/Paging";
             url += $"?Type={AgentTypes.Level2}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
-            url += !string.IsNullOrWhiteSpace(_like) ? $"&Like={_like}" : string.Empty;
+            url += !string.IsNullOrWhiteSpace(_likeAgent) ? $"&Like={Uri.EscapeDataString(_likeAgent)}" : string.Empty;
             var token = await GetTokenAsync();
             var r = await url.WithOAuthBearerToken(token).GetJsonAsync<PagingResult<AgentPagingResposne>>();
             if (r is not null && r.TotalCount > 0 && r.Data is not null)
@@ -471,7 +471,8 @@ public partial class DeviceList : BusinessAgentComponentBase
         if (_status == 0)
         {
             // The in-stock list ignores the site and the alias. _settings holds positions in this
-            // list, so rebuilding it changes which devices those positions refer to.
+            // list, so rebuilding it clears the selection.
+            _settings.Clear();
             _unAreaDeviceList = _allDeviceList.Where(x => x.IsInventory
             &&
                 (string.IsNullOrWhiteSpace(_like) ||
