@@ -228,7 +228,7 @@ public partial class DeviceRunECharts : BusinessAgentComponentBase
                 {
                     type = "category",
                     boundaryGap = false,
-                    data = result.Result.TDSListInWater.Select(x => x.Date).ToArray()
+                    data = result.Result.TDSListInWater?.Select(x => x.Date).ToArray() ?? []
                 },
                 yAxis = new
                 {
@@ -242,7 +242,7 @@ public partial class DeviceRunECharts : BusinessAgentComponentBase
                         type = "line",
                         smooth = true,
                         color = "#FF1100",
-                        data = result.Result.TDSListInWater.Select(x => x.Value).ToArray()
+                        data = result.Result.TDSListInWater?.Select(x => x.Value).ToArray() ?? []
                     },
                     new
                     {
@@ -250,7 +250,7 @@ public partial class DeviceRunECharts : BusinessAgentComponentBase
                         type = "line",
                         smooth = true,
                         color = "#37A7FF",
-                        data = result.Result.TDSListPureWater.Select(x => x.Value).ToArray()
+                        data = result.Result.TDSListPureWater?.Select(x => x.Value).ToArray() ?? []
                     }
                 },
             };
@@ -359,7 +359,7 @@ public partial class DeviceRunECharts : BusinessAgentComponentBase
                     {
                         type = "category",
                         boundaryGap = false,
-                        data = data.Result.HotPowerList.Select(x => x.Date).ToArray()
+                        data = data.Result.HotPowerList?.Select(x => x.Date).ToArray() ?? []
                     },
                     yAxis = new { type = "value" },
                     series = new[]
@@ -370,7 +370,7 @@ public partial class DeviceRunECharts : BusinessAgentComponentBase
                             type = "line",
                             color = "#FE624C",
                             smooth = true,
-                            data = data.Result.ColdPowerList.Select(x => x.Value).ToArray()
+                            data = data.Result.ColdPowerList?.Select(x => x.Value).ToArray() ?? []
                         },
                         new
                         {
@@ -378,7 +378,7 @@ public partial class DeviceRunECharts : BusinessAgentComponentBase
                             type = "line",
                             color = "#05CD99",
                             smooth = true,
-                            data = data.Result.HotPowerList.Select(x => x.Value).ToArray()
+                            data = data.Result.HotPowerList?.Select(x => x.Value).ToArray() ?? []
                         },
                         new
                         {
@@ -386,7 +386,7 @@ public partial class DeviceRunECharts : BusinessAgentComponentBase
                             type = "line",
                             color = "#37A7FF",
                             smooth = true,
-                            data = data.Result.FastHotPowerList.Select(x => x.Value).ToArray()
+                            data = data.Result.FastHotPowerList?.Select(x => x.Value).ToArray() ?? []
                         },
                     }
                 };
