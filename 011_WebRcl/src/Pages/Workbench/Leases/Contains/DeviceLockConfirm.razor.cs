@@ -250,10 +250,18 @@ public class DeviceLockConfirm : BusinessAgentComponentBase
         string url = AppSettings.BaseApiUrl + $"/api/v1/Agent/Secondary/VerifyDeviceLockPassWord";
 
         string res;
-        string token = await GetTokenAsync();
-        var result = url.WithOAuthBearerToken(token)
-            .PostJsonAsync(new { Id = Guid.Empty, PassWord = _password });
-        res = await result.ReceiveString();
+        try
+        {
+            string token = await GetTokenAsync();
+            var result = url.WithOAuthBearerToken(token)
+                .PostJsonAsync(new { Id = Guid.Empty, PassWord = _password });
+            res = await result.ReceiveString();
+        }
+        catch (Exception e)
+        {
+            await PopupService.EnqueueSnackbarAsync(e.Message, AlertTypes.Error);
+            return false;
+        }
 
         // The verify endpoint answers with a code string. "1" is the only one that allows locking.
         // "0" and "2" get fixed messages, and anything else is shown as returned.
@@ -286,13 +294,18 @@ public class DeviceLockConfirm : BusinessAgentComponentBase
         string url = AppSettings.BaseApiUrl + $"/api/v1/Agent/Devices/SetOrUnLockByDeviceSerialNo";
 
         string res;
-        string token = await GetTokenAsync();
-        var result = url.WithOAuthBearerToken(token)
-            .PostJsonAsync(new { DeviceSerialNo = DeviceNo, IsLock, Reason = 7, PassWord = _password });
-        res = await result.ReceiveString();
-
-        _progressDialog = false;
-        StateHasChanged();
+        try
+        {
+            string token = await GetTokenAsync();
+            var result = url.WithOAuthBearerToken(token)
+                .PostJsonAsync(new { DeviceSerialNo = DeviceNo, IsLock, Reason = 7, PassWord = _password });
+            res = await result.ReceiveString();
+        }
+        finally
+        {
+            _progressDialog = false;
+            StateHasChanged();
+        }
         // An empty or whitespace response body means the command was accepted. Any other text is
         // thrown so the caller's catch shows it as an error snackbar.
         if (!string.IsNullOrWhiteSpace(res))
