@@ -86,11 +86,15 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
             var token = await GetTokenAsync();
 
             var response = await requestUrl.WithOAuthBearerToken(token).GetJsonAsync<PagingResult<CustomerListResponse>>();
-            // _items is replaced only when the server reports at least one match with data;
-            // otherwise the previously shown list stays as it is.
+            // _items is replaced when the server reports at least one match with data;
+            // otherwise the list is emptied.
             if (response is { TotalCount: > 0, Data: not null })
             {
                 _items = response.Data;
+            }
+            else
+            {
+                _items = new List<CustomerListResponse>();
             }
         }
 
