@@ -58,7 +58,9 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
             // Otherwise the list already on screen stays as it is.
             if (res is not null && res.TotalCount != 0 && res.Data is not null)
             {
-                _items = res.Data;
+                _items = string.IsNullOrWhiteSpace(_customerName)
+                    ? res.Data
+                    : res.Data.Where(e => e.Name != null && e.Name.Contains(_customerName.Trim(), StringComparison.OrdinalIgnoreCase)).ToList();
             }
         }
 
