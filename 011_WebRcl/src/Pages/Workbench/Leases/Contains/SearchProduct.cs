@@ -95,8 +95,8 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
             // failed call surfaces from OnInitializedAsync or from the search handler that started
             // it.
             var result = await url.WithOAuthBearerToken(token).GetJsonAsync<PagingResult<ProductInfoListResponse>>();
-            // Only a result with a non-zero TotalCount and non-null Data replaces _productList;
-            // otherwise the list shown before the call stays as it was.
+            // Only a result with a non-zero TotalCount and non-null Data fills _productList;
+            // otherwise the list is emptied.
             if (result is { TotalCount: not 0, Data: not null })
             {
                 // Each load builds new request objects and never sets Num, so quantities chosen
@@ -110,6 +110,10 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
                     ProductImage = x.ImgUrl,
                     Unit = "件",
                 }).ToList();
+            }
+            else
+            {
+                _productList = new List<CreateLeaseDevicesTypeRequest>();
             }
         }
 
