@@ -55,10 +55,14 @@ namespace Web.Rcl.Pages.Workbench.Leases
 
             var result = await orders.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<AgentDevicesPagingResponse>>();
 
-            // An empty or null result leaves the previous list in place.
+            // A null result leaves the previous list in place; an empty result clears it.
             if (result is { TotalCount: > 0, Data: not null })
             {
                 _devices = result.Data;
+            }
+            else if (result is not null)
+            {
+                _devices = new();
             }
         }
     }
