@@ -255,7 +255,17 @@ namespace Web.Rcl.Pages.Workbench.Leases
         {
             MainLayout.UpdateOverlay(true);
             var apiUrl = AppSettings.BaseApiUrl + "/api/v1/Agent/Lease/UpdateDevice";
-            var str = await apiUrl.WithOAuthBearerToken(await GetTokenAsync()).PutJsonAsync(new { Id, devices }).ReceiveString();
+            string str;
+            try
+            {
+                str = await apiUrl.WithOAuthBearerToken(await GetTokenAsync()).PutJsonAsync(new { Id, devices }).ReceiveString();
+            }
+            catch (Exception)
+            {
+                MainLayout.UpdateOverlay(false);
+                await PopupService.EnqueueSnackbarAsync("添加租赁设备失败！", AlertTypes.Error);
+                return;
+            }
             MainLayout.UpdateOverlay(false);
             if (!string.IsNullOrWhiteSpace(str))
             {
@@ -304,6 +314,7 @@ namespace Web.Rcl.Pages.Workbench.Leases
             }
             catch (Exception ex)
             {
+                MainLayout.UpdateOverlay(false);
                 await PopupService.EnqueueSnackbarAsync(ex.Message, AlertTypes.Error);
             }
         }
