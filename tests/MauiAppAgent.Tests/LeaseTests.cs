@@ -68,6 +68,10 @@ public class LeaseTests
         await Expect(page.Locator("body")).ToContainTextAsync(new Regex(@"畅饮PRO\s*X\s*1"));
         await page.Locator("button:has-text('下一步')").ClickAsync();
 
+        // An amount typed into the plan form and then cancelled adds no plan.
+        await page.Locator(".m-list-item:has-text('付款计划')").Locator("text=mdi-plus").ClickAsync();
+        await page.FillAsync("input[placeholder=请输入缴费金额]", "3600");
+        await page.ClickAsync("button:visible:has-text('取消')");
         await page.Locator("button:has-text('合同确认')").ClickAsync();
         await Expect(page.Locator(".m-snackbar", new() { HasText = "付款计划金额与合同总金额不匹配：相差 -3600元" })).ToBeVisibleAsync();
         await page.Locator(".m-switch input").Last.CheckAsync();

@@ -248,9 +248,8 @@ public partial class From : BusinessAgentComponentBase
 
         if (index == 4)
         {
-            // Saving requires the plans to add up to exactly amount minus deposit. The amount
-            // still in the add-plan form is counted too.
-            var priceTotal = _fromModel.PayPlans.Sum(x => x.Amount) + _payPlansModel.Amount;//总成本
+            // Saving requires the plans to add up to exactly amount minus deposit.
+            var priceTotal = _fromModel.PayPlans.Sum(x => x.Amount);//总成本
             var priceRemaining = _fromModel.Amount - _fromModel.Deposit;//总价与付款计划之间的差价
             if (priceTotal != priceRemaining)
             {
@@ -417,6 +416,7 @@ public partial class From : BusinessAgentComponentBase
                 var requestStr = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Lease/Create";
                 var token = await GetTokenAsync();
                 await requestStr.WithOAuthBearerToken(token).PostJsonAsync(_fromModel).ReceiveString();
+                Id = _fromModel.Id;
             }
 
             if (isConfirm)
@@ -433,6 +433,7 @@ public partial class From : BusinessAgentComponentBase
         catch (TaskCanceledException) { }
         catch (Exception e)
         {
+            MainLayout.UpdateOverlay(false);
             await PopupService.EnqueueSnackbarAsync(e.Message, AlertTypes.Error);
         }
     }
