@@ -292,7 +292,7 @@ namespace Web.Rcl.Pages.Home
             var requestUrl = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Customer/GetList?PageIndex=1&PageSize={int.MaxValue}";
 
             requestUrl += string.IsNullOrWhiteSpace(_like) ? string.Empty :
-                "&Like=" + _like;
+                "&Like=" + Uri.EscapeDataString(_like);
 
             var response = await requestUrl.WithOAuthBearerToken(await GetTokenAsync())
                 .GetJsonAsync<PagingResult<CustomerListResponse>>();
@@ -320,7 +320,7 @@ namespace Web.Rcl.Pages.Home
                 $"{AppSettings.BaseApiUrl}/api/v1/Agent/Mechanic/Paging?PageIndex=1&PageSize={int.MaxValue}";
 
             requestUrl += string.IsNullOrWhiteSpace(_mechanicLike) ? string.Empty :
-                "&Like=" + _mechanicLike;
+                "&Like=" + Uri.EscapeDataString(_mechanicLike);
 
             var response = await requestUrl.WithOAuthBearerToken(await GetTokenAsync())
                 .GetJsonAsync<PagingResult<MechanicPagingResponse>>();
@@ -394,7 +394,7 @@ namespace Web.Rcl.Pages.Home
                              $"/api/v1/Agent/PackingOrder/GetList?IsDispatch=false&PageIndex=1&PageSize=100";
 
             requestUrl += string.IsNullOrWhiteSpace(_packingOrderLike) ? string.Empty :
-                "&Like=" + _packingOrderLike;
+                "&Like=" + Uri.EscapeDataString(_packingOrderLike);
 
             var requestResult = await requestUrl.WithOAuthBearerToken(await GetTokenAsync())
                 .GetJsonAsync<PagingResult<PackingOrderListResponse>>();

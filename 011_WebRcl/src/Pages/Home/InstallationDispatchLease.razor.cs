@@ -189,7 +189,7 @@ public partial class InstallationDispatchLease : BusinessAgentComponentBase
         // list stay complete.
         var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Mechanic/Paging?PageIndex=1&PageSize={int.MaxValue}";
         // The search text is added only when it is not blank.
-        url += string.IsNullOrWhiteSpace(_mechanicLike) ? string.Empty : "&Like=" + _mechanicLike;
+        url += string.IsNullOrWhiteSpace(_mechanicLike) ? string.Empty : "&Like=" + Uri.EscapeDataString(_mechanicLike);
         
         var response = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<MechanicPagingResponse>>();
 

@@ -119,7 +119,7 @@ public partial class NewInstallationDispatch : BusinessAgentComponentBase
     {
         // PageSize int.MaxValue fetches every matching customer in one page.
         string url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Customer/GetList?PageIndex=1&PageSize={int.MaxValue}";
-        url += string.IsNullOrWhiteSpace(_like) ? string.Empty : "&Like=" + _like;
+        url += string.IsNullOrWhiteSpace(_like) ? string.Empty : "&Like=" + Uri.EscapeDataString(_like);
         var PagingResult = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<CustomerListResponse>>();
         // No result, a zero total or null data all yield empty lists rather than null.
         if (PagingResult == null || PagingResult.TotalCount == 0 || PagingResult.Data == null)
@@ -139,7 +139,7 @@ public partial class NewInstallationDispatch : BusinessAgentComponentBase
     private async Task GetMechanicListAsync()
     {
         string url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Mechanic/Paging?PageIndex=1&PageSize={int.MaxValue}";
-        url += string.IsNullOrWhiteSpace(_mechanicLike) ? string.Empty : "&Like=" + _mechanicLike;
+        url += string.IsNullOrWhiteSpace(_mechanicLike) ? string.Empty : "&Like=" + Uri.EscapeDataString(_mechanicLike);
         var PagingResult = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<MechanicPagingResponse>>();
         MechanicList = PagingResult.Data;
         _mechanicListFilted = PagingResult.Data;

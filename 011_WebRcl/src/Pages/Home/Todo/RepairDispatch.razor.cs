@@ -83,7 +83,7 @@ namespace Web.Rcl.Pages.Home.Todo
             var url =
                 $"{AppSettings.BaseApiUrl}/api/v1/Agent/Mechanic/Paging?PageIndex=1&PageSize={int.MaxValue}";
 
-            url += !string.IsNullOrWhiteSpace(_like) ? $"&Like={_like}" : "";
+            url += !string.IsNullOrWhiteSpace(_like) ? $"&Like={Uri.EscapeDataString(_like)}" : "";
 
             var result = await (url.WithOAuthBearerToken(await GetTokenAsync())).GetJsonAsync<PagingResult<MechanicPagingResponse>>();
 

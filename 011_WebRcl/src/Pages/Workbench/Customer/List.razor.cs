@@ -56,7 +56,7 @@ public partial class List : BusinessAgentComponentBase
         // A page size of int.MaxValue asks for every customer in one page.
         var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Customer/GetList?PageIndex=1&PageSize={int.MaxValue}";
 
-        url += string.IsNullOrWhiteSpace(_customerName) ? string.Empty : $"&Like={_customerName}";
+        url += string.IsNullOrWhiteSpace(_customerName) ? string.Empty : $"&Like={Uri.EscapeDataString(_customerName)}";
 
         url += AgentId != Guid.Empty ? $"&AgentId={AgentId}" : string.Empty;
 

@@ -51,7 +51,7 @@ namespace Web.Rcl.Pages.Workbench.Leases
 
             orders += deviceNo;
             // Like is added only when the search text is not blank.
-            orders += string.IsNullOrWhiteSpace(_like) ? string.Empty : $"&Like={_like}";
+            orders += string.IsNullOrWhiteSpace(_like) ? string.Empty : $"&Like={Uri.EscapeDataString(_like)}";
 
             var result = await orders.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<AgentDevicesPagingResponse>>();
 

@@ -100,7 +100,7 @@ namespace Web.Rcl.Pages.Workbench.Leases
                 string url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Lease/Paging?PageIndex=1&PageSize={1000}";
                 // The Like filter is sent only when the search box holds more than whitespace.
                 // Otherwise the keyword is not filtered at all.
-                url += !string.IsNullOrWhiteSpace(_like) ? $"&Like={_like}" : string.Empty;
+                url += !string.IsNullOrWhiteSpace(_like) ? $"&Like={Uri.EscapeDataString(_like)}" : string.Empty;
                 url += $"&StartLeaseTime={_startDate:yyyy-MM-dd HH:mm:ss}";
                 // The end date is pushed one day later so contracts on the chosen end day are
                 // still included. A day picked as the end is sent as the following midnight.

@@ -115,7 +115,7 @@ public partial class InstallationDispatch : BusinessAgentComponentBase
         // PageSize of int.MaxValue loads every mechanic in one page; the Like filter is added only
         // when the search text is not blank.
         var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Mechanic/Paging?PageIndex=1&PageSize={int.MaxValue}";
-        url += string.IsNullOrWhiteSpace(_mechanicLike) ? string.Empty : $"&Like={_mechanicLike}";
+        url += string.IsNullOrWhiteSpace(_mechanicLike) ? string.Empty : $"&Like={Uri.EscapeDataString(_mechanicLike)}";
         PagingResult<MechanicPagingResponse> data = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<MechanicPagingResponse>>();
 
         MechanicList = data.Data;

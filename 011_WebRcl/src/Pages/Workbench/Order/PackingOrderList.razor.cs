@@ -110,7 +110,7 @@ public partial class PackingOrderList : BusinessAgentComponentBase
             _packingOrderListFilted = new();
             // Only the first page of up to 100 undispatched orders is requested.
             var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/PackingOrder/GetPackOrderDetailList?IsDispatch=false&PageIndex=1&PageSize=100";
-            url += string.IsNullOrWhiteSpace(Like) ? string.Empty : "&Like=" + Like;
+            url += string.IsNullOrWhiteSpace(Like) ? string.Empty : "&Like=" + Uri.EscapeDataString(Like);
             var pagingResult = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<PackingOrderDetailResponse>>();
             _packingOrderList = pagingResult.Data;
             foreach (var item in _packingOrderList)

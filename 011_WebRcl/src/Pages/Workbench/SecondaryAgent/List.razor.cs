@@ -56,7 +56,7 @@ namespace Web.Rcl.Pages.Workbench.SecondaryAgent
             // agent, and PageIndex=1 with PageSize=Int32.MaxValue asks for every match in one
             // page, so this list has no paging.
             url += $"Type=2&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={ Int32.MaxValue}";
-            url += !string.IsNullOrWhiteSpace(_like) ? "&Like=" + _like : string.Empty;
+            url += !string.IsNullOrWhiteSpace(_like) ? "&Like=" + Uri.EscapeDataString(_like) : string.Empty;
             var token = await GetTokenAsync();
             var list = await url.WithOAuthBearerToken(token).GetJsonAsync<PagingResult<AgentPagingResposne>>();
             if (list != null && list.TotalCount != 0 && list.Data != null)
