@@ -156,7 +156,7 @@ public partial class InstallationDispatch : BusinessAgentComponentBase
                 break;
             case 2:
 
-                if (_selectedMechanicIndex == null)
+                if (_selectedMechanicIndex == null || _selectedMechanicIndex.ToInt32() >= MechanicList.Count)
                 {
                     await PopupService.EnqueueSnackbarAsync("请选择技工！", AlertTypes.Error, false, 5000);
                     return;
