@@ -175,8 +175,8 @@ public partial class RegistraPay : BusinessAgentComponentBase
         {
             var fileUrl = await UploadImageAsync(photo.Value, photo.Key);
 
-            // Dictionary.Add throws if a photo with the same key is already held.
-            _phoneDictionary.Add(photo.Key, fileUrl);
+            // A photo with the same key replaces the one already held.
+            _phoneDictionary[photo.Key] = fileUrl;
         }
     }
 
@@ -198,7 +198,7 @@ public partial class RegistraPay : BusinessAgentComponentBase
 
             var fileUrl = await UploadImageAsync(photo.Value, photo.Key);
 
-            _phoneDictionary.Add(photo.Key, fileUrl);
+            _phoneDictionary[photo.Key] = fileUrl;
         }
     }
 
