@@ -60,7 +60,7 @@ public partial class List : BusinessAgentComponentBase
         this.MainLayout.UpdateOverlay(true);
         try
         {
-                this.OnSearch();
+                await this.SearchAsync();
             MainLayout.UpdateOverlay(false);
         }
         catch (Exception ex)
@@ -76,7 +76,9 @@ public partial class List : BusinessAgentComponentBase
         _search = val;
     }
 
-    private async void OnSearch()
+    private async void OnSearch() => await SearchAsync();
+
+    private async Task SearchAsync()
     {
         // Type 1 shows only today, 3 keeps the current range, and 2 or any other value covers the
         // past year up to today.
