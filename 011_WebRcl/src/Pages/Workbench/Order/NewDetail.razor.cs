@@ -449,10 +449,12 @@ namespace Web.Rcl.Pages.Workbench.Order
             {
                 BuildFloatingButton(builder, 11, "清除", EventCallback.Factory.Create<MouseEventArgs>(this, () =>
                 {
-                    // Only the shown name is emptied. The request keeps whatever
-                    // EmployeeValueChage last put into it, or its initial values if no employee
-                    // was picked.
+                    // The shown name and the employee fields of the save request are emptied
+                    // together.
                     _order.CustomerEmployeeName = string.Empty;
+                    _updateOrderByCustomerEmployeeRequest.CustomerEmployeeNo = string.Empty;
+                    _updateOrderByCustomerEmployeeRequest.CustomerEmployeeName = string.Empty;
+                    _updateOrderByCustomerEmployeeRequest.CustomerEmployeeMobile = string.Empty;
                 }));
             }
         }
