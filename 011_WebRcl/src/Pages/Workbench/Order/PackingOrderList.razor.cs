@@ -85,6 +85,8 @@ public partial class PackingOrderList : BusinessAgentComponentBase
             {
                 _selectDevices.Clear();
                 stringNumbers.Clear();
+                _selectPackingSubOrderNos.Clear();
+                keys.Clear();
                 // The search text is cleared before loading so reopening lists all orders again.
                 Like = string.Empty;
                 await LikeChanged.InvokeAsync(Like);
