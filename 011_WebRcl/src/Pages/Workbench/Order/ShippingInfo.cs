@@ -39,7 +39,7 @@ namespace Web.Rcl.Pages.Workbench.Order
 
         void NavigateToOrder()
         {
-            Navigation?.MauiNavigateTo($"/Order/Logistic/{_trackingCode}/{_order.ConsigneePhone}/{_packOrderNo}");
+            Navigation?.MauiNavigateTo($"/Order/Logistic/{_trackingCode}/{_order.ConsigneePhone}/{_packingOrderNo}");
         }
 
         protected override async Task OnInitializedAsync()
@@ -129,7 +129,7 @@ namespace Web.Rcl.Pages.Workbench.Order
             var url = AppSettings.BaseApiUrl + "/api/v1/Agent/PackingOrder/GetLogistic";
             // The courier is picked from the waybill prefix. Any unmatched prefix sends an empty
             // courier name.
-            var result = await url.WithOAuthBearerToken(await GetTokenAsync()).PostJsonAsync(new
+            var result = await url.WithOAuthBearerToken(await GetTokenAsync()).AllowAnyHttpStatus().PostJsonAsync(new
             {
                 com = _trackingCode.StartsWith("SF") ? "顺丰" : (_trackingCode.StartsWith("18") || _trackingCode.StartsWith("19") || _trackingCode.StartsWith("99") || _trackingCode.StartsWith("09")) ? "丰网" : string.Empty,
                 num = _trackingCode,
