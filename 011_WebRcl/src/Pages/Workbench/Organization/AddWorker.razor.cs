@@ -83,6 +83,8 @@ namespace Web.Rcl.Pages.Workbench.Organization
             // before either call. It is sent as midnight of that date.
             _request.Birthday = _date.ToDateTime(new TimeOnly());
             string result;
+            try
+            {
             if (Id == Guid.Empty)
             {
                 var url = AppSettings.BaseApiUrl + "/api/v1/Agent/Employee/Create";
@@ -103,6 +105,12 @@ namespace Web.Rcl.Pages.Workbench.Organization
                     Role = _request.Role,
 
                 }).ReceiveString();
+            }
+            }
+            catch (FlurlHttpException)
+            {
+                await PopupService.EnqueueSnackbarAsync(_title + "员工:" + _request.Name + "失败，请稍后再试！", AlertTypes.Error, false, 5000);
+                return;
             }
 
             // An empty or whitespace response body counts as success. Any text at all is treated
