@@ -204,6 +204,8 @@ public partial class WorkerDetail: BusinessAgentComponentBase
         _editedItem.City = _cascaderValue.Count>1?_cascaderValue[1]!:string.Empty;
         _editedItem.District = _cascaderValue.Count>2?_cascaderValue[2]!:string.Empty;
         _editedItem.MechanicId = Id; 
+        try
+        {
         // A non-empty Id marks an existing area, set by EditItem. Otherwise a new area is created.
         if (_editedItem.Id != Guid.Empty)
         {
@@ -242,6 +244,11 @@ public partial class WorkerDetail: BusinessAgentComponentBase
                // happened. A render is requested again once the reload finishes.
                await  InvokeAsync(StateHasChanged); 
            }
+        }
+        }
+        catch (Exception)
+        {
+            await PopupService.EnqueueSnackbarAsync(_editedItem.Id != Guid.Empty ? "技工区域修改失败，请稍后再试！" : "技工区域添加失败，请稍后再试！", AlertTypes.Error);
         }
 
     }
