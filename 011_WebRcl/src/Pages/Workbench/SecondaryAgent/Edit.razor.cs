@@ -131,6 +131,10 @@ public partial class Edit : BusinessAgentComponentBase
         foreach (var item in res)
         {
             var url = await UploadImageAsync(item.Value, item.Key);
+            if (string.IsNullOrWhiteSpace(url))
+            {
+                continue;
+            }
             request.AppendixFile.Add(new
                 CreateAgentBusinessLicenseAppendixFileRequest(types, url));
         }
@@ -144,6 +148,10 @@ public partial class Edit : BusinessAgentComponentBase
             // Only the first captured photo is uploaded.
             var keyValuePair = res.First();
             var url = await UploadImageAsync(keyValuePair.Value, keyValuePair.Key);
+            if (string.IsNullOrWhiteSpace(url))
+            {
+                return;
+            }
             request.AppendixFile.Add(new
                 CreateAgentBusinessLicenseAppendixFileRequest(types, url));
         }
@@ -173,6 +181,7 @@ public partial class Edit : BusinessAgentComponentBase
         }
         catch (Exception e)
         {
+            await PopupService.EnqueueSnackbarAsync(e.Message, AlertTypes.Warning);
         }
 
         return string.Empty;
