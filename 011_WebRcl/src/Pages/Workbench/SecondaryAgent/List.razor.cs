@@ -63,6 +63,10 @@ namespace Web.Rcl.Pages.Workbench.SecondaryAgent
             {
                 _list = list.Data;
             }
+            else
+            {
+                _list = new();
+            }
         }
 
         /// <summary>
