@@ -33,7 +33,7 @@ namespace Web.Rcl.Pages.DeviceActivation
         /// Maps photo name to the image source shown on the page. The values become the submitted
         /// image list.
         /// </summary>
-        private Dictionary<string, string> _PhoneDictionary { get; set; } = new();
+        private Dictionary<string, string> _PhotoDictionary { get; set; } = new();
 
         bool ProgressDisplay { get; set; } = false;
 
@@ -57,19 +57,19 @@ namespace Web.Rcl.Pages.DeviceActivation
 
         private void RemoveItem(string key)
         {
-            _PhoneDictionary.Remove(key);
+            _PhotoDictionary.Remove(key);
         }
 
         private async Task TakePhoto()
         {
-            var photes = await _capturePhotoService.TakePhotoAsync();
-            if (photes.Any())
+            var photos = await _capturePhotoService.TakePhotoAsync();
+            if (photos.Any())
             {
-                var photo = photes.First();
+                var photo = photos.First();
                 var url = await UploadImageAsync(photo.Value, photo.Key);
                 // Keys are photo names; a photo of a name already present replaces it.
                 if (!string.IsNullOrEmpty(url))
-                    _PhoneDictionary[photo.Key] = url;
+                    _PhotoDictionary[photo.Key] = url;
             }
         }
 
@@ -89,12 +89,12 @@ namespace Web.Rcl.Pages.DeviceActivation
 
         private async Task PickPhotoAsync()
         {
-            var photes = await _capturePhotoService.PickPhotoAsync();
-            foreach (var photo in photes)
+            var photos = await _capturePhotoService.PickPhotoAsync();
+            foreach (var photo in photos)
             {
                 // Picked photos are stored as base64 data URIs, not uploaded links. These values
                 // are also what gets submitted.
-                _PhoneDictionary[photo.Key] = "data:image/jpg;base64," + photo.Value;
+                _PhotoDictionary[photo.Key] = "data:image/jpg;base64," + photo.Value;
             }
         }
 
@@ -131,7 +131,7 @@ namespace Web.Rcl.Pages.DeviceActivation
 
         private async Task SubmitAsync()
         {
-            var photos = _PhoneDictionary.Values.ToList();
+            var photos = _PhotoDictionary.Values.ToList();
             // At least one photo is required before submitting.
             if (!photos.Any())
                 await PopupService.EnqueueSnackbarAsync("请至少拍一张照片！", AlertTypes.Error);

@@ -20,7 +20,7 @@ public partial class Create : BusinessAgentComponentBase
 
     private CreateCustomerFilingRequest _request =
         new() { Type = TortaBex.Application.Enums.Agents.CustomerTypes.Organization };
-    private Dictionary<string, string> _phoneDictionary { get; set; } = new Dictionary<string, string>();
+    private Dictionary<string, string> _photoDictionary { get; set; } = new Dictionary<string, string>();
 
     [Inject] private ICapturePhotoService _capturePhotoService { get; set; } = null!;
 
@@ -43,7 +43,7 @@ public partial class Create : BusinessAgentComponentBase
 
     private void RemoveItem(string key)
     {
-        _phoneDictionary.Remove(key);
+        _photoDictionary.Remove(key);
     }
 
     private async Task GetImageStreamAsync()
@@ -53,7 +53,7 @@ public partial class Create : BusinessAgentComponentBase
         {
             var url = await UploadImageAsync(photo.Value, photo.Key);
             // A photo whose file name is already a key replaces the earlier entry.
-            _phoneDictionary[photo.Key] = url;
+            _photoDictionary[photo.Key] = url;
         }
     }
 
@@ -61,7 +61,7 @@ public partial class Create : BusinessAgentComponentBase
     {
         // The camera only adds a photo when none is attached yet. The gallery path has no such
         // check.
-        if (_phoneDictionary != null && _phoneDictionary.Any())
+        if (_photoDictionary != null && _photoDictionary.Any())
         {
             await PopupService.EnqueueSnackbarAsync("目前不支持多张图片上传！", AlertTypes.Error);
             return;
@@ -73,7 +73,7 @@ public partial class Create : BusinessAgentComponentBase
         {
             var photo = result.First();
             var url = await UploadImageAsync(photo.Value, photo.Key);
-            _phoneDictionary[photo.Key] = url;
+            _photoDictionary[photo.Key] = url;
 
             StateHasChanged();
         }
@@ -125,9 +125,9 @@ public partial class Create : BusinessAgentComponentBase
             _request.Reporter = Account.ThisLoginRole.AgentName;
             _request.ReporterNumber = Account.ThisLoginRole.AgentNo;
             _request.ReporterPhoneNumber = Account.ThisLoginRole.AgentMobile;
-            if (_phoneDictionary != null && _phoneDictionary.Any())
+            if (_photoDictionary != null && _photoDictionary.Any())
             {
-                var values = _phoneDictionary.Values.ToList();
+                var values = _photoDictionary.Values.ToList();
                 _request.Url = string.Join(",", values);
             }
 

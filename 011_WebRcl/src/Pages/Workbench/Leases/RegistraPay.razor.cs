@@ -33,7 +33,7 @@ public partial class RegistraPay : BusinessAgentComponentBase
     /// <summary>
     /// Keys are photo names and values are uploaded file URLs.
     /// </summary>
-    private Dictionary<string, string> _phoneDictionary { get; set; } = new();
+    private Dictionary<string, string> _photoDictionary { get; set; } = new();
     private LeasePayPlanRegisterPayRequest _payPlansModel { get; set; } = new();
     //计划
     private LeasePayPlanResponse _thisPlanModal { get; set; } = new();
@@ -104,7 +104,7 @@ public partial class RegistraPay : BusinessAgentComponentBase
     {
         // Only the first attachment's URL is sent. With no photo this is null, and with a failed
         // upload it is an empty string; the attachment check below rejects both.
-        _payPlansModel.AppendixUrl = _phoneDictionary.FirstOrDefault().Value;
+        _payPlansModel.AppendixUrl = _photoDictionary.FirstOrDefault().Value;
         // An empty amount field leaves payAmount null. It becomes 0 here and fails the
         // positive-amount check.
         _payPlansModel.PayAmount = payAmount ?? 0;
@@ -164,7 +164,7 @@ public partial class RegistraPay : BusinessAgentComponentBase
 
     private void RemoveItem(string key)
     {
-        _phoneDictionary.Remove(key);
+        _photoDictionary.Remove(key);
     }
 
     private async Task GetImageStreamAsync()
@@ -176,14 +176,14 @@ public partial class RegistraPay : BusinessAgentComponentBase
             var fileUrl = await UploadImageAsync(photo.Value, photo.Key);
 
             // A photo with the same key replaces the one already held.
-            _phoneDictionary[photo.Key] = fileUrl;
+            _photoDictionary[photo.Key] = fileUrl;
         }
     }
 
     private async Task PickPhotoAsync()
     {
         // The camera path refuses a second photo, so only one attachment is held from it.
-        if (_phoneDictionary != null && _phoneDictionary.Any())
+        if (_photoDictionary != null && _photoDictionary.Any())
         {
             await PopupService.EnqueueSnackbarAsync("不支持多张图片上传！", AlertTypes.Error);
 
@@ -198,7 +198,7 @@ public partial class RegistraPay : BusinessAgentComponentBase
 
             var fileUrl = await UploadImageAsync(photo.Value, photo.Key);
 
-            _phoneDictionary[photo.Key] = fileUrl;
+            _photoDictionary[photo.Key] = fileUrl;
         }
     }
 
