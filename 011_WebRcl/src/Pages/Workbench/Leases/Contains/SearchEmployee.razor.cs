@@ -20,7 +20,7 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
     /// </summary>
     public class SearchEmployee:BusinessAgentComponentBase
     {
-        private string _customerName;
+        private string _employeeName;
         [Parameter] public Guid AgentId { get; set; }
         [Parameter] public bool IsShow { get; set; }
         [Parameter] public bool IsSelectAddressShow { get; set; }
@@ -58,9 +58,9 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
             // Otherwise the list already on screen stays as it is.
             if (res is not null && res.TotalCount != 0 && res.Data is not null)
             {
-                _items = string.IsNullOrWhiteSpace(_customerName)
+                _items = string.IsNullOrWhiteSpace(_employeeName)
                     ? res.Data
-                    : res.Data.Where(e => e.Name != null && e.Name.Contains(_customerName.Trim(), StringComparison.OrdinalIgnoreCase)).ToList();
+                    : res.Data.Where(e => e.Name != null && e.Name.Contains(_employeeName.Trim(), StringComparison.OrdinalIgnoreCase)).ToList();
             }
         }
 
@@ -126,11 +126,11 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
                                     col.AddComponentParameter(41, "OnClearClick", EventCallback.Factory.Create<MouseEventArgs>(this, filter.OnClear));
                                     col.AddComponentParameter(42, "Placeholder", "请输入要查询的内容");
                                     col.AddComponentParameter(43, "PrependInnerIcon", "mdi-magnify");
-                                    col.AddComponentParameter(44, "Value", _customerName);
-                                    col.AddComponentParameter(45, "ValueChanged", EventCallback.Factory.Create<string>(this, value => _customerName = value));
+                                    col.AddComponentParameter(44, "Value", _employeeName);
+                                    col.AddComponentParameter(45, "ValueChanged", EventCallback.Factory.Create<string>(this, value => _employeeName = value));
                                     // ValueExpression accompanies Value and ValueChanged so the
                                     // field can identify the bound member for two-way binding.
-                                    col.AddComponentParameter(46, "ValueExpression", (Expression<Func<string>>)(() => _customerName));
+                                    col.AddComponentParameter(46, "ValueExpression", (Expression<Func<string>>)(() => _employeeName));
                                     col.CloseComponent();
                                 }));
                                 row.CloseComponent();
