@@ -65,7 +65,7 @@ public class ProductSelect : BusinessAgentComponentBase
     {
         // Only the first page of up to 100 models is requested, so any models beyond 100 are not
         // listed.
-        string url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Product/GetList?ProductType=1&PageIndex=1&PageSize=100";
+        string url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Product/GetList?ProductType={(int)TortaBex.Application.Enums.Agent.ProductTypes.Product}&PageIndex=1&PageSize=100";
         var result = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<ProductInfoListResponse>>();
         // Because of this fallback the caller always gets a list, possibly empty, and never null
         // when the reply body is not null.

@@ -53,7 +53,7 @@ namespace Web.Rcl.Components.Device
             var url = AppSettings.BaseApiUrl + "/api/v1/Agent/Secondary/Paging";
             // Fetches all of the logged-in agent's secondary agents in one page, so the select
             // lists every one of them.
-            url += $"?Type=2&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
+            url += $"?Type={(int)AgentTypes.Level2}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
             var result = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<AgentPagingResposne>>();
             // If the result is empty or null, the list from an earlier load is kept.
             if (result != null && result.TotalCount != 0 && result.Data != null)

@@ -164,7 +164,7 @@ namespace Web.Rcl.Pages.Workbench.Device
         {
             var url = AppSettings.BaseApiUrl + "/api/v1/Agent/Secondary/Paging";
             // PageSize is int.MaxValue so all sub-agents arrive in a single page.
-            url += $"?Type={2}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
+            url += $"?Type={(int)AgentTypes.Level2}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={int.MaxValue}";
             url += !string.IsNullOrWhiteSpace(_like) ? $"&Like={Uri.EscapeDataString(_like)}" : string.Empty;
             var result = await url
                 .WithOAuthBearerToken(await GetTokenAsync())

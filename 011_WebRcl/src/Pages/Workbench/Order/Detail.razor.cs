@@ -70,7 +70,7 @@ public partial class Detail : BusinessAgentComponentBase
         // 构建请求地址
         string url = AppSettings.BaseApiUrl + "/api/v1/Agent/Employee/GetList";
         // Ask for one page of int.MaxValue rows to load every salesperson at once.
-        url += $"?PageIndex={1}&PageSize={int.MaxValue}&Role={1}";
+        url += $"?PageIndex={1}&PageSize={int.MaxValue}&Role={(int)TortaBex.Application.Enums.Agents.RoleTypes.Salesman}";
 
         // 发送请求
         var result = await url.WithOAuthBearerToken(await GetTokenAsync())

@@ -55,7 +55,7 @@ namespace Web.Rcl.Pages.Workbench.SecondaryAgent
             // Type=2 is sent unchanged, ParentId limits the result to agents under the logged-in
             // agent, and PageIndex=1 with PageSize=Int32.MaxValue asks for every match in one
             // page, so this list has no paging.
-            url += $"Type=2&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={ Int32.MaxValue}";
+            url += $"Type={(int)TortaBex.Application.Enums.Agent.AgentTypes.Level2}&ParentId={Account.ThisLoginRole.AgentId}&PageIndex=1&PageSize={ Int32.MaxValue}";
             url += !string.IsNullOrWhiteSpace(_like) ? "&Like=" + Uri.EscapeDataString(_like) : string.Empty;
             var token = await GetTokenAsync();
             var list = await url.WithOAuthBearerToken(token).GetJsonAsync<PagingResult<AgentPagingResposne>>();

@@ -45,7 +45,7 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
             var url = $"{AppSettings.BaseApiUrl}/api/v1/Agent/Employee/GetList";
             // A single page of int.MaxValue rows asks for every matching employee at once, so the
             // dialog never pages.
-            url += $"?PageIndex=1&PageSize={int.MaxValue}&Role=1";
+            url += $"?PageIndex=1&PageSize={int.MaxValue}&Role={(int)TortaBex.Application.Enums.Agents.RoleTypes.Salesman}";
             // With an empty AgentId, no AgentIds filter is sent and the query is not narrowed to
             // one agent.
             url += AgentId != Guid.Empty ? $"&AgentIds={AgentId}" : string.Empty;

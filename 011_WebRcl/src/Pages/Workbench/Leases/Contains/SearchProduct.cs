@@ -89,7 +89,7 @@ namespace Web.Rcl.Pages.Workbench.Leases.Contains
             // EscapeDataString keeps characters such as & or # in the search text from splitting
             // the query string.
             var url =
-                $"{AppSettings.BaseApiUrl}/api/v1/Agent/Product/GetList?ProductType=1&PageIndex=1&PageSize={int.MaxValue}&like={Uri.EscapeDataString(_like ?? string.Empty)}&ProductType=1";
+                $"{AppSettings.BaseApiUrl}/api/v1/Agent/Product/GetList?ProductType={(int)TortaBex.Application.Enums.Agent.ProductTypes.Product}&PageIndex=1&PageSize={int.MaxValue}&like={Uri.EscapeDataString(_like ?? string.Empty)}&ProductType={(int)TortaBex.Application.Enums.Agent.ProductTypes.Product}";
             var token=await GetTokenAsync();
             // Flurl throws on a non-success status by default, and nothing here catches it, so a
             // failed call surfaces from OnInitializedAsync or from the search handler that started
