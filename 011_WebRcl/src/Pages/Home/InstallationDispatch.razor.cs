@@ -460,7 +460,7 @@ namespace Web.Rcl.Pages.Home
             CreateInstallSheetRequest createInstallSheetRequest = new CreateInstallSheetRequest()
             {
                 Type = InstallSheetTypes.Sales,
-                SourceType = installSheetSourceTypes!.Value,
+                SourceType = installSheetSourceTypes.Value,
                 SourceOrderNo = _selectedPackingOrder?.PackingOrderNo,
                 CustomerContactName = SelectedCustomer!.Contact,
                 DispatchTime = DateTime.Now,
