@@ -88,9 +88,8 @@ namespace Web.Rcl.Pages.Home
                 //选客户
                 case 1:
                     // Customer detail is fetched while none is loaded or a different customer is
-                    // picked. The index comes from
-                    // the list group, which is bound to the filtered list, so it must be resolved
-                    // against CustomerListFilted and not CustomerList.
+                    // picked. The index comes from the list group, which is bound to the filtered
+                    // list, so it must be resolved against CustomerListFilted and not CustomerList.
                     if (_selectedCustomerIndex != null)
                     {
                         var customerId = CustomerListFilted[_selectedCustomerIndex.ToInt32()].Id;
