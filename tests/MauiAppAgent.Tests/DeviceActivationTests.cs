@@ -39,6 +39,12 @@ public class DeviceActivationTests
     {
         await using var phone = await AppOnPhone.SignedInAsync(Mechanic, "/ProductSelect/false", "--purifiers", "11900000004");
         var (backend, page) = (phone.Backend, phone.Page);
+        // A code that starts with http but is no URL is looked up as a serial.
+        await page.ClickAsync("text=扫一扫");
+        await AppOnPhone.ScanAsync(page, "http123");
+        var notFound = page.Locator(".m-snackbar", new() { HasText = "未找到序列号为http123的设备" });
+        await Expect(notFound).ToBeVisibleAsync();
+        await Expect(notFound).ToBeHiddenAsync(new() { Timeout = 10_000 });
         // A device's QR code tells its product.
         await page.ClickAsync("text=扫一扫");
         await AppOnPhone.ScanAsync(page, "http://qr.example/device?DeviceSerialNo=11900000004");

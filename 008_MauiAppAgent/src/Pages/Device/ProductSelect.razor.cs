@@ -95,12 +95,11 @@ public class ProductSelect : BusinessAgentComponentBase
     private async void BarcodeReaderMauiComponent_OnBarcodeDetected(string barcodeResult)
     {
         var deviceSerialNo = barcodeResult;
-        // Codes that start with "http" are read as URLs, and the serial comes from their
-        // DeviceSerialNo query parameter. Any other text is used as the serial unchanged. If the
-        // URL lacks that parameter, the serial is null and is still passed on.
-        if (barcodeResult.StartsWith("http"))
+        // Codes that start with "http" and form an absolute URL are read as URLs, and the serial
+        // comes from their DeviceSerialNo query parameter. Any other text is used as the serial
+        // unchanged. If the URL lacks that parameter, the serial is null and is still passed on.
+        if (barcodeResult.StartsWith("http") && Uri.TryCreate(barcodeResult, UriKind.Absolute, out Uri? uri))
         {
-            Uri uri = new Uri(barcodeResult);
             deviceSerialNo = HttpUtility.ParseQueryString(uri.Query)["DeviceSerialNo"];
         }
 
