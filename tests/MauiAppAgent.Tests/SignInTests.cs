@@ -139,5 +139,9 @@ public class SignInTests
 
         await Assertions.Expect(page).ToHaveURLAsync(new Regex("/Login$"));
         Assert.Empty(phone.Preferences.Keys.Intersect(["Token", "RefreshToken", "Account"]));
+
+        // With no token stored at all, a page that asks for it goes to sign-in too.
+        await page.GotoAsync(phone.Url + "lease/index");
+        await Assertions.Expect(page).ToHaveURLAsync(new Regex("/Login$"));
     }
 }

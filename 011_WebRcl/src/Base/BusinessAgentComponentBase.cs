@@ -107,6 +107,11 @@ namespace Web.Rcl.Base
         public async Task<string> GetTokenAsync()
         {
             var token = await LocalStorgeService.GetToken();
+            if (string.IsNullOrWhiteSpace(token))
+            {
+                await RedirectToLogin("用户身份信息失效，请重新登录！");
+                return string.Empty;
+            }
             var tokenHandler = new JwtSecurityTokenHandler();
             var jwtSecurityToken = (JwtSecurityToken)tokenHandler.ReadToken(token);
             var exp = jwtSecurityToken.ValidTo;
