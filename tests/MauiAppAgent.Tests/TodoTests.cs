@@ -104,6 +104,14 @@ public class TodoTests
         ILocator Stock(string deviceNo) => page.Locator(".m-card:not(:has(.m-card))", new() { HasText = deviceNo }).Locator("input[type=checkbox]");
 
         await page.ClickAsync("button:has-text('来自库存')");
+        // A search that matches no device lists none.
+        await Expect(Stock("11900000004")).ToBeVisibleAsync();
+        var search = page.Locator(".m-dialog input[placeholder=请输入要查询的内容]");
+        await search.FillAsync("无此设备");
+        await search.PressAsync("Enter");
+        await Expect(Stock("11900000004")).ToHaveCountAsync(0);
+        await search.FillAsync("");
+        await search.PressAsync("Enter");
         await Stock("11900000004").ClickAsync();
         await page.ClickAsync("button:has-text('确定')");
         await NextAsync(page);
@@ -166,6 +174,10 @@ public class TodoTests
             await Expect(page.Locator("body")).ToContainTextAsync("已为您自动勾选");
             if (other)
             {
+                // A search that matches no one lists no one.
+                await page.FillAsync("input[placeholder=请输入要查询的内容]", "无此人");
+                await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");
+                await Expect(page.Locator("label.m-radio")).ToHaveCountAsync(0);
                 // A search starts the choice over; the mechanic is checked on the step that shows them, the dates on theirs.
                 await page.FillAsync("input[placeholder=请输入要查询的内容]", "刘");
                 await page.PressAsync("input[placeholder=请输入要查询的内容]", "Enter");

@@ -87,9 +87,9 @@ namespace Web.Rcl.Pages.Home.Todo
 
             var result = await (url.WithOAuthBearerToken(await GetTokenAsync())).GetJsonAsync<PagingResult<MechanicPagingResponse>>();
 
-            if (result is not null && result.TotalCount != 0 && result.Data != null)
+            if (result is not null)
             {
-                _mechanics = result.Data;
+                _mechanics = result.Data ?? new List<MechanicPagingResponse>();
                 _radioGroup = -1;
                 _mechanic = new MechanicPagingResponse();
                 isAutoSelected = false;

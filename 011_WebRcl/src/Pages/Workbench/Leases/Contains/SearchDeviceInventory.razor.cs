@@ -126,9 +126,13 @@ public class SearchDeviceInventory: BusinessAgentComponentBase
         
         PagingResult<AgentDevicesPagingResponse>?  items = await url.WithOAuthBearerToken(await GetTokenAsync()).GetJsonAsync<PagingResult<AgentDevicesPagingResponse>>();
         
-        // When nothing comes back, the previous _items stay on screen and no re-render is
-        // requested.
-        if (items == null || items.TotalCount == 0 || items.Data == null) return;
+        // When nothing comes back, the list is emptied, so no earlier search's devices stay on
+        // screen.
+        if (items == null || items.TotalCount == 0 || items.Data == null)
+        {
+            _items = new();
+            return;
+        }
         
         if (NotDevice.Count > 0)
         {
@@ -172,7 +176,7 @@ public class SearchDeviceInventory: BusinessAgentComponentBase
         builder.AddComponentParameter(4, "ContentClass", "pt-7");
         builder.AddComponentParameter(5, "Value", IsShow);
         // Closing the dialog changes only this component's copy of IsShow, which stops the fetch
-        // in OnAfterRenderAsync. The next parameter set from the parent overwrites it with the
+        // in OnParametersSetAsync. The next parameter set from the parent overwrites it with the
         // parent's value.
         builder.AddComponentParameter(6, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => IsShow = value));
         builder.AddAttribute(7, "ChildContent", (RenderFragment)(dialog =>
