@@ -269,21 +269,24 @@ namespace Web.Rcl.Base
         }
 
         /// <summary>
-        /// 加密算法
+        /// 加解密密钥：每次启动随机生成，只在本进程内使用
+        /// </summary>
+        private static readonly byte[] Key = RandomNumberGenerator.GetBytes(32);
+
+        /// <summary>
+        /// 加密算法（AES，随机向量放在密文之前）
         /// </summary>
         /// <param name="strSource"></param>
         /// <returns></returns>
         protected static string Encrypt(string strSource)
         {
             byte[] source = System.Text.Encoding.Default.GetBytes(strSource);
-            byte[] Key = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-            byte[] Vector = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
-            DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+            Aes des = Aes.Create();
             des.Key = Key;
-            des.IV = Vector;
             ICryptoTransform ct = des.CreateEncryptor();
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
+            ms.Write(des.IV);
             CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
             cs.Write(source, 0, source.Length);
             cs.FlushFinalBlock();
@@ -297,12 +300,10 @@ namespace Web.Rcl.Base
         /// <returns></returns>
         public static string Decrypt(string Source)
         {
-            byte[] Key = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-            byte[] Vector = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             byte[] bKey = Key;
-            byte[] bVector = Vector;
-            System.IO.MemoryStream msin = new System.IO.MemoryStream(System.Convert.FromBase64String(Source), 0, System.Convert.FromBase64String(Source).Length);
-            ICryptoTransform desencrypt = new DESCryptoServiceProvider().CreateDecryptor(bKey, bVector);
+            byte[] bVector = System.Convert.FromBase64String(Source)[..16];
+            System.IO.MemoryStream msin = new System.IO.MemoryStream(System.Convert.FromBase64String(Source), 16, System.Convert.FromBase64String(Source).Length - 16);
+            ICryptoTransform desencrypt = Aes.Create().CreateDecryptor(bKey, bVector);
 
             CryptoStream sr = new CryptoStream(msin, desencrypt, CryptoStreamMode.Read);
             StreamReader msOut = new StreamReader(sr, System.Text.Encoding.Default);
