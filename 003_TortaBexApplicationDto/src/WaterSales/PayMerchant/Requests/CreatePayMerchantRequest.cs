@@ -11,7 +11,7 @@ public class CreatePayMerchantRequest
     /// <summary>
     /// ID
     /// </summary>
-    public Guid TenantId { get; private set; }
+    public Guid TenantId { get; set; }
 
     /// <summary>
     /// 支付类型
