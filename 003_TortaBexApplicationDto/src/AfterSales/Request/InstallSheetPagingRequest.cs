@@ -26,7 +26,7 @@ namespace TortaBex.Application.Dto.AfterSales.Request
         /// <summary>
         /// 安装单来源类型
         /// </summary>
-        public InstallSheetTypes? SourceType { get; set; }
+        public InstallSheetSourceTypes? SourceType { get; set; }
 
         /// <summary>
         /// 派单时间
