@@ -200,7 +200,7 @@ public partial class Detail:BusinessAgentComponentBase
             }
             else
             {
-                _dialog = true;
+                _dialog = false;
                 Navigation?.MauiNavigateTo(Navigation.Uri, true);
             }
 
