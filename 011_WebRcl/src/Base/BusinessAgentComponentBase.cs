@@ -301,8 +301,9 @@ namespace Web.Rcl.Base
         public static string Decrypt(string Source)
         {
             byte[] bKey = Key;
-            byte[] bVector = System.Convert.FromBase64String(Source)[..16];
-            System.IO.MemoryStream msin = new System.IO.MemoryStream(System.Convert.FromBase64String(Source), 16, System.Convert.FromBase64String(Source).Length - 16);
+            byte[] source = System.Convert.FromBase64String(Source);
+            byte[] bVector = source[..16];
+            System.IO.MemoryStream msin = new System.IO.MemoryStream(source, 16, source.Length - 16);
             ICryptoTransform desencrypt = Aes.Create().CreateDecryptor(bKey, bVector);
 
             CryptoStream sr = new CryptoStream(msin, desencrypt, CryptoStreamMode.Read);
